@@ -1,0 +1,323 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+
+using FreeImageAPI;
+using iTextSharp.text.pdf;
+
+namespace JPG_to_Word_Converter
+{
+	public partial class frmMain : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Returns how many pages a file has. PDFs are counted with iTextSharp and GIF, ICO and
+		/// TIFF frames with FreeImage; other files count as 1 when the final check passes. A result
+		/// of 0 means missing, empty, unreadable or unsupported, so callers cannot tell these cases
+		/// apart.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private int GetPageCount(string inputFile, [Optional] string password)
+		{
+			if (!File.Exists(inputFile))										// the file does not exist
+			{
+				return 0;
+			}
+			// A zero-length file returns 0 before any reader tries to parse it.
+			if (0L >= new FileInfo(inputFile).Length)							// the file is empty
+			{
+				return 0;
+			}
+
+			bool isPdf = wpSxEqbzKuEqf6c8Onk(QJdVkJbjH7HqV6Rm1VB(3738), KNMgTEbBiUAjgVt1F85(cXSEAdbec2GWPMVGCRk(YqpAO1b91qaSuQmcuYH(inputFile))));
+			if (isPdf)
+			{
+				PdfReader reader = null;
+				int pageCount;
+				try
+				{
+					if (!string.IsNullOrEmpty(password))						// a password was given
+					{
+						// The password is passed as ASCII bytes, so any non-ASCII character
+						// becomes '?' and will not match the real password.
+						reader = new PdfReader(inputFile, Encoding.ASCII.GetBytes(password));
+					}
+					else														// otherwise...
+					{
+						try
+						{
+							reader = new PdfReader(inputFile);
+						}
+						catch
+						{
+							reader = new PdfReader(inputFile, Encoding.ASCII.GetBytes(password));
+						}
+					}
+					pageCount = reader.NumberOfPages;							// number of pages of the PDF
+					reader.Close();												// close the reader
+				}
+				catch (Exception)
+				{
+					// The reader is still null if its constructor threw, so Close can fail here;
+					// that error is swallowed and 0 is returned.
+					try
+					{
+						reader.Close();											// close the reader
+					}
+					catch
+					{
+					}
+					return 0;
+				}
+				return pageCount;
+			}
+
+			if (FreeImage.GetFileType(inputFile, 0) == FREE_IMAGE_FORMAT.FIF_GIF
+				|| FreeImage.GetFileType(inputFile, 0) == FREE_IMAGE_FORMAT.FIF_ICO
+				|| FreeImage.GetFileType(inputFile, 0) == FREE_IMAGE_FORMAT.FIF_TIFF)	// multi-page image formats
+			{
+				FIMULTIBITMAP bitmap = default(FIMULTIBITMAP);
+				try
+				{
+					// The file is opened read-only and not created, so closing it never writes
+					// back to the source.
+					bitmap = FreeImage.OpenMultiBitmap(FreeImage.GetFileType(inputFile, 0), inputFile, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT); // open the multi-page bitmap
+					int frameCount = FreeImage.GetPageCount(bitmap);			// get the frame count
+					if (bitmap.IsNull)
+					{
+						throw new Exception();
+					}
+					FreeImage.CloseMultiBitmap(bitmap, FREE_IMAGE_SAVE_FLAGS.DEFAULT); // close the multi-page bitmap
+					bitmap.SetNull();
+					return frameCount;
+				}
+				catch (Exception)
+				{
+					try
+					{
+						FreeImage.CloseMultiBitmap(bitmap, FREE_IMAGE_SAVE_FLAGS.DEFAULT); // close the multi-page bitmap
+					}
+					catch (Exception)
+					{
+					}
+					try
+					{
+						bitmap.SetNull();
+					}
+					catch (Exception)
+					{
+					}
+					return 0;
+				}
+			}
+
+			if (V61hf6JArI2gAt8tRvB(inputFile))								// a single-page file
+			{
+				return 1;
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// Static and uses the shared Cancelled and Process fields, so overlapping calls overwrite
+		/// each other's Process. Returns true once the process exits, or false after any exception,
+		/// after trying to kill and release it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static bool RunProcess(object fileName, object arguments)
+		{
+			Cancelled = false;													// set 'Cancelled' to false
+			Process = new System.Diagnostics.Process();							// initialize 'Process' with new process
+			try
+			{
+				Process.StartInfo.FileName = (string)fileName;					// set the FileName property
+				Process.StartInfo.Arguments = (string)arguments;				// set the Arguments property
+				// Shell execute must stay on for WindowStyle Hidden to take effect; CreateNoWindow
+				// is ignored in this mode.
+				Process.StartInfo.UseShellExecute = true;						// set UseShellExecute property to true
+				Process.StartInfo.CreateNoWindow = false;						// set CreateNoWindow property to false
+				Process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;		// set WindowStyle property to Hidden
+				Process.Start();												// start the process
+				// Polls every 100 ms and blocks the calling thread until the process exits, with
+				// no timeout.
+				while (!Process.HasExited)										// while the process has not exited...
+				{
+					Thread.Sleep(100);											// wait 100ms
+				}
+				cZpTStYKPrBoA6qWfL8(Process);
+				pFvFKGJZHUfGypjtsAK(Process);									// release the process
+				return true;
+			}
+			catch (Exception)
+			{
+				try
+				{
+					Process.Kill();												// kill the process
+				}
+				catch (Exception)
+				{
+				}
+				try
+				{
+					w4nq2oYXx5Eafbd5Lcd(Process);
+				}
+				catch (Exception)
+				{
+				}
+				try
+				{
+					pFvFKGJZHUfGypjtsAK(Process);								// release the process
+				}
+				catch (Exception)
+				{
+				}
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Writes a copy of inputFile to outputFile with the document properties set and optional
+		/// encryption. Returns false if outputFile cannot be replaced or any step fails.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool ApplyPdfSettings(string inputFile, string outputFile)
+		{
+			PdfReader reader = null;
+			PdfStamper stamper = null;
+
+			try
+			{
+				if (File.Exists(outputFile))									// if the output file exists...
+				{
+					try
+					{
+						File.Delete(outputFile);
+					}
+					catch (Exception)
+					{
+					}
+					// A leftover output that cannot be deleted, for example because it is locked,
+					// aborts the call rather than being written over.
+					if (File.Exists(outputFile)) throw new Exception();
+				}
+				reader = new PdfReader(inputFile);								// initialize the PDF reader
+				stamper = new PdfStamper(reader, new FileStream(outputFile, FileMode.Create, FileAccess.ReadWrite)); // initialize the stamper by passing the PDF reader
+				QGnNilYw37BM5RuhTIP(stamper, false);
+				Dictionary<string, string> info = reader.Info;
+				if (SetPDFSettings)												// if 'SetPDFSettings'...
+				{
+					// Existing entries are removed first because Dictionary.Add throws on a
+					// duplicate key. A setting left empty therefore clears that property instead
+					// of keeping the old value.
+					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(11752)))
+						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(11752));
+
+					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(11768)))
+						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(11768));
+
+					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(11782)))
+						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(11782));
+
+					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(11800)))
+						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(11800));
+
+					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(9770)))
+						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(9770));
+
+					if (!string.IsNullOrEmpty(clsPDFSettings.sAuthor))			// if clsPDFSettings.sAuthor is not empty
+						info.Add((string)QJdVkJbjH7HqV6Rm1VB(11752), clsPDFSettings.sAuthor);
+
+					if (!string.IsNullOrEmpty(clsPDFSettings.sTitle))			// if clsPDFSettings.sTitle is not empty
+						info.Add((string)QJdVkJbjH7HqV6Rm1VB(11768), clsPDFSettings.sTitle);
+
+					if (!string.IsNullOrEmpty(clsPDFSettings.sSubject))			// if clsPDFSettings.sSubject is not empty
+						info.Add((string)QJdVkJbjH7HqV6Rm1VB(11782), clsPDFSettings.sSubject);
+
+					if (!string.IsNullOrEmpty(clsPDFSettings.sKeywords))		// if clsPDFSettings.sKeywords is not empty
+						info.Add((string)QJdVkJbjH7HqV6Rm1VB(11800), clsPDFSettings.sKeywords);
+
+					if (!string.IsNullOrEmpty(clsPDFSettings.sCreator))			// if clsPDFSettings.sCreator is not empty
+						info.Add((string)QJdVkJbjH7HqV6Rm1VB(9770), clsPDFSettings.sCreator);
+
+					if (clsPDFSettings.EncryptPDF)								// if clsPDFSettings.EncryptPDF is true
+					{
+						// Encryption has to be set before the stamper is closed, because Close is
+						// what writes the output.
+						stamper.SetEncryption(true, clsPDFSettings.sUserPassword, clsPDFSettings.sOwnerPassword, 3900); // set passwords
+					}
+				}
+				else															// otherwise...
+				{
+					if (!info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(9770)))
+					{
+						info.Add((string)QJdVkJbjH7HqV6Rm1VB(9770), (string)T9Z3WPJ9n8RgPNkR7cj());
+					}
+					else if (zc2fjPric33gEPre9dg(lti4g5bxAlC76Jk4BD7(), info[(string)QJdVkJbjH7HqV6Rm1VB(9770)]))
+					{
+						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(9770));
+						info.Add((string)QJdVkJbjH7HqV6Rm1VB(9770), (string)lti4g5bxAlC76Jk4BD7());
+					}
+				}
+				if (!info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(9788)))
+				{
+					info.Add((string)QJdVkJbjH7HqV6Rm1VB(9788), (string)T9Z3WPJ9n8RgPNkR7cj());
+				}
+				else if (zc2fjPric33gEPre9dg(T9Z3WPJ9n8RgPNkR7cj(), info[(string)QJdVkJbjH7HqV6Rm1VB(9788)]))
+				{
+					info.Remove((string)QJdVkJbjH7HqV6Rm1VB(9788));
+					info.Add((string)QJdVkJbjH7HqV6Rm1VB(9788), (string)T9Z3WPJ9n8RgPNkR7cj());
+				}
+				// The properties are only written out when the stamper closes.
+				stamper.MoreInfo = info;										// set MoreInfo in the stamper
+				try
+				{
+					hhoeJqYisxmWFwYBpx9(stamper, 2);
+				}
+				catch (Exception)
+				{
+				}
+				// The stamper is closed before the reader because it still reads page content from
+				// the reader while writing.
+				stamper.Close();												// close the stamper
+				reader.Close();													// close the reader
+				return true;
+			}
+			catch (Exception)
+			{
+				// Either object may still be null if the failure happened before it was created;
+				// each close is guarded separately so one failure does not skip the other.
+				try
+				{
+					stamper.Close();											// close the stamper
+				}
+				catch (Exception)
+				{
+				}
+				try
+				{
+					reader.Close();												// close the reader
+				}
+				catch (Exception)
+				{
+				}
+				return false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			// Components are disposed only on an explicit Dispose, not during finalization.
+			if (disposing && jf9k6f4FhA != null)
+			{
+				jf9k6f4FhA.Dispose();											// dispose of the components
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,558 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace JPG_to_Word_Converter
+{
+    public partial class frmMain : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!frmActivated)
+                    frmActivated = true;
+                else
+                    return;
+
+                // Вимикаємо логи
+                try { SetLogging(false); } catch (System.Exception Err) { }
+
+                try
+                {
+                    SecurityProtocolType protocols = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls |
+                        SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                    ServicePointManager.SecurityProtocol = protocols;
+                }
+                catch (System.Exception Err) { }
+
+                // Записуємо дату запуску у файл конфігу
+                try
+                {
+                    String sConfigFile = String.Empty;
+
+                    if (File.Exists(Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, DecryptString(5828))))
+                        sConfigFile = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, DecryptString(5828));
+                    else if (File.Exists(Path.Combine(Directory.GetParent(Application.StartupPath).FullName, DecryptString(5828))))
+                        sConfigFile = Path.Combine(Directory.GetParent(Application.StartupPath).FullName, DecryptString(5828));
+
+                    if (!String.IsNullOrEmpty(sConfigFile))
+                    {
+                        String[] sLines = File.ReadAllLines(sConfigFile);
+
+                        if (sLines.Length == 0)
+                            MessageBox.Show(DecryptString(5890));
+                        else
+                        {
+                            for (int i = 0; i < sLines.Length; i++)
+                            {
+                                if (sLines[i].Length > 15 &&
+                                    sLines[i].Substring(0, 10) != DecryptString(5962) &&
+                                    sLines[i] == DecryptString(5970))
+                                {
+                                    String sDateLine = String.Concat(new String[] { DecryptString(6036),
+                                        DateTime.Now.Year.ToString(), DecryptString(3574),
+                                        DateTime.Now.Month.ToString(), DecryptString(3574),
+                                        DateTime.Now.Day.ToString(), DecryptString(6104) });
+
+                                    if (sLines[i] != sDateLine)
+                                    {
+                                        sLines[i] = sDateLine;
+                                        File.WriteAllLines(sConfigFile, sLines);
+                                    }
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                catch (System.Exception Err) { }
+
+                // Записуємо налаштування у файл конфігу
+                try
+                {
+                    String sConfigFile = String.Empty;
+
+                    if (File.Exists(Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, DecryptString(5828))))
+                        sConfigFile = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, DecryptString(5828));
+                    else if (File.Exists(Path.Combine(Directory.GetParent(Application.StartupPath).FullName, DecryptString(5828))))
+                        sConfigFile = Path.Combine(Directory.GetParent(Application.StartupPath).FullName, DecryptString(5828));
+
+                    if (!String.IsNullOrEmpty(sConfigFile))
+                    {
+                        String[] sLines = File.ReadAllLines(sConfigFile);
+
+                        if (sLines.Length == 0)
+                        {
+                            MessageBox.Show(DecryptString(6476));
+                            return;
+                        }
+
+                        for (int i = 0; i < sLines.Length; i++)
+                        {
+                            if (sLines[i].Length <= 15)
+                                continue;
+
+                            if (sLines[i].Substring(0, 10) != DecryptString(5962) &&
+                                sLines[i] == DecryptString(6114))
+                            {
+                                if (sLines[i] != String.Concat(DecryptString(6168), sConfigValue, DecryptString(6104)))
+                                {
+                                    sLines[i] = String.Concat(DecryptString(6168), sConfigValue, DecryptString(6104));
+                                    File.WriteAllLines(sConfigFile, sLines);
+                                }
+                            }
+
+                            if (sLines[i].Substring(0, 10) != DecryptString(5962) &&
+                                sLines[i] == DecryptString(6224))
+                            {
+                                if (sLines[i] != String.Concat(DecryptString(6290), sConfigValue, DecryptString(6104)))
+                                {
+                                    sLines[i] = String.Concat(DecryptString(6290), sConfigValue, DecryptString(6104));
+                                    File.WriteAllLines(sConfigFile, sLines);
+                                }
+                            }
+
+                            if (sLines[i].Substring(0, 10) != DecryptString(5962) &&
+                                sLines[i] == DecryptString(6358))
+                            {
+                                if (sLines[i] != String.Concat(DecryptString(6416), sConfigValue, DecryptString(6104)))
+                                {
+                                    sLines[i] = String.Concat(DecryptString(6416), sConfigValue, DecryptString(6104));
+                                    File.WriteAllLines(sConfigFile, sLines);
+                                }
+                            }
+                        }
+                    }
+                }
+                catch (System.Exception Err) { }
+
+                #region Register_Check
+                try
+                {
+                    btnOpenFiles.Left = 77;
+                    cmbLanguage.SelectedIndex = 0;
+
+                    if (bActivatedBuild)
+                        Registered = true;
+
+                    if (Registered)
+                    {
+                        btnRegister.Enabled = false;
+                        btnRegister.Visible = false;
+                        btnBuy.Enabled = false;
+                        btnBuy.Visible = false;
+                    }
+                }
+                catch (System.Exception Err) { }
+                #endregion Register_Check
+
+                // Перевіряємо наявність конфігураційної папки
+                try
+                {
+                    if (!Directory.Exists(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+                        Application.ProductName), DecryptString(6540))))
+                    {
+                        MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+
+                    sAppDataFolder = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+                        Application.ProductName), DecryptString(6540));
+                }
+                catch (System.Exception Err)
+                {
+                    MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                #region Check_Files_Presence
+                String sProgramFolder = Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName;
+
+                if (!(File.Exists(Path.Combine(sProgramFolder, DecryptString(6586))) &&
+                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6616))) &&
+                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6652))) &&
+                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6686))) &&
+                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6718))) &&
+                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6742)))) ||
+                    !File.Exists(Path.Combine(sProgramFolder, DecryptString(6766))))
+                {
+                    MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                if (!((File.Exists(Path.Combine(sAppDataFolder, DecryptString(6794))) ||
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6824)))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6854))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6880))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6908))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6932))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6958))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6982))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7004))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7028))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7052))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7078))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7106))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7134))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7160))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7188)))) ||
+                    !File.Exists(Path.Combine(sAppDataFolder, DecryptString(7216))))
+                {
+                    MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                if (!File.Exists(Path.Combine(sAppDataFolder, DecryptString(7242))))
+                {
+                    MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                #endregion Check_Files_Presence
+
+                #region License_XML_File_Load_Actions
+                sLicenseFile = Path.Combine(sAppDataFolder, DecryptString(7270));
+                xmlLicense = new XmlDocument();
+
+                if (!File.Exists(sLicenseFile))
+                {
+                    MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                try
+                {
+                    xmlLicense.Load(sLicenseFile);
+                    xmlLicense.Save(sLicenseFile);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    MessageBox.Show(clsMessages.sPermissionDenied);
+                    return;
+                }
+
+                // Зчитуємо дані з файлу ліцензії: електронна пошта та ключ
+                sEMail = xmlLicense.DocumentElement.SelectSingleNode(DecryptString(7296)).InnerText;
+                sKey = xmlLicense.DocumentElement.SelectSingleNode(DecryptString(7312)).InnerText;
+
+                if (!String.IsNullOrEmpty(sEMail))
+                    sEMail = sEMail.Trim();
+
+                if (!String.IsNullOrEmpty(sKey))
+                    sKey = sKey.Trim();
+
+                // Перевіряємо дані по ліцензії
+                try
+                {
+                    if ((!bCheckOnline || !bOfflineMode) &&
+                        !String.IsNullOrEmpty(sEMail) &&
+                        !String.IsNullOrEmpty(sKey) &&
+                        !Registered)
+                    {
+                        Registered = true;
+                        btnRegister.Enabled = false;
+                        btnRegister.Visible = false;
+                        btnBuy.Enabled = false;
+                        btnBuy.Visible = false;
+                    }
+                }
+                catch (System.Exception Err) { }
+
+                try
+                {
+                    if (bCheckOnline && !bOfflineMode)
+                        new Thread(new ThreadStart(WebService)).Start();
+                }
+                catch (System.Exception Err) { }
+                #endregion License_XML_File_Load_Actions
+
+                tmrMain.Start();
+
+                // Create TempPath Folder
+                try
+                {
+                    if (!Directory.Exists(Path.Combine(Path.GetTempPath(), DecryptString(7322))))
+                        Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), DecryptString(7322)));
+
+                    if (!Directory.Exists(Path.Combine(Path.GetTempPath(), DecryptString(7322))))
+                    {
+                        MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
+                            Path.GetTempPath(),
+                            DecryptString(3574),
+                            Environment.NewLine,
+                            Environment.NewLine,
+                            DecryptString(3580)
+                        }));
+                        return;
+                    }
+
+                    String sWrkgID;
+
+                    // Remove old working folders
+                    try
+                    {
+                        if (Directory.GetDirectories(Path.Combine(Path.GetTempPath(), DecryptString(7322))).Length > 10)
+                            Directory.Delete(Path.Combine(Path.GetTempPath(), DecryptString(7322)), true);
+                    }
+                    catch (System.Exception Err) { }
+
+                    sWrkgID = String.Empty;
+
+                    // 10 attempts
+                    for (int i = 0; i < 10; i++)
+                    {
+                        sWrkgID = Path.GetRandomFileName();
+
+                        if (!Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID)))
+                        {
+                            Directory.CreateDirectory(Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID));
+
+                            if (Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID)))
+                                break;
+                        }
+                    }
+
+                    if (!Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID)))
+                    {
+                        MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
+                            Path.GetTempPath(),
+                            DecryptString(3574),
+                            Environment.NewLine,
+                            DecryptString(3580)
+                        }));
+                        return;
+                    }
+
+                    sTempPath = Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID);
+
+                    // Use sImagesFolder to store JPegs
+                    sImagesFolder = Path.Combine(sTempPath, DecryptString(7334));
+                }
+                catch (System.Exception Err)
+                {
+                    MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
+                        Path.GetTempPath(),
+                        DecryptString(3574),
+                        Environment.NewLine,
+                        DecryptString(3580)
+                    }));
+                    return;
+                }
+
+                sTempFile1 = Path.Combine(sTempPath, DecryptString(7340));
+
+                if (File.Exists(sTempFile1))
+                {
+                    try
+                    {
+                        File.Delete(sTempFile1);
+                    }
+                    catch (System.Exception Err) { }
+
+                    if (File.Exists(sTempFile1))
+                    {
+                        MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
+                            sTempPath,
+                            DecryptString(3574),
+                            Environment.NewLine,
+                            Environment.NewLine,
+                            DecryptString(3580)
+                        }));
+                        return;
+                    }
+                }
+
+                sTempFile2 = Path.Combine(sTempPath, DecryptString(7360));
+
+                if (File.Exists(sTempFile2))
+                {
+                    try
+                    {
+                        File.Delete(sTempFile2);
+                    }
+                    catch (System.Exception Err) { }
+
+                    if (File.Exists(sTempFile2))
+                    {
+                        MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
+                            sTempPath,
+                            DecryptString(3574),
+                            Environment.NewLine,
+                            Environment.NewLine,
+                            DecryptString(3580)
+                        }));
+                        return;
+                    }
+                }
+
+                sTempFile3 = Path.Combine(sTempPath, DecryptString(7382));
+
+                if (File.Exists(sTempFile3))
+                {
+                    try
+                    {
+                        File.Delete(sTempFile3);
+                    }
+                    catch (System.Exception Err) { }
+
+                    if (File.Exists(sTempFile3))
+                    {
+                        MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
+                            sTempPath,
+                            DecryptString(3574),
+                            Environment.NewLine,
+                            Environment.NewLine,
+                            DecryptString(3580)
+                        }));
+                        return;
+                    }
+                }
+
+                // Printer executable
+                if (Directory.Exists(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
+                    Application.ProductName), sUniversalConverterPrinterName)))
+                    if (File.Exists(Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
+                        Application.ProductName), sUniversalConverterPrinterName), DecryptString(7402))))
+                        sPrinterExePath = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
+                            Application.ProductName), sUniversalConverterPrinterName), DecryptString(7402));
+
+                // WordPad
+                if (String.IsNullOrEmpty(sWordPadPath))
+                {
+                    if (File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), DecryptString(7434))))
+                        sWordPadPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), DecryptString(7434));
+
+                    if (File.Exists(Path.Combine(Environment.GetEnvironmentVariable(DecryptString(7456)), DecryptString(7434))))
+                        sWordPadPath = Path.Combine(Environment.GetEnvironmentVariable(DecryptString(7456)), DecryptString(7434));
+
+                    if (File.Exists(Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
+                        DecryptString(7480)), DecryptString(7504)), DecryptString(7530))))
+                        sWordPadPath = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
+                            DecryptString(7480)), DecryptString(7504)), DecryptString(7530));
+                }
+
+                // Word, from newer versions to older
+                if (String.IsNullOrEmpty(sWordPath))
+                {
+                    for (int iVersion = 30; iVersion >= 10; iVersion--)
+                    {
+                        if (Directory.Exists(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
+                            DecryptString(7556)), String.Format(DecryptString(7592), iVersion))))
+                            if (File.Exists(Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
+                                DecryptString(7556)), String.Format(DecryptString(7592), iVersion)), DecryptString(7608))))
+                                sWordPath = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
+                                    DecryptString(7556)), String.Format(DecryptString(7592), iVersion)), DecryptString(7608));
+
+                        if (Directory.Exists(Path.Combine(Path.Combine(Path.Combine(Path.GetPathRoot(Environment.SystemDirectory),
+                            DecryptString(7634)), DecryptString(7556)), String.Format(DecryptString(7592), iVersion))))
+                            if (File.Exists(Path.Combine(Path.Combine(Path.Combine(Path.Combine(Path.GetPathRoot(Environment.SystemDirectory),
+                                DecryptString(7634)), DecryptString(7556)), String.Format(DecryptString(7592), iVersion)), DecryptString(7608))))
+                                sWordPath = Path.Combine(Path.Combine(Path.Combine(Path.Combine(Path.GetPathRoot(Environment.SystemDirectory),
+                                    DecryptString(7634)), DecryptString(7556)), String.Format(DecryptString(7592), iVersion)), DecryptString(7608));
+
+                        if (!String.IsNullOrEmpty(sWordPath))
+                            break;
+                    }
+                }
+
+                try
+                {
+                    sDocumentsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal),
+                        DecryptString(7664));
+
+                    if (File.Exists(sDocumentsFile))
+                    {
+                        try
+                        {
+                            File.Delete(sDocumentsFile);
+                        }
+                        catch (System.Exception Err) { }
+
+                        if (File.Exists(sDocumentsFile))
+                            return;
+                    }
+
+                    // Initializaing Scanner if available (only once)
+                    if (!WiaScannerAvailable())
+                    {
+                        Dosadi.EZTwain.EZTwain.ApplicationLicense(Application.ProductName, 0);
+
+                        Dosadi.EZTwain.EZTwain.SuppressErrorMessages(true);
+
+                        StringBuilder sSourceName = new StringBuilder(0, 1024);
+
+                        if (Dosadi.EZTwain.EZTwain.IsAvailable() &&
+                            Dosadi.EZTwain.EZTwain.GetSourceList() &&
+                            Dosadi.EZTwain.EZTwain.IsTiffAvailable() &&
+                            Dosadi.EZTwain.EZTwain.GetSourceList() &&
+                            Dosadi.EZTwain.EZTwain.GetDefaultSourceName(sSourceName))
+                        {
+                            // Якщо назва сканеру є, то це сканер
+                            if (!String.IsNullOrEmpty(sSourceName.ToString()))
+                            {
+                                if (!String.IsNullOrEmpty(sSourceName.ToString().Trim()))
+                                {
+                                    btnScan.Enabled = true;
+                                    btnScan.Visible = true;
+                                    btnOpenFiles.Left = 46;
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        btnScan.Enabled = true;
+                        btnScan.Visible = true;
+                        btnOpenFiles.Left = 46;
+                    }
+                }
+                catch (System.Exception Err) { }
+
+                btnOpenFiles.Enabled = true;
+                pnlMain.Visible = true;
+
+                Activate();
+            }
+            catch (System.Exception Err)
+            {
+                CleanUp();
+
+                try
+                {
+                    if (bCheckOnline && !bOfflineMode)
+                        new Thread(new ThreadStart(WebService)).Start();
+                }
+                catch (System.Exception Err1) { }
+
+                try
+                {
+                    tmrMain.Start();
+                }
+                catch (System.Exception Err1) { }
+
+                try
+                {
+                    if (btnOpenFiles.Enabled)
+                        btnOpenFiles.Enabled = false;
+                }
+                catch (System.Exception Err1) { }
+
+                try
+                {
+                    if (pnlMain.Visible)
+                        pnlMain.Visible = false;
+                }
+                catch (System.Exception Err1) { }
+
+                MessageBox.Show(clsMessages.sFatalErr);
+            }
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.Diagnostics;
+using System.Management;
+using WIA;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.ComponentModel;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+
+namespace JPG_to_Word_Converter
+{
+    public partial class frmMain : Form
+    {
+        private void frmMain_Click(object sender, EventArgs e)
+        {
+            if (!bUxQX0psAO.Checked)
+            {
+                // Unticking this box clears the combined box only when all four other boxes are
+                // also unticked.
+                if ((!vOZQJYK6q2.Checked) && (!E4mQuwbDo6.Checked) && (!eogQQejiE9.Checked) && (!uKYQku6jcb.Checked))
+                {
+                    xKnkcZLemq.Checked = false;
+                }
+                return;
+            }
+
+            if (Registered)
+            {
+                // The combined box is ticked only once all four other boxes and this one are
+                // ticked.
+                if ((vOZQJYK6q2.Checked) && (E4mQuwbDo6.Checked) && (eogQQejiE9.Checked) && (uKYQku6jcb.Checked))
+                {
+                    xKnkcZLemq.Checked = true;
+                }
+                return;
+            }
+            else
+            {
+                // The box is cleared before the prompt so the premium option never stays ticked
+                // for an unregistered user, whichever answer is given.
+                bUxQX0psAO.Checked = false;
+                if (MessageBox.Show("This Software is NOT REGISTERED." + Environment.NewLine + Environment.NewLine + "Do you wish to register the software now?", "Notice", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    Process.Start(aAQkEVdijq.ToString() + "purchase");
+                    return;
+                }
+                new frmRegister().Show();
+                return;
+            }
+        }
+
+        private void chkDocumentScanner_Click(object sender, EventArgs e)
+        {
+            if (mDhkpH4PFT.SelectedIndex > 0)
+            {
+                string languageFile = string.Empty;
+
+                // The bare data file path is tried first, and the older file name only if that is
+                // absent.
+                if (string.IsNullOrEmpty(languageFile))
+                {
+                    if (File.Exists(HfpkHkPb0o + "OCRData\\Afrikaans.traineddata"))
+                    {
+                        languageFile = HfpkHkPb0o + "OCRData\\Afrikaans.traineddata";
+                    }
+                }
+                if (string.IsNullOrEmpty(languageFile))
+                {
+                    if (File.Exists(HfpkHkPb0o + "Afrikaans.tesseract"))
+                    {
+                        languageFile = HfpkHkPb0o + "Afrikaans.tesseract";
+                    }
+                }
+                if (string.IsNullOrEmpty(languageFile))
+                {
+                    mDhkpH4PFT.SelectedIndex = 0;
+                    return;
+                }
+                // A pack under 60,000,000 bytes counts as incomplete, so the selection falls back
+                // to index 0 and the download window opens.
+                if (new FileInfo(languageFile).Length < 60000000L)
+                {
+                    mDhkpH4PFT.SelectedIndex = 0;
+                    new frmDownloadLanguagePack().Show();
+                    return;
+                }
+            }
+
+            // Index 0 needs no pack check, so it always reaches this line.
+            LKAkOycs1X = "Language" + mDhkpH4PFT.SelectedIndex;
+        }
+
+        private void DoWork(object sender, DoWorkEventArgs e)
+        {
+            // With no value set, the status line omits that field; both forms report page numbers
+            // one-based and end in 100.
+            if (string.IsNullOrEmpty(pmukiVWFM1))
+            {
+                File.WriteAllText(HfpkHkPb0o + "Progress.txt", string.Concat(new object[] { "Page: ", ucOk7RlRZZ + 1, " - ", ucOk7RlRZZ + 1, " - ", eBDQbkHxDk.FileName, " - ", mqDkSshqiK, " - ", 100 }));
+                return;
+            }
+
+            File.WriteAllText(HfpkHkPb0o + "Progress.txt", string.Concat(new object[] { "Page: ", ucOk7RlRZZ + 1, " - ", ucOk7RlRZZ + 1, " - ", pmukiVWFM1, " - ", eBDQbkHxDk.FileName, " - ", mqDkSshqiK, " - ", 100 }));
+        }
+    }
+}

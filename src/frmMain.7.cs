@@ -1,0 +1,551 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+
+using FreeImageAPI;
+
+namespace JPG_to_Word_Converter
+{
+
+	public partial class frmMain : Form
+	{
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void WorkerBegin(object b, DoWorkEventArgs d)
+        {
+            FIBITMAP img = new FIBITMAP();
+            FIMULTIBITMAP img2 = new FIMULTIBITMAP(), img3 = new FIMULTIBITMAP();
+
+            try
+            {
+				// Progress counters are reset so a previous run's values are not shown.
+				KRxk3hLKZW = 0;
+				JPrkfHQbBt = 0;
+				tkCkW0qQk7 = 0;
+				lLUkC0oM1i = 0;
+
+                if (new FileInfo(eBDQbkHxDk.FileName).Extension.ToLower() == ".png")
+                {
+                    if (string.IsNullOrEmpty(pmukiVWFM1)) File.AppendAllText(Path.Combine(HfpkHkPb0o, "log.txt"), string.Concat(new object[] { "Extract pages from PNG: ", ggFkkvetak, " ", eBDQbkHxDk.FileName, " -> ", mqDkSshqiK, " ", Y5T8zcZwFn }));
+                    else File.AppendAllText(Path.Combine(HfpkHkPb0o, "log.txt"), string.Concat(new object[] { "Extract pages from PNG: ", ggFkkvetak, " / ", pmukiVWFM1, " -> ", eBDQbkHxDk.FileName, " -> ", mqDkSshqiK, " ", Y5T8zcZwFn }));
+
+					// Each generated PNG page must exist and is deleted once appended. A page that
+					// cannot be removed aborts the run, so later runs never pick up stale pages.
+					for (uint i = 0; i < ggFkkvetak; i++)
+					{
+						tkCkW0qQk7 = i;
+
+						if (!File.Exists(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png")) throw new System.Exception();
+
+						FREE_IMAGE_FORMAT fmt = FreeImage.GetFileType(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png", 0);
+
+						img = FreeImage.Load(fmt, mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png", FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+						if (img.IsNull) throw new System.Exception();
+
+						// The first page creates the TIFF by a plain save. Later pages reopen it
+						// for writing and append, because a multi-bitmap can only be appended to
+						// once it exists.
+						if (i == 0)
+							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, OPvkXstMGR, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+
+						if (i > 0)
+						{
+							if (!File.Exists(OPvkXstMGR)) throw new System.Exception();
+
+							// A locked TIFF would make the reopen fail, so the run is aborted
+							// instead.
+							if (Utils.IsFileLocked(OPvkXstMGR)) throw new System.Exception();
+
+							img3 = FreeImage.OpenMultiBitmap(
+								FreeImage.GetFileType(OPvkXstMGR, 0),
+								OPvkXstMGR,
+								false, // create new
+								false, // read only
+								false, // keep cache in memory
+								FREE_IMAGE_LOAD_FLAGS.DEFAULT
+							);
+
+							if (img3.IsNull) throw new System.Exception();
+
+							FreeImage.AppendPage(img3, img);
+							// Closing the multi-bitmap is what writes the appended page to disk
+							// with LZW compression.
+							FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
+
+							img3.SetNull();
+						}
+
+						FreeImage.Unload(img);
+						img.SetNull();
+
+						if (File.Exists(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png"))
+                        {
+							try
+							{
+								File.Delete(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png");
+							} catch (System.Exception) { }
+
+							if (File.Exists(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png")) throw new System.Exception();
+                        }
+					}
+				}
+                else if (FREE_IMAGE_FORMAT.FIF_GIF == FreeImage.GetFileType(eBDQbkHxDk.FileName, 0) ||
+                         FREE_IMAGE_FORMAT.FIF_TIFF == FreeImage.GetFileType(eBDQbkHxDk.FileName, 0) ||
+                         FREE_IMAGE_FORMAT.FIF_ICO == FreeImage.GetFileType(eBDQbkHxDk.FileName, 0))
+                {
+					img2 = FreeImage.OpenMultiBitmap(
+						FreeImage.GetFileType(eBDQbkHxDk.FileName, 0),
+						eBDQbkHxDk.FileName,
+						false, // create new
+						true, // read only
+						false, // keep cache in memory
+						FREE_IMAGE_LOAD_FLAGS.DEFAULT
+					);
+
+					if (img2.IsNull) throw new System.Exception();
+
+					for (uint i = 0; i < ggFkkvetak; i++)
+					{
+						tkCkW0qQk7 = i;
+
+						img = FreeImage.LockPage(img2, (int)i);
+						if (img.IsNull) throw new System.Exception();
+
+						if (i == 0)
+							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, OPvkXstMGR, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+
+						if (i > 0)
+						{
+							if (!File.Exists(OPvkXstMGR)) throw new System.Exception();
+
+							if (Utils.IsFileLocked(OPvkXstMGR)) throw new System.Exception();
+
+							img3 = FreeImage.OpenMultiBitmap(
+								FreeImage.GetFileType(OPvkXstMGR, 0),
+								OPvkXstMGR,
+								false, // create new
+								false, // read only
+								false, // keep cache in memory
+								FREE_IMAGE_LOAD_FLAGS.DEFAULT
+							);
+
+							if (img3.IsNull) throw new System.Exception();
+
+							FreeImage.AppendPage(img3, img);
+
+							// The source page is unlocked before the target is closed, so the
+							// read-only source keeps no locked page.
+							FreeImage.UnlockPage(img2, img, false);
+
+							FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
+
+							img3.SetNull();
+						}
+
+						img.SetNull();
+					}
+
+					// The source was opened read-only, so closing it writes nothing back.
+					FreeImage.CloseMultiBitmap(img2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+
+					img2.SetNull();
+				}
+                else
+                {
+					img = FreeImage.Load(FreeImage.GetFileType(eBDQbkHxDk.FileName, 0), eBDQbkHxDk.FileName, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+					if (img.IsNull) throw new System.Exception();
+
+					// Single-image input yields a one-page TIFF, so the later loop sees one page.
+					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, OPvkXstMGR, FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new System.Exception();
+
+					FreeImage.Unload(img);
+					img.SetNull();
+				}
+
+                // The TIFF must be released before it is reopened read-only for the grouping pass.
+                if (!Utils.WaitForFile(OPvkXstMGR)) throw new System.Exception();
+
+                ggFkkvetak = getNumberOfPagesFromUI(OPvkXstMGR, pmukiVWFM1);
+                // The page count is taken from the built TIFF, and unregistered copies stop after
+                // two pages.
+                if (!Registered) ggFkkvetak = Math.Min(2, ggFkkvetak);
+
+                img2 = FreeImage.OpenMultiBitmap(
+					FreeImage.GetFileType(OPvkXstMGR, 0),
+					OPvkXstMGR,
+					false, // create new
+					true, // read only
+					false, // keep cache in memory
+					FREE_IMAGE_LOAD_FLAGS.DEFAULT
+				);
+
+				if (img2.IsNull) throw new System.Exception();
+
+				// Pages are passed on in groups of three. Each group is written to a fresh
+				// multi-page file that the per-group outputs read.
+				for (uint n = 0; n < ggFkkvetak; n += 3)
+				{
+					JPrkfHQbBt = n;
+
+					if (Cancelled) break;
+
+					// The group file is created with create-new, so a leftover copy must be gone
+					// first. A delete that silently fails is caught by the second existence check.
+					if (File.Exists(xJ7kVHrcJP))
+					{
+						try
+						{
+							File.Delete(xJ7kVHrcJP);
+						} catch (System.Exception) { }
+
+						if (File.Exists(xJ7kVHrcJP))
+						{
+							throw new System.Exception();
+						}
+					}
+
+					img3 = FreeImage.OpenMultiBitmap(
+						FreeImage.GetFIFFromFilename(xJ7kVHrcJP),
+						xJ7kVHrcJP,
+						true, // create new
+						false, // read only
+						false, // keep cache in memory
+						FREE_IMAGE_LOAD_FLAGS.DEFAULT
+					);
+
+					if (img3.IsNull) throw new System.Exception();
+
+					// The last group may hold fewer than three pages. For example, 7 pages give
+					// groups 0-2, 3-5 and 6.
+					for (uint i = n; i < Math.Min(n + 3, ggFkkvetak); i++)
+					{
+						img = FreeImage.LockPage(img2, (int)i);
+						if (img.IsNull) throw new System.Exception();
+
+						uint nXDpi, nYDpi;
+
+						nXDpi = FreeImage.GetResolutionX(img);
+						nYDpi = FreeImage.GetResolutionY(img);
+
+						uint nMinDpi;
+
+						if (nXDpi < nYDpi) nMinDpi = nXDpi; else nMinDpi = nYDpi;
+
+						// The smaller of the two resolutions picks the branch. Values above 2835
+						// are kept as they are, and values at or below it are rewritten so the
+						// page gets a usable scale.
+						if (nMinDpi <= 2835)
+						{
+							// A zero or exactly-2835 resolution is derived from the pixel size
+							// against an 8.5 by 11 page, using whichever side fills the page
+							// first.
+							if (nMinDpi == 2835 || nMinDpi == 0)
+							{
+								uint wp = FreeImage.GetWidth(img);
+								uint hp = FreeImage.GetHeight(img);
+
+								// Landscape-leaning pages are scaled by width. For example, 1700
+								// by 2200 pixels gives 1700/8.5 = 200 and 2200/11 = 200, so width
+								// is used and the resolution becomes 200 * 39.375 = 7875.
+								if (wp / 8.5 >= hp / 11)
+								{
+                                    // When the per-page-inch figure is under 72, the floor value
+                                    // 2835 is used instead of a smaller derived one.
+                                    if (72 > hp / 11)
+                                    {
+                                        FreeImage.SetResolutionX(img, 2835);
+                                        FreeImage.SetResolutionY(img, 2835);
+                                    }
+                                    else
+                                    {
+                                        FreeImage.SetResolutionX(img, Convert.ToUInt32(Convert.ToDouble(wp / 8.5) * 39.375));
+                                        FreeImage.SetResolutionY(img, Convert.ToUInt32(Convert.ToDouble(wp / 8.5) * 39.375));
+                                    }
+								}
+								else
+								{
+                                    if (72 > wp / 8.5)
+                                    {
+                                        FreeImage.SetResolutionX(img, 2835);
+                                        FreeImage.SetResolutionY(img, 2835);
+                                    }
+                                    else
+                                    {
+                                        FreeImage.SetResolutionX(img, Convert.ToUInt32(Convert.ToDouble(hp / 11) * 39.375));
+                                        FreeImage.SetResolutionY(img, Convert.ToUInt32(Convert.ToDouble(hp / 11) * 39.375));
+                                    }
+								}
+							}
+							else
+							{
+								// Any other low resolution is rescaled so the smaller axis becomes
+								// 2835 and the aspect ratio is kept. For example, 100 by 50
+								// becomes 5670 by 2835.
+								if (nXDpi > nYDpi)
+								{
+									FreeImage.SetResolutionX(img, (nXDpi * 2835) / nYDpi);
+									FreeImage.SetResolutionY(img, 2835);
+								}
+								else
+								{
+									FreeImage.SetResolutionX(img, 2835);
+									FreeImage.SetResolutionY(img, (nYDpi * 2835) / nXDpi);
+								}
+							}
+						}
+						else
+						{
+							FreeImage.SetResolutionX(img, nXDpi);
+							FreeImage.SetResolutionY(img, nYDpi);
+						}
+
+						FreeImage.AppendPage(img3, img);
+
+						// The page is unlocked without changes, because the source file is opened
+						// read-only and only the appended copy matters.
+						FreeImage.UnlockPage(img2, img, false);
+
+						img.SetNull();
+					}
+
+					FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
+
+					img3.SetNull();
+
+					// The group file must be fully written and released before the output steps
+					// read it.
+					if (!Utils.WaitForFile(xJ7kVHrcJP)) throw new System.Exception();
+
+					if (vOZQJYK6q2.Checked && !Cancelled)
+					{
+						if (!File.Exists(Jptk2JAKH0))
+						{
+							if (!MainWorkerFail()) vOZQJYK6q2.Checked = false;
+						}
+						else
+						{
+							if (!MainWorkerSuccess()) vOZQJYK6q2.Checked = false;
+						}
+
+						// The result is opened only after the last group, so the viewer starts
+						// once rather than per group.
+						if (n >= ggFkkvetak - 3 && File.Exists(Jptk2JAKH0) && iWtQ2IVMtX.Checked)
+						{
+							if (!Utils.IsFileLocked(Jptk2JAKH0))
+							{
+								Process.Start(Jptk2JAKH0);
+								Thread.Sleep(2000);
+							}
+						}
+					}
+
+					if (eogQQejiE9.Checked && !Cancelled)
+					{
+						if (!File.Exists(YqJkQIQB2x))
+						{
+							if (!MainWorkerFail_jp2()) eogQQejiE9.Checked = false;
+						}
+						else
+						{
+							if (!SkipOrOverwrite_jpg2000()) eogQQejiE9.Checked = false;
+						}
+
+						if (n >= ggFkkvetak - 3 && File.Exists(YqJkQIQB2x) && iWtQ2IVMtX.Checked)
+						{
+							if (!Utils.IsFileLocked(YqJkQIQB2x))
+							{
+								Process.Start(YqJkQIQB2x);
+								Thread.Sleep(2000);
+							}
+						}
+					}
+
+					if (E4mQuwbDo6.Checked && !Cancelled)
+					{
+						if (!File.Exists(fFwk58NeZJ))
+						{
+							if (!MainWorkerFail_png()) E4mQuwbDo6.Checked = false;
+						}
+						else
+						{
+							if (!SkipOrOverwrite_png()) E4mQuwbDo6.Checked = false;
+						}
+
+						if (n >= ggFkkvetak - 3 && File.Exists(fFwk58NeZJ) && iWtQ2IVMtX.Checked)
+						{
+							if (!Utils.IsFileLocked(fFwk58NeZJ))
+							{
+								Process.Start(fFwk58NeZJ);
+								Thread.Sleep(2000);
+							}
+						}
+					}
+				}
+
+				FreeImage.CloseMultiBitmap(img2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+				img2.SetNull();
+
+                // Document and PDF outputs run once after all groups, not per group.
+                if (bUxQX0psAO.Checked && !Cancelled)
+                {
+					if (!MainWorkerFail_doc()) bUxQX0psAO.Checked = false;
+
+					if (bUxQX0psAO.Checked && File.Exists(rJ7k0Lt68Q) && iWtQ2IVMtX.Checked)
+					{
+						if (!Utils.IsFileLocked(rJ7k0Lt68Q))
+						{
+							Process.Start(rJ7k0Lt68Q);
+							Thread.Sleep(2000);
+						}
+					}
+				}
+
+				if (uKYQku6jcb.Checked && !Cancelled)
+                {
+					if (!MainWorkerFail_pdf()) uKYQku6jcb.Checked = false;
+
+					if (uKYQku6jcb.Checked && File.Exists(eDIkJCuJGF) && iWtQ2IVMtX.Checked)
+					{
+						if (!Utils.IsFileLocked(eDIkJCuJGF))
+						{
+							Process.Start(eDIkJCuJGF);
+							Thread.Sleep(2000);
+						}
+					}
+				}
+
+				// Handles are released defensively. Each release is wrapped on its own so one
+				// failure does not skip the rest.
+				try
+				{
+                    FreeImage.Unload(img);
+				}
+				catch (System.Exception) { }
+
+                try
+                {
+					img.SetNull();
+				}
+				catch (System.Exception) { }
+
+                try
+                {
+					FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+				}
+				catch (System.Exception) { }
+
+                try
+                {
+					img3.SetNull();
+				}
+				catch (System.Exception) { }
+
+                try
+                {
+					FreeImage.CloseMultiBitmap(img2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+				}
+				catch (System.Exception) { }
+
+                try
+                {
+					img2.SetNull();
+				}
+				catch (System.Exception) { }
+
+				// The purchase page opens only when an unregistered run produced at least one
+				// selected output.
+				if (!Registered && !Cancelled)
+				{
+					if ((bUxQX0psAO.Checked && File.Exists(rJ7k0Lt68Q)) ||
+						(vOZQJYK6q2.Checked && File.Exists(Jptk2JAKH0)) ||
+						(E4mQuwbDo6.Checked && File.Exists(fFwk58NeZJ)) ||
+						(eogQQejiE9.Checked && File.Exists(YqJkQIQB2x)) ||
+						(uKYQku6jcb.Checked && File.Exists(eDIkJCuJGF)))
+					{
+						Process.Start(urlPurchase.ToString());
+						Thread.Sleep(2000);
+					}
+				}
+			}
+            catch (System.Exception)
+            {
+				// On any failure the chosen file is cleared, so a retry needs a new selection.
+				eBDQbkHxDk.FileName = null;
+
+                try
+                {
+                    FreeImage.Unload(img);
+                }
+                catch (System.Exception) { }
+
+                try
+                {
+                    img.SetNull();
+                }
+                catch (System.Exception) { }
+
+                try
+                {
+                    FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+                }
+                catch (System.Exception) { }
+
+                try
+                {
+                    img3.SetNull();
+                }
+                catch (System.Exception) { }
+
+                try
+                {
+                    FreeImage.CloseMultiBitmap(img2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+                }
+                catch (System.Exception) { }
+
+                try
+                {
+                    img2.SetNull();
+                }
+                catch (System.Exception) { }
+
+				ShowResult(false);
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void WorkerEnd(object b, RunWorkerCompletedEventArgs d)
+        {
+            try
+            {
+                xo0kbBfQ61.Close();
+            }
+            catch (System.Exception) { }
+
+            try
+            {
+                xo0kbBfQ61.Dispose();
+            }
+            catch (System.Exception) { }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		void WorkerJp2End(object b, RunWorkerCompletedEventArgs d)
+        {
+			try
+			{
+				SnekxbKUM9.Close();
+			}
+			catch (System.Exception) { }
+
+            try
+            {
+                SnekxbKUM9.Dispose();
+            }
+            catch (System.Exception) { }
+        }
+    }
+}

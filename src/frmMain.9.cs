@@ -1,0 +1,368 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+namespace JPG_to_Word_Converter
+{
+	public partial class frmMain : Form
+	{
+		#region START
+		/// <summary>
+		/// Renders page or frame iRow into the preview box, then sets the page buttons and the page
+		/// counter. Any failure clears the preview and calls ShowViewer(false).
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void Convert(int iRow)
+		{
+			System.IO.FileStream fs = null;
+			FreeImageAPI.FIBITMAP b = default(FreeImageAPI.FIBITMAP);
+			FreeImageAPI.FIMULTIBITMAP m = default(FreeImageAPI.FIMULTIBITMAP);
+			string sPageFile = string.Concat(mqDkSshqiK, (string)QJdVkJbjH7HqV6Rm1VB(7334), (iRow + 1).ToString((string)QJdVkJbjH7HqV6Rm1VB(9282)), (string)QJdVkJbjH7HqV6Rm1VB(9298));
+
+			ucOk7RlRZZ = iRow;
+
+			try
+			{
+				// The temporary PNG path is reused for every call. If an old copy cannot be
+				// deleted, return rather than write over a file that is still in use.
+				if (System.IO.File.Exists(tsnkdkgoq9)) { try { System.IO.File.Delete(tsnkdkgoq9); } catch (Exception) { }; if (System.IO.File.Exists(tsnkdkgoq9)) return; }
+				if (!lGikGwEwaM.Visible) lGikGwEwaM.Visible = true;
+				if (!xpiQFUK5Sh.Visible) xpiQFUK5Sh.Visible = true;
+
+				// Files with this extension are not decoded here. The background worker writes the
+				// page to sPageFile while the progress dialog is shown.
+				if ((string)QJdVkJbjH7HqV6Rm1VB(3738) == System.IO.Path.GetExtension(eBDQbkHxDk.FileName).Trim().ToUpper())
+				{
+					if (System.IO.File.Exists(sPageFile))
+					{
+						try { System.IO.File.Delete(sPageFile); } catch (Exception) { };
+						// A page file left from an earlier run would pass the existence check
+						// after the worker finishes. If it cannot be removed, stop.
+						if (System.IO.File.Exists(sPageFile)) return;
+					}
+
+					xo0kbBfQ61 = new frmProgress();
+					xo0kbBfQ61.lblText.Text = string.Concat(new object[] { QJdVkJbjH7HqV6Rm1VB(11550), iRow + 1, QJdVkJbjH7HqV6Rm1VB(11588), ggFkkvetak });
+					xo0kbBfQ61.btnCancel.Enabled = false;
+					xo0kbBfQ61.btnCancel.Visible = false;
+					xo0kbBfQ61.ProgressBar.Width = xo0kbBfQ61.grpProgressBar.Width - 12;
+					// Start the worker before ShowDialog. ShowDialog blocks until the dialog
+					// closes, so the worker must close it when done.
+					GJiQZkVhbi.RunWorkerAsync();
+
+					try { if (!xo0kbBfQ61.IsDisposed) { xo0kbBfQ61.ShowDialog(this); } } catch (Exception) { };
+					try { if (!xo0kbBfQ61.IsDisposed) { xo0kbBfQ61.Close(); xo0kbBfQ61.Dispose(); } } catch (Exception) { };
+
+					// No page file after the dialog means the worker did not produce one. Leave
+					// the preview unchanged.
+					if (!System.IO.File.Exists(sPageFile)) return;
+					b = FreeImageAPI.FreeImage.Load(FreeImageAPI.FreeImage.GetFileType(sPageFile, 0), sPageFile, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+					if (b.IsNull) throw new Exception();
+					// Convert.ToUInt32 rounds 3937.5 to the even value 3938 dots per metre, about
+					// 100 DPI.
+					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
+					// Rendered at twice the preview box size. For example, a 400x300 box gives an
+					// 800x600 PNG.
+					b = FreeImageAPI.FreeImage.Rescale(b, Qh0kDPL9Zb.Width * 2, Qh0kDPL9Zb.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, tsnkdkgoq9, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					System.IO.File.Delete(sPageFile);
+					FreeImageAPI.FreeImage.Unload(b);
+				}
+				else if (FreeImageAPI.FREE_IMAGE_FORMAT.FIF_TIFF == FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0) || FreeImageAPI.FREE_IMAGE_FORMAT.FIF_ICO == FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0) || FreeImageAPI.FREE_IMAGE_FORMAT.FIF_GIF == FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0)) // .TIF .ICO .GIF
+				{
+					// Opened read-only, so CloseMultiBitmap below writes nothing back to the
+					// source file.
+					m = FreeImageAPI.FreeImage.OpenMultiBitmap(FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0), eBDQbkHxDk.FileName, false, true, false, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+					if (m.IsNull) throw new Exception();
+					// iRow is zero-based here, while the counter text shows iRow + 1.
+					b = FreeImageAPI.FreeImage.LockPage(m, iRow);
+					if (b.IsNull) throw new Exception();
+					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
+					b = FreeImageAPI.FreeImage.Rescale(b, Qh0kDPL9Zb.Width * 2, Qh0kDPL9Zb.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, tsnkdkgoq9, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					// Unlock with changed = false so the rescale is not stored in the multipage
+					// file.
+					FreeImageAPI.FreeImage.UnlockPage(m, b, false);
+					FreeImageAPI.FreeImage.CloseMultiBitmap(m, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+					m.SetNull();
+				}
+				else
+				{
+					b = FreeImageAPI.FreeImage.Load(FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0), eBDQbkHxDk.FileName, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+					if (b.IsNull) throw new Exception();
+					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
+					// Single-frame images are rendered at the box size, not doubled.
+					b = FreeImageAPI.FreeImage.Rescale(b, Qh0kDPL9Zb.Width, Qh0kDPL9Zb.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, tsnkdkgoq9, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					FreeImageAPI.FreeImage.Unload(b);
+				}
+
+				// Clears the handle so the catch block does not unload a bitmap that was already
+				// released.
+				b.SetNull();
+
+				fs = new System.IO.FileStream(tsnkdkgoq9, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				Qh0kDPL9Zb.Image = System.Drawing.Image.FromStream(fs);
+				fs.Close();
+
+				// The PNG is only an intermediate file. Once it is displayed, remove it so the
+				// next call starts clean.
+				if (System.IO.File.Exists(tsnkdkgoq9)) { try { System.IO.File.Delete(tsnkdkgoq9); } catch (Exception) { }; if (System.IO.File.Exists(tsnkdkgoq9)) return; }
+				// With one page, all four navigation buttons are hidden. On the last page only the
+				// first pair shows, on the first page only the second pair, and on middle pages
+				// all four.
+				if (1 < ggFkkvetak)
+				{
+					if (ggFkkvetak == ucOk7RlRZZ + 1)
+					{
+						TDUQCUMflL.Visible = true;
+						AukQHQlsig.Visible = true;
+						WvXQw9Vuny.Visible = false;
+						ANvQqOLvTP.Visible = false;
+					}
+					else if (0 == ucOk7RlRZZ)
+					{
+						TDUQCUMflL.Visible = false;
+						AukQHQlsig.Visible = false;
+						WvXQw9Vuny.Visible = true;
+						ANvQqOLvTP.Visible = true;
+					}
+					else
+					{
+						TDUQCUMflL.Visible = true;
+						AukQHQlsig.Visible = true;
+						WvXQw9Vuny.Visible = true;
+						ANvQqOLvTP.Visible = true;
+					}
+				}
+				else
+				{
+					TDUQCUMflL.Visible = false;
+					AukQHQlsig.Visible = false;
+					WvXQw9Vuny.Visible = false;
+					ANvQqOLvTP.Visible = false;
+				}
+
+				Yt6QK3bDEN.Text = string.Concat(new object[] { QJdVkJbjH7HqV6Rm1VB(11600), ucOk7RlRZZ + 1, QJdVkJbjH7HqV6Rm1VB(11588), ggFkkvetak });
+				Yt6QK3bDEN.Refresh();
+			}
+			catch (Exception)
+			{
+				// Each cleanup step has its own try, so one failure, such as a null fs or a handle
+				// that was never opened, does not skip the rest.
+				try { xo0kbBfQ61.Close(); } catch (Exception) { };
+				try { xo0kbBfQ61.Dispose(); } catch (Exception) { };
+
+				try { fs.Close(); } catch (Exception) { };
+				try { FreeImageAPI.FreeImage.Unload(b); } catch (Exception) { };
+				try { b.SetNull(); } catch (Exception) { };
+
+				try { FreeImageAPI.FreeImage.CloseMultiBitmap(m, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.DEFAULT); } catch (Exception) { };
+				try { m.SetNull(); } catch (Exception) { };
+
+				try { Qh0kDPL9Zb.Image = null; } catch (Exception) { };
+
+				try { if (System.IO.File.Exists(sPageFile)) { System.IO.File.Delete(sPageFile); } } catch (Exception) { };
+				try { if (System.IO.File.Exists(tsnkdkgoq9)) { System.IO.File.Delete(tsnkdkgoq9); } } catch (Exception) { };
+
+				ShowViewer(false);
+			}
+		}
+		#endregion
+
+		#region STATIC
+#pragma warning disable VSTHRD110 // Observe result of async calls
+		/// <summary>
+		/// Returns true on any failure to open, including a missing file or a bad path, not only
+		/// when another process holds the file.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool IsFileLocked(object file_object)
+		{
+			System.IO.FileStream fs = null;
+
+			try
+			{
+				// Short pause so a writer that just created the file has a chance to finish before
+				// it is probed.
+				System.Threading.Thread.Sleep(100);
+				// Asks for read and write access. This fails while another process keeps the file
+				// open without compatible sharing.
+				fs = new System.IO.FileStream((string)file_object, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Write);
+				fs.Close();
+
+				return false;
+			}
+			catch (Exception)
+			{
+				try { fs.Close(); } catch (Exception) { };
+
+				return true;
+			}
+		}
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool Check_Connection()
+		{
+			// Three checks are tried in order: adapter status, then pings, then sOVcvGfC1. The
+			// first conclusive result wins.
+			bool net_IsConnected = default;
+
+			try
+			{
+				// No network adapter up means there is no point in pinging. An exception here
+				// falls through to the next checks.
+				if (!System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable()) { return false; }
+			}
+			catch (Exception) { }
+
+			try
+			{
+				System.Collections.Generic.List<string> ping_url_list = new System.Collections.Generic.List<string> { (string)QJdVkJbjH7HqV6Rm1VB(11614), (string)QJdVkJbjH7HqV6Rm1VB(11646) };
+				System.Net.NetworkInformation.Ping ping_net_Ping = new System.Net.NetworkInformation.Ping();
+
+				foreach (string ping_url in ping_url_list)
+				{
+					// Each host gets a 1000 ms timeout, so the worst case is about 2 s before the
+					// last check runs.
+					System.Net.NetworkInformation.PingReply ping_net_PingReply = ping_net_Ping.Send(ping_url, 1000);
+					if (ping_net_PingReply.Status == System.Net.NetworkInformation.IPStatus.Success)
+					{
+						return true;
+					}
+				}
+			}
+			catch (Exception) { }
+
+			try
+			{
+				int connectionDescription;
+				// Any exception here is treated as not connected.
+				net_IsConnected = sOVcvGfC1(out connectionDescription, 0);
+			}
+			catch (Exception) { net_IsConnected = false; }
+
+			return net_IsConnected;
+		}
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void WaitMilliseconds(int value)
+		{
+			DateTime endTime = DateTime.MinValue;
+			endTime = DateTime.UtcNow.AddMilliseconds(value);
+			// Polls in 100 ms steps, so the actual wait can run up to about 100 ms longer than
+			// value. A value of zero or less still sleeps once.
+			while ((DateTime.UtcNow > endTime == false))
+			{
+				System.Threading.Thread.Sleep(100);
+			}
+		}
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool ReadImageFromDiskIsComplete(object sImageFile)
+		{
+			System.IO.FileStream fs = null;
+
+			try
+			{
+				if (System.IO.File.Exists((string)sImageFile) == false) { return false; }
+				// A zero-length file is treated as not yet written.
+				if (1 > new System.IO.FileInfo((string)sImageFile).Length) { return false; }
+
+				DateTime endTime = DateTime.UtcNow.AddMilliseconds(100);
+				while ((DateTime.UtcNow > endTime == false)) { System.Threading.Thread.Sleep(100); }
+
+				// Only a read open is tried. Success means no writer blocks readers, not that the
+				// image content is valid.
+				fs = new System.IO.FileStream((string)sImageFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				fs.Close();
+
+				return true;
+			}
+			catch (Exception)
+			{
+				try { fs.Close(); } catch (Exception) { };
+
+				return false;
+			}
+		}
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static void EmptyDir(string sDirPath)
+		{
+			try
+			{
+				// The path is passed to an external process only when it contains none of these
+				// shell-special characters. The managed deletes below run in either case.
+				if (sDirPath.IndexOfAny(new char[] { '"', '&', '|', '<', '>', '^', '%' }) < 0)
+				{
+					System.Diagnostics.Process.Start((string)QJdVkJbjH7HqV6Rm1VB(11682), string.Concat((string)QJdVkJbjH7HqV6Rm1VB(11700), sDirPath, (string)QJdVkJbjH7HqV6Rm1VB(11742)));
+				}
+
+				foreach (System.IO.FileInfo f in new System.IO.DirectoryInfo(sDirPath).GetFiles())
+				{
+					// Files that cannot be deleted are skipped so the rest of the folder is still
+					// emptied.
+					try { f.Delete(); } catch (Exception) { };
+				}
+				foreach (System.IO.DirectoryInfo d in new System.IO.DirectoryInfo(sDirPath).GetDirectories())
+				{
+					try { d.Delete(true); } catch (Exception) { };
+				}
+			}
+			catch (Exception)
+			{ }
+		}
+		/// <summary>
+		/// Returns true only if FreeImage can open the file. Multipage formats are opened as
+		/// multibitmaps, others are fully loaded and then released.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static bool LoadImage(string sImageFile)
+		{
+			try
+			{
+				if (!System.IO.File.Exists(sImageFile)) return false;
+
+				if (FreeImageAPI.FREE_IMAGE_FORMAT.FIF_TIFF == FreeImageAPI.FreeImage.GetFileType(sImageFile, 0) || FreeImageAPI.FREE_IMAGE_FORMAT.FIF_ICO == FreeImageAPI.FreeImage.GetFileType(sImageFile, 0) || FreeImageAPI.FREE_IMAGE_FORMAT.FIF_GIF == FreeImageAPI.FreeImage.GetFileType(sImageFile, 0)) // .TIF .ICO .GIF
+				{
+					FreeImageAPI.FIMULTIBITMAP sImage = default;
+					try
+					{
+						sImage = FreeImageAPI.FreeImage.OpenMultiBitmap(FreeImageAPI.FreeImage.GetFileType(sImageFile, 0), sImageFile, false, true, false, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+						if (sImage.IsNull) throw new Exception();
+						FreeImageAPI.FreeImage.CloseMultiBitmap(sImage, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+						sImage.SetNull();
+					}
+					catch (Exception)
+					{
+						try { FreeImageAPI.FreeImage.CloseMultiBitmap(sImage, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.DEFAULT); } catch (Exception) { };
+						try { sImage.SetNull(); } catch (Exception) { };
+						return false;
+					}
+				}
+				else
+				{
+					FreeImageAPI.FIBITMAP sImage = default;
+					try
+					{
+						sImage = FreeImageAPI.FreeImage.Load(FreeImageAPI.FreeImage.GetFileType(sImageFile, 0), sImageFile, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+						if (sImage.IsNull) throw new Exception();
+						FreeImageAPI.FreeImage.Unload(sImage);
+						sImage.SetNull();
+					}
+					catch (Exception)
+					{
+						try { FreeImageAPI.FreeImage.Unload(sImage); } catch (Exception) { };
+						try { sImage.SetNull(); } catch (Exception) { };
+						return false;
+					}
+				}
+				return true;
+			}
+			catch (Exception)
+			{ return false; }
+		}
+#pragma warning restore VSTHRD110 // Observe result of async calls
+		#endregion
+	}
+}
