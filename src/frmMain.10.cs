@@ -34,7 +34,7 @@ namespace JPG_to_Word_Converter
 				return 0;
 			}
 
-			bool isPdf = wpSxEqbzKuEqf6c8Onk(QJdVkJbjH7HqV6Rm1VB(3738), KNMgTEbBiUAjgVt1F85(cXSEAdbec2GWPMVGCRk(YqpAO1b91qaSuQmcuYH(inputFile))));
+			bool isPdf = StringsEqual(GetString(3738), TrimText(ToLowerText(GetFileExtension(inputFile))));
 			if (isPdf)
 			{
 				PdfReader reader = null;
@@ -116,7 +116,7 @@ namespace JPG_to_Word_Converter
 				}
 			}
 
-			if (V61hf6JArI2gAt8tRvB(inputFile))								// a single-page file
+			if (LoadImage(inputFile))								// a single-page file
 			{
 				return 1;
 			}
@@ -208,41 +208,41 @@ namespace JPG_to_Word_Converter
 				reader = new PdfReader(inputFile);								// initialize the PDF reader
 				stamper = new PdfStamper(reader, new FileStream(outputFile, FileMode.Create, FileAccess.ReadWrite)); // initialize the stamper by passing the PDF reader
 				QGnNilYw37BM5RuhTIP(stamper, false);
-				Dictionary<string, string> info = reader.Info;
+				System.util.INullValueDictionary<string, string> info = reader.Info;
 				if (SetPDFSettings)												// if 'SetPDFSettings'...
 				{
 					// Existing entries are removed first because Dictionary.Add throws on a
 					// duplicate key. A setting left empty therefore clears that property instead
 					// of keeping the old value.
-					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(11752)))
-						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(11752));
+					if (info.ContainsKey((string)GetString(11752)))
+						info.Remove((string)GetString(11752));
 
-					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(11768)))
-						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(11768));
+					if (info.ContainsKey((string)GetString(11768)))
+						info.Remove((string)GetString(11768));
 
-					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(11782)))
-						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(11782));
+					if (info.ContainsKey((string)GetString(11782)))
+						info.Remove((string)GetString(11782));
 
-					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(11800)))
-						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(11800));
+					if (info.ContainsKey((string)GetString(11800)))
+						info.Remove((string)GetString(11800));
 
-					if (info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(9770)))
-						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(9770));
+					if (info.ContainsKey((string)GetString(9770)))
+						info.Remove((string)GetString(9770));
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sAuthor))			// if clsPDFSettings.sAuthor is not empty
-						info.Add((string)QJdVkJbjH7HqV6Rm1VB(11752), clsPDFSettings.sAuthor);
+						info.Add((string)GetString(11752), clsPDFSettings.sAuthor);
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sTitle))			// if clsPDFSettings.sTitle is not empty
-						info.Add((string)QJdVkJbjH7HqV6Rm1VB(11768), clsPDFSettings.sTitle);
+						info.Add((string)GetString(11768), clsPDFSettings.sTitle);
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sSubject))			// if clsPDFSettings.sSubject is not empty
-						info.Add((string)QJdVkJbjH7HqV6Rm1VB(11782), clsPDFSettings.sSubject);
+						info.Add((string)GetString(11782), clsPDFSettings.sSubject);
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sKeywords))		// if clsPDFSettings.sKeywords is not empty
-						info.Add((string)QJdVkJbjH7HqV6Rm1VB(11800), clsPDFSettings.sKeywords);
+						info.Add((string)GetString(11800), clsPDFSettings.sKeywords);
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sCreator))			// if clsPDFSettings.sCreator is not empty
-						info.Add((string)QJdVkJbjH7HqV6Rm1VB(9770), clsPDFSettings.sCreator);
+						info.Add((string)GetString(9770), clsPDFSettings.sCreator);
 
 					if (clsPDFSettings.EncryptPDF)								// if clsPDFSettings.EncryptPDF is true
 					{
@@ -253,24 +253,24 @@ namespace JPG_to_Word_Converter
 				}
 				else															// otherwise...
 				{
-					if (!info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(9770)))
+					if (!info.ContainsKey((string)GetString(9770)))
 					{
-						info.Add((string)QJdVkJbjH7HqV6Rm1VB(9770), (string)T9Z3WPJ9n8RgPNkR7cj());
+						info.Add((string)GetString(9770), (string)T9Z3WPJ9n8RgPNkR7cj());
 					}
-					else if (zc2fjPric33gEPre9dg(lti4g5bxAlC76Jk4BD7(), info[(string)QJdVkJbjH7HqV6Rm1VB(9770)]))
+					else if (zc2fjPric33gEPre9dg(lti4g5bxAlC76Jk4BD7(), info[(string)GetString(9770)]))
 					{
-						info.Remove((string)QJdVkJbjH7HqV6Rm1VB(9770));
-						info.Add((string)QJdVkJbjH7HqV6Rm1VB(9770), (string)lti4g5bxAlC76Jk4BD7());
+						info.Remove((string)GetString(9770));
+						info.Add((string)GetString(9770), (string)lti4g5bxAlC76Jk4BD7());
 					}
 				}
-				if (!info.ContainsKey((string)QJdVkJbjH7HqV6Rm1VB(9788)))
+				if (!info.ContainsKey((string)GetString(9788)))
 				{
-					info.Add((string)QJdVkJbjH7HqV6Rm1VB(9788), (string)T9Z3WPJ9n8RgPNkR7cj());
+					info.Add((string)GetString(9788), (string)T9Z3WPJ9n8RgPNkR7cj());
 				}
-				else if (zc2fjPric33gEPre9dg(T9Z3WPJ9n8RgPNkR7cj(), info[(string)QJdVkJbjH7HqV6Rm1VB(9788)]))
+				else if (zc2fjPric33gEPre9dg(T9Z3WPJ9n8RgPNkR7cj(), info[(string)GetString(9788)]))
 				{
-					info.Remove((string)QJdVkJbjH7HqV6Rm1VB(9788));
-					info.Add((string)QJdVkJbjH7HqV6Rm1VB(9788), (string)T9Z3WPJ9n8RgPNkR7cj());
+					info.Remove((string)GetString(9788));
+					info.Add((string)GetString(9788), (string)T9Z3WPJ9n8RgPNkR7cj());
 				}
 				// The properties are only written out when the stamper closes.
 				stamper.MoreInfo = info;										// set MoreInfo in the stamper
@@ -313,9 +313,9 @@ namespace JPG_to_Word_Converter
 		protected override void Dispose(bool disposing)
 		{
 			// Components are disposed only on an explicit Dispose, not during finalization.
-			if (disposing && jf9k6f4FhA != null)
+			if (disposing && components != null)
 			{
-				jf9k6f4FhA.Dispose();											// dispose of the components
+				components.Dispose();											// dispose of the components
 			}
 			base.Dispose(disposing);
 		}

@@ -157,6 +157,7 @@ namespace JPG_to_Word_Converter
             this.btnScanStart.Text = "스캔 시작";
             this.btnScanStart.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnScanStart.UseVisualStyleBackColor = true;
+            this.btnScanStart.Visible = false;
             this.btnScanStart.Click += new System.EventHandler(this.btnScanStart_Click);
             // 
             // gbxImageOpen
@@ -183,7 +184,7 @@ namespace JPG_to_Word_Converter
             this.btnImageOpen.Text = "";
             this.btnImageOpen.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnImageOpen.UseVisualStyleBackColor = true;
-            this.btnImageOpen.Click += new System.EventHandler(this.btnImageOpen_Click);
+            this.btnImageOpen.Click += new System.EventHandler(this.SelectFile_Click);
             // 
             // gbxImageOption
             // 
@@ -232,7 +233,7 @@ namespace JPG_to_Word_Converter
             this.cbxExtraOption.TabIndex = 8;
             this.cbxExtraOption.Text = "";
             this.cbxExtraOption.UseVisualStyleBackColor = true;
-            this.cbxExtraOption.CheckedChanged += new System.EventHandler(this.cbxExtraOption_CheckedChanged);
+            this.cbxExtraOption.CheckedChanged += new System.EventHandler(this.OnMasterOptionCheckedChanged);
             // 
             // gbxImageFilter
             // 
@@ -285,7 +286,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption1.TabIndex = 7;
             this.cbxOption1.Text = "";
             this.cbxOption1.UseVisualStyleBackColor = true;
-            this.cbxOption1.CheckedChanged += new System.EventHandler(this.cbxOption1_CheckedChanged);
+            this.cbxOption1.CheckedChanged += new System.EventHandler(this.frmMain_Click);
             // 
             // cbxOption3
             // 
@@ -299,7 +300,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption3.TabIndex = 6;
             this.cbxOption3.Text = "";
             this.cbxOption3.UseVisualStyleBackColor = true;
-            this.cbxOption3.CheckedChanged += new System.EventHandler(this.cbxOption3_CheckedChanged);
+            this.cbxOption3.CheckedChanged += new System.EventHandler(this.OnOptionCheckedChanged);
             // 
             // cbxOption4
             // 
@@ -311,7 +312,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption4.TabIndex = 5;
             this.cbxOption4.Text = "";
             this.cbxOption4.UseVisualStyleBackColor = true;
-            this.cbxOption4.CheckedChanged += new System.EventHandler(this.cbxOption4_CheckedChanged);
+            this.cbxOption4.CheckedChanged += new System.EventHandler(this.cbOption_CheckedChanged);
             // 
             // cbxOption2
             // 
@@ -323,7 +324,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption2.TabIndex = 4;
             this.cbxOption2.Text = "";
             this.cbxOption2.UseVisualStyleBackColor = true;
-            this.cbxOption2.CheckedChanged += new System.EventHandler(this.cbxOption2_CheckedChanged);
+            this.cbxOption2.CheckedChanged += new System.EventHandler(this.OnSecondaryOptionCheckedChanged);
             // 
             // cbxOption5
             // 
@@ -335,7 +336,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption5.TabIndex = 3;
             this.cbxOption5.Text = "";
             this.cbxOption5.UseVisualStyleBackColor = true;
-            this.cbxOption5.CheckedChanged += new System.EventHandler(this.cbxOption5_CheckedChanged);
+            this.cbxOption5.CheckedChanged += new System.EventHandler(this.cbPrinter_CheckedChanged);
             // 
             // gbxDocument
             // 
@@ -449,8 +450,8 @@ namespace JPG_to_Word_Converter
             // Both events are wired: Scroll fires only for user movement of the thumb, while
             // ValueChanged also fires when code assigns Value, so any work placed in both handlers
             // can run twice for one user move.
-            this.tbLevel.Scroll += new System.EventHandler(this.tbLevel_Scroll);
-            this.tbLevel.ValueChanged += new System.EventHandler(this.tbLevel_ValueChanged);
+            this.tbLevel.Scroll += new System.EventHandler(this.OnQualityTrackBarChanged);
+            this.tbLevel.ValueChanged += new System.EventHandler(this.OnQualityTrackBarChanged);
             // 
             // btnDocumentApply
             // 
@@ -461,7 +462,7 @@ namespace JPG_to_Word_Converter
             this.btnDocumentApply.TabIndex = 0;
             this.btnDocumentApply.Text = "";
             this.btnDocumentApply.UseVisualStyleBackColor = true;
-            this.btnDocumentApply.Click += new System.EventHandler(this.btnDocumentApply_Click);
+            this.btnDocumentApply.Click += new System.EventHandler(this.button3_Click);
             // 
             // gbxDocOption
             // 
@@ -490,7 +491,7 @@ namespace JPG_to_Word_Converter
             this.cbxDocOption2.TabIndex = 1;
             this.cbxDocOption2.Text = "";
             this.cbxDocOption2.UseVisualStyleBackColor = true;
-            this.cbxDocOption2.CheckedChanged += new System.EventHandler(this.cbxDocOption2_CheckedChanged);
+            this.cbxDocOption2.CheckedChanged += new System.EventHandler(this.OnHtmlOptionCheckedChanged);
             // 
             // cbxDocOption1
             // 
@@ -506,7 +507,7 @@ namespace JPG_to_Word_Converter
             this.cbxDocOption1.TabIndex = 0;
             this.cbxDocOption1.Text = "";
             this.cbxDocOption1.UseVisualStyleBackColor = true;
-            this.cbxDocOption1.CheckedChanged += new System.EventHandler(this.cbxDocOption1_CheckedChanged);
+            this.cbxDocOption1.CheckedChanged += new System.EventHandler(this.OnMetadataOptionCheckedChanged);
             // 
             // gbxListSelect
             // 
@@ -588,7 +589,7 @@ namespace JPG_to_Word_Converter
             this.cmbListSelect.TabIndex = 1;
             // SelectedIndexChanged also fires when code assigns SelectedIndex, not only on user
             // choice.
-            this.cmbListSelect.SelectedIndexChanged += new System.EventHandler(this.cmbListSelect_SelectedIndexChanged);
+            this.cmbListSelect.SelectedIndexChanged += new System.EventHandler(this.chkDocumentScanner_Click);
             // 
             // lblListSelect
             // 
@@ -622,7 +623,7 @@ namespace JPG_to_Word_Converter
             this.rbnMode2.TabIndex = 44;
             this.rbnMode2.Text = "";
             this.rbnMode2.UseVisualStyleBackColor = true;
-            this.rbnMode2.CheckedChanged += new System.EventHandler(this.rbnMode2_CheckedChanged);
+            this.rbnMode2.CheckedChanged += new System.EventHandler(this.OnBrowseFolderClick);
             // 
             // rbnMode1
             // 
@@ -639,7 +640,7 @@ namespace JPG_to_Word_Converter
             this.rbnMode1.TabStop = true;
             this.rbnMode1.Text = "";
             this.rbnMode1.UseVisualStyleBackColor = true;
-            this.rbnMode1.CheckedChanged += new System.EventHandler(this.rbnMode1_CheckedChanged);
+            this.rbnMode1.CheckedChanged += new System.EventHandler(this.OnFileSelectionChanged);
             // 
             // gbxPreview
             // 
@@ -700,7 +701,7 @@ namespace JPG_to_Word_Converter
             this.btnPrev.TabIndex = 42;
             this.btnPrev.Text = "";
             this.btnPrev.UseVisualStyleBackColor = true;
-            this.btnPrev.Click += new System.EventHandler(this.btnPrev_Click);
+            this.btnPrev.Click += new System.EventHandler(this.btnPrevious_Click);
             // 
             // btnNext
             // 
@@ -826,7 +827,7 @@ namespace JPG_to_Word_Converter
             this.btnWordFileMake.TabIndex = 32;
             this.btnWordFileMake.Text = "";
             this.btnWordFileMake.UseVisualStyleBackColor = true;
-            this.btnWordFileMake.Click += new System.EventHandler(this.btnWordFileMake_Click);
+            this.btnWordFileMake.Click += new System.EventHandler(this.btnConvert_Click);
             // 
             // gbxMake
             // 
@@ -860,12 +861,12 @@ namespace JPG_to_Word_Converter
             // WorkTimer
             // 
             this.WorkTimer.Interval = 5000;
-            this.WorkTimer.Tick += new System.EventHandler(this.WorkTimer_Tick);
+            this.WorkTimer.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // ClockTimer
             // 
             this.ClockTimer.Interval = 1000;
-            this.ClockTimer.Tick += new System.EventHandler(this.ClockTimer_Tick);
+            this.ClockTimer.Tick += new System.EventHandler(this.OnProgressTimerTick);
             // 
             // mnsMain
             // 
@@ -885,7 +886,7 @@ namespace JPG_to_Word_Converter
             this.tsmiMenu1.Name = "tsmiMenu1";
             this.tsmiMenu1.Size = new System.Drawing.Size(77, 20);
             this.tsmiMenu1.Text = "";
-            this.tsmiMenu1.Click += new System.EventHandler(this.tsmiMenu1_Click);
+            this.tsmiMenu1.Click += new System.EventHandler(this.OnMenuButtonClick);
             // 
             // tsmiMenu2
             // 
@@ -922,7 +923,7 @@ namespace JPG_to_Word_Converter
             this.tsmiMenu2_3.Name = "tsmiMenu2_3";
             this.tsmiMenu2_3.Size = new System.Drawing.Size(103, 22);
             this.tsmiMenu2_3.Text = "";
-            this.tsmiMenu2_3.Click += new System.EventHandler(this.tsmiMenu2_3_Click);
+            this.tsmiMenu2_3.Click += new System.EventHandler(this.mnuPdfOptions_Click);
             // 
             // tsmiMenu3
             // 
@@ -941,28 +942,28 @@ namespace JPG_to_Word_Converter
             this.tsmiMenu3_1.Name = "tsmiMenu3_1";
             this.tsmiMenu3_1.Size = new System.Drawing.Size(135, 22);
             this.tsmiMenu3_1.Text = "";
-            this.tsmiMenu3_1.Click += new System.EventHandler(this.tsmiMenu3_1_Click);
+            this.tsmiMenu3_1.Click += new System.EventHandler(this.mnuAbout_Click);
             // 
             // tsmiMenu3_2
             // 
             this.tsmiMenu3_2.Name = "tsmiMenu3_2";
             this.tsmiMenu3_2.Size = new System.Drawing.Size(135, 22);
             this.tsmiMenu3_2.Text = "";
-            this.tsmiMenu3_2.Click += new System.EventHandler(this.tsmiMenu3_2_Click);
+            this.tsmiMenu3_2.Click += new System.EventHandler(this.mnuHelp_Click);
             // 
             // tsmiMenu3_3
             // 
             this.tsmiMenu3_3.Name = "tsmiMenu3_3";
             this.tsmiMenu3_3.Size = new System.Drawing.Size(135, 22);
             this.tsmiMenu3_3.Text = "";
-            this.tsmiMenu3_3.Click += new System.EventHandler(this.tsmiMenu3_3_Click);
+            this.tsmiMenu3_3.Click += new System.EventHandler(this.mnuInfo_Click);
             // 
             // tsmiMenu3_4
             // 
             this.tsmiMenu3_4.Name = "tsmiMenu3_4";
             this.tsmiMenu3_4.Size = new System.Drawing.Size(135, 22);
             this.tsmiMenu3_4.Text = "";
-            this.tsmiMenu3_4.Click += new System.EventHandler(this.tsmiMenu3_4_Click);
+            this.tsmiMenu3_4.Click += new System.EventHandler(this.mnuSupport_Click);
             // 
             // BWorker1
             // 
@@ -970,14 +971,14 @@ namespace JPG_to_Word_Converter
             // DoWork runs on a thread-pool thread, so its handler must not touch these controls
             // directly; RunWorkerCompleted is raised back on the thread that called
             // RunWorkerAsync, which is the place for UI updates.
-            this.BWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWorker1_DoWork);
-            this.BWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWorker1_RunWorkerCompleted);
+            this.BWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.WorkerBegin);
+            this.BWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.WorkerJp2End);
             // 
             // BWorker2
             // 
             this.BWorker2.WorkerSupportsCancellation = true;
-            this.BWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWorker2_DoWork);
-            this.BWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWorker2_RunWorkerCompleted);
+            this.BWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.DoWork);
+            this.BWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.WorkerEnd);
             // 
             // frmMain
             // 
@@ -1008,6 +1009,7 @@ namespace JPG_to_Word_Converter
             // closes, not just once at startup; Load is the one-time hook.
             this.Activated += new System.EventHandler(this.frmMain_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.gbxScanner.ResumeLayout(false);
             this.gbxImageOpen.ResumeLayout(false);

@@ -20,38 +20,38 @@ namespace JPG_to_Word_Converter
 
             // With no format selected there is nothing to convert, so the open-output option is
             // also cleared before returning.
-            if (!chkFormat1.Checked && !chkFormat2.Checked && !chkFormat3.Checked && !chkFormat4.Checked && !chkFormat5.Checked)
+            if (!cbxOption1.Checked && !cbxOption2.Checked && !cbxOption3.Checked && !cbxOption4.Checked && !cbxOption5.Checked)
             {
                 MessageBox.Show("" + Environment.NewLine + Environment.NewLine + "");
-                if (chkOpenOutput.Checked)
+                if (cbxAutoOption.Checked)
                 {
-                    chkOpenOutput.Checked = false;
+                    cbxAutoOption.Checked = false;
                 }
                 return;
             }
 
             // The folder is checked before any existing output is deleted, so a bad folder leaves
             // earlier files untouched.
-            if (!Directory.Exists(txtOutputFolder.Text))
+            if (!Directory.Exists(outputPath))
             {
-                MessageBox.Show(clsMessages.sFolderLocateFail + txtOutputFolder.Text);
+                MessageBox.Show(clsMessages.sFolderLocateFail + outputPath);
                 return;
             }
 
-            if (chkFormat1.Checked)
+            if (cbxOption1.Checked)
             {
                 // This choice reads outputFile5, which is only assigned further down, so at this
                 // point it still holds the value from the previous click (or its initial value).
-                if ("" == new FileInfo(txtSourceFile.Text).Extension.ToLower()
-                    || File.Exists(Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "")
-                    || chkFormat5.Checked
-                    || txtSourceFile.Text + "" == outputFile5)
+                if ("" == new FileInfo(ofdImage.FileName).Extension.ToLower()
+                    || File.Exists(Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "")
+                    || cbxOption5.Checked
+                    || ofdImage.FileName + "" == outputFile5)
                 {
-                    outputFile1 = Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "";
+                    outputFile1 = Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "";
                 }
                 else
                 {
-                    outputFile1 = Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "";
+                    outputFile1 = Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "";
                 }
 
                 // An existing output is removed first so that, after conversion, File.Exists
@@ -77,9 +77,9 @@ namespace JPG_to_Word_Converter
                 outputFile1 = string.Empty;
             }
 
-            if (chkFormat2.Checked)
+            if (cbxOption2.Checked)
             {
-                outputFile2 = Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "";
+                outputFile2 = Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "";
                 if (File.Exists(outputFile2))
                 {
                     try { File.Delete(outputFile2); }
@@ -96,9 +96,9 @@ namespace JPG_to_Word_Converter
                 outputFile2 = string.Empty;
             }
 
-            if (chkFormat3.Checked)
+            if (cbxOption3.Checked)
             {
-                outputFile3 = Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "";
+                outputFile3 = Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "";
                 if (File.Exists(outputFile3))
                 {
                     try { File.Delete(outputFile3); }
@@ -115,9 +115,9 @@ namespace JPG_to_Word_Converter
                 outputFile3 = string.Empty;
             }
 
-            if (chkFormat4.Checked)
+            if (cbxOption4.Checked)
             {
-                outputFile4 = Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "";
+                outputFile4 = Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "";
                 if (File.Exists(outputFile4))
                 {
                     try { File.Delete(outputFile4); }
@@ -134,19 +134,19 @@ namespace JPG_to_Word_Converter
                 outputFile4 = string.Empty;
             }
 
-            if (chkFormat5.Checked)
+            if (cbxOption5.Checked)
             {
                 // Unlike format 1, this check sees outputFile1 as already set for this click.
-                if ("" == new FileInfo(txtSourceFile.Text).Extension.ToLower()
-                    || File.Exists(Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "")
-                    || chkFormat1.Checked
-                    || txtSourceFile.Text + "" == outputFile1)
+                if ("" == new FileInfo(ofdImage.FileName).Extension.ToLower()
+                    || File.Exists(Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "")
+                    || cbxOption1.Checked
+                    || ofdImage.FileName + "" == outputFile1)
                 {
-                    outputFile5 = Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "";
+                    outputFile5 = Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "";
                 }
                 else
                 {
-                    outputFile5 = Path.Combine(txtOutputFolder.Text, Path.GetFileNameWithoutExtension(txtSourceFile.Text)) + "";
+                    outputFile5 = Path.Combine(outputPath, Path.GetFileNameWithoutExtension(ofdImage.FileName)) + "";
                 }
 
                 if (File.Exists(outputFile5))
@@ -167,28 +167,28 @@ namespace JPG_to_Word_Converter
 
             // The list of formats is rebuilt in checkbox order, 1 through 5.
             formatList = string.Empty;
-            if (chkFormat1.Checked)
+            if (cbxOption1.Checked)
             {
                 if (string.IsNullOrEmpty(formatList))
                 { formatList = formatList + ""; }
                 else
                 { formatList = formatList + ""; }
             }
-            if (chkFormat2.Checked)
+            if (cbxOption2.Checked)
             {
                 if (string.IsNullOrEmpty(formatList))
                 { formatList = formatList + ""; }
                 else
                 { formatList = formatList + ""; }
             }
-            if (chkFormat3.Checked)
+            if (cbxOption3.Checked)
             {
                 if (string.IsNullOrEmpty(formatList))
                 { formatList = formatList + ""; }
                 else
                 { formatList = formatList + ""; }
             }
-            if (chkFormat4.Checked)
+            if (cbxOption4.Checked)
             {
                 if (string.IsNullOrEmpty(formatList))
                 { formatList = formatList + ""; }
@@ -196,7 +196,7 @@ namespace JPG_to_Word_Converter
                 { formatList = formatList + ""; }
             }
             // Format 5 is skipped if its text is already in the list, so it is not named twice.
-            if (chkFormat5.Checked)
+            if (cbxOption5.Checked)
             {
                 if (string.IsNullOrEmpty(formatList))
                 { formatList = formatList + ""; }
@@ -214,7 +214,7 @@ namespace JPG_to_Word_Converter
             }
 
             // Page count is taken before the registration limit is applied.
-            pageCount = GetPageCount(txtSourceFile.Text, sourceInfo);
+            pageCount = GetPageCount(ofdImage.FileName, pdfPassword);
             if (!Registered)
             {
                 // Unregistered use converts at most two pages; for example, a 10-page source gives
@@ -226,10 +226,11 @@ namespace JPG_to_Word_Converter
 
             progressForm = new frmProgress();
             stopwatch.Start();
+            ClockTimer.Start();
             // The worker starts before the modal progress dialog is shown. ShowDialog blocks here
             // until that form closes, so the code below runs only after conversion ends or is
             // cancelled.
-            bgwConvert.RunWorkerAsync();
+            BWorker1.RunWorkerAsync();
             try
             {
                 // ShowDialog throws on a form that is already visible, hence the check. Any
@@ -255,11 +256,11 @@ namespace JPG_to_Word_Converter
             // A single existing selected output counts as success, even if other selected formats
             // produced nothing.
             if (!Cancelled
-                && ((chkFormat1.Checked && File.Exists(outputFile1))
-                || (chkFormat2.Checked && File.Exists(outputFile2))
-                || (chkFormat3.Checked && File.Exists(outputFile3))
-                || (chkFormat4.Checked && File.Exists(outputFile4))
-                || (chkFormat5.Checked && File.Exists(outputFile5))))
+                && ((cbxOption1.Checked && File.Exists(outputFile1))
+                || (cbxOption2.Checked && File.Exists(outputFile2))
+                || (cbxOption3.Checked && File.Exists(outputFile3))
+                || (cbxOption4.Checked && File.Exists(outputFile4))
+                || (cbxOption5.Checked && File.Exists(outputFile5))))
             {
                 MessageBox.Show("");
             }

@@ -13,7 +13,7 @@ namespace JPG_to_Word_Converter
     public partial class frmMain : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void frmMain_Load(object sender, EventArgs e)
+        private void frmMain_Activated(object sender, EventArgs e)
         {
             try
             {
@@ -38,29 +38,29 @@ namespace JPG_to_Word_Converter
                 {
                     String sConfigFile = String.Empty;
 
-                    if (File.Exists(Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, DecryptString(5828))))
-                        sConfigFile = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, DecryptString(5828));
-                    else if (File.Exists(Path.Combine(Directory.GetParent(Application.StartupPath).FullName, DecryptString(5828))))
-                        sConfigFile = Path.Combine(Directory.GetParent(Application.StartupPath).FullName, DecryptString(5828));
+                    if (File.Exists(Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, GetString(5828))))
+                        sConfigFile = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, GetString(5828));
+                    else if (File.Exists(Path.Combine(Directory.GetParent(Application.StartupPath).FullName, GetString(5828))))
+                        sConfigFile = Path.Combine(Directory.GetParent(Application.StartupPath).FullName, GetString(5828));
 
                     if (!String.IsNullOrEmpty(sConfigFile))
                     {
                         String[] sLines = File.ReadAllLines(sConfigFile);
 
                         if (sLines.Length == 0)
-                            MessageBox.Show(DecryptString(5890));
+                            MessageBox.Show(GetString(5890));
                         else
                         {
                             for (int i = 0; i < sLines.Length; i++)
                             {
                                 if (sLines[i].Length > 15 &&
-                                    sLines[i].Substring(0, 10) != DecryptString(5962) &&
-                                    sLines[i] == DecryptString(5970))
+                                    sLines[i].Substring(0, 10) != GetString(5962) &&
+                                    sLines[i] == GetString(5970))
                                 {
-                                    String sDateLine = String.Concat(new String[] { DecryptString(6036),
-                                        DateTime.Now.Year.ToString(), DecryptString(3574),
-                                        DateTime.Now.Month.ToString(), DecryptString(3574),
-                                        DateTime.Now.Day.ToString(), DecryptString(6104) });
+                                    String sDateLine = String.Concat(new String[] { GetString(6036),
+                                        DateTime.Now.Year.ToString(), GetString(3574),
+                                        DateTime.Now.Month.ToString(), GetString(3574),
+                                        DateTime.Now.Day.ToString(), GetString(6104) });
 
                                     if (sLines[i] != sDateLine)
                                     {
@@ -80,10 +80,10 @@ namespace JPG_to_Word_Converter
                 {
                     String sConfigFile = String.Empty;
 
-                    if (File.Exists(Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, DecryptString(5828))))
-                        sConfigFile = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, DecryptString(5828));
-                    else if (File.Exists(Path.Combine(Directory.GetParent(Application.StartupPath).FullName, DecryptString(5828))))
-                        sConfigFile = Path.Combine(Directory.GetParent(Application.StartupPath).FullName, DecryptString(5828));
+                    if (File.Exists(Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, GetString(5828))))
+                        sConfigFile = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, GetString(5828));
+                    else if (File.Exists(Path.Combine(Directory.GetParent(Application.StartupPath).FullName, GetString(5828))))
+                        sConfigFile = Path.Combine(Directory.GetParent(Application.StartupPath).FullName, GetString(5828));
 
                     if (!String.IsNullOrEmpty(sConfigFile))
                     {
@@ -91,7 +91,7 @@ namespace JPG_to_Word_Converter
 
                         if (sLines.Length == 0)
                         {
-                            MessageBox.Show(DecryptString(6476));
+                            MessageBox.Show(GetString(6476));
                             return;
                         }
 
@@ -100,32 +100,32 @@ namespace JPG_to_Word_Converter
                             if (sLines[i].Length <= 15)
                                 continue;
 
-                            if (sLines[i].Substring(0, 10) != DecryptString(5962) &&
-                                sLines[i] == DecryptString(6114))
+                            if (sLines[i].Substring(0, 10) != GetString(5962) &&
+                                sLines[i] == GetString(6114))
                             {
-                                if (sLines[i] != String.Concat(DecryptString(6168), sConfigValue, DecryptString(6104)))
+                                if (sLines[i] != String.Concat(GetString(6168), valueName, GetString(6104)))
                                 {
-                                    sLines[i] = String.Concat(DecryptString(6168), sConfigValue, DecryptString(6104));
+                                    sLines[i] = String.Concat(GetString(6168), valueName, GetString(6104));
                                     File.WriteAllLines(sConfigFile, sLines);
                                 }
                             }
 
-                            if (sLines[i].Substring(0, 10) != DecryptString(5962) &&
-                                sLines[i] == DecryptString(6224))
+                            if (sLines[i].Substring(0, 10) != GetString(5962) &&
+                                sLines[i] == GetString(6224))
                             {
-                                if (sLines[i] != String.Concat(DecryptString(6290), sConfigValue, DecryptString(6104)))
+                                if (sLines[i] != String.Concat(GetString(6290), valueName, GetString(6104)))
                                 {
-                                    sLines[i] = String.Concat(DecryptString(6290), sConfigValue, DecryptString(6104));
+                                    sLines[i] = String.Concat(GetString(6290), valueName, GetString(6104));
                                     File.WriteAllLines(sConfigFile, sLines);
                                 }
                             }
 
-                            if (sLines[i].Substring(0, 10) != DecryptString(5962) &&
-                                sLines[i] == DecryptString(6358))
+                            if (sLines[i].Substring(0, 10) != GetString(5962) &&
+                                sLines[i] == GetString(6358))
                             {
-                                if (sLines[i] != String.Concat(DecryptString(6416), sConfigValue, DecryptString(6104)))
+                                if (sLines[i] != String.Concat(GetString(6416), valueName, GetString(6104)))
                                 {
-                                    sLines[i] = String.Concat(DecryptString(6416), sConfigValue, DecryptString(6104));
+                                    sLines[i] = String.Concat(GetString(6416), valueName, GetString(6104));
                                     File.WriteAllLines(sConfigFile, sLines);
                                 }
                             }
@@ -137,18 +137,18 @@ namespace JPG_to_Word_Converter
                 #region Register_Check
                 try
                 {
-                    btnOpenFiles.Left = 77;
-                    cmbLanguage.SelectedIndex = 0;
+                    btnImageOpen.Left = 77;
+                    cmbListSelect.SelectedIndex = 0;
 
                     if (bActivatedBuild)
                         Registered = true;
 
                     if (Registered)
                     {
-                        btnRegister.Enabled = false;
-                        btnRegister.Visible = false;
-                        btnBuy.Enabled = false;
-                        btnBuy.Visible = false;
+                        tsmiMenu2_1.Enabled = false;
+                        tsmiMenu2_1.Visible = false;
+                        tsmiMenu2_2.Enabled = false;
+                        tsmiMenu2_2.Visible = false;
                     }
                 }
                 catch (System.Exception Err) { }
@@ -158,14 +158,14 @@ namespace JPG_to_Word_Converter
                 try
                 {
                     if (!Directory.Exists(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
-                        Application.ProductName), DecryptString(6540))))
+                        Application.ProductName), GetString(6540))))
                     {
                         MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
                     sAppDataFolder = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
-                        Application.ProductName), DecryptString(6540));
+                        Application.ProductName), GetString(6540));
                 }
                 catch (System.Exception Err)
                 {
@@ -176,41 +176,41 @@ namespace JPG_to_Word_Converter
                 #region Check_Files_Presence
                 String sProgramFolder = Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName;
 
-                if (!(File.Exists(Path.Combine(sProgramFolder, DecryptString(6586))) &&
-                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6616))) &&
-                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6652))) &&
-                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6686))) &&
-                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6718))) &&
-                    File.Exists(Path.Combine(sProgramFolder, DecryptString(6742)))) ||
-                    !File.Exists(Path.Combine(sProgramFolder, DecryptString(6766))))
+                if (!(File.Exists(Path.Combine(sProgramFolder, GetString(6586))) &&
+                    File.Exists(Path.Combine(sProgramFolder, GetString(6616))) &&
+                    File.Exists(Path.Combine(sProgramFolder, GetString(6652))) &&
+                    File.Exists(Path.Combine(sProgramFolder, GetString(6686))) &&
+                    File.Exists(Path.Combine(sProgramFolder, GetString(6718))) &&
+                    File.Exists(Path.Combine(sProgramFolder, GetString(6742)))) ||
+                    !File.Exists(Path.Combine(sProgramFolder, GetString(6766))))
                 {
                     MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                if (!((File.Exists(Path.Combine(sAppDataFolder, DecryptString(6794))) ||
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6824)))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6854))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6880))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6908))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6932))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6958))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(6982))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7004))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7028))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7052))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7078))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7106))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7134))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7160))) &&
-                    File.Exists(Path.Combine(sAppDataFolder, DecryptString(7188)))) ||
-                    !File.Exists(Path.Combine(sAppDataFolder, DecryptString(7216))))
+                if (!((File.Exists(Path.Combine(sAppDataFolder, GetString(6794))) ||
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(6824)))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(6854))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(6880))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(6908))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(6932))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(6958))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(6982))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(7004))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(7028))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(7052))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(7078))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(7106))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(7134))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(7160))) &&
+                    File.Exists(Path.Combine(sAppDataFolder, GetString(7188)))) ||
+                    !File.Exists(Path.Combine(sAppDataFolder, GetString(7216))))
                 {
                     MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                if (!File.Exists(Path.Combine(sAppDataFolder, DecryptString(7242))))
+                if (!File.Exists(Path.Combine(sAppDataFolder, GetString(7242))))
                 {
                     MessageBox.Show(clsMessages.sFilesMissing, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -218,8 +218,8 @@ namespace JPG_to_Word_Converter
                 #endregion Check_Files_Presence
 
                 #region License_XML_File_Load_Actions
-                sLicenseFile = Path.Combine(sAppDataFolder, DecryptString(7270));
-                xmlLicense = new XmlDocument();
+                sLicenseFile = Path.Combine(sAppDataFolder, GetString(7270));
+                settingsXml = new XmlDocument();
 
                 if (!File.Exists(sLicenseFile))
                 {
@@ -229,8 +229,8 @@ namespace JPG_to_Word_Converter
 
                 try
                 {
-                    xmlLicense.Load(sLicenseFile);
-                    xmlLicense.Save(sLicenseFile);
+                    settingsXml.Load(sLicenseFile);
+                    settingsXml.Save(sLicenseFile);
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -239,8 +239,8 @@ namespace JPG_to_Word_Converter
                 }
 
                 // Зчитуємо дані з файлу ліцензії: електронна пошта та ключ
-                sEMail = xmlLicense.DocumentElement.SelectSingleNode(DecryptString(7296)).InnerText;
-                sKey = xmlLicense.DocumentElement.SelectSingleNode(DecryptString(7312)).InnerText;
+                sEMail = settingsXml.DocumentElement.SelectSingleNode(GetString(7296)).InnerText;
+                sKey = settingsXml.DocumentElement.SelectSingleNode(GetString(7312)).InnerText;
 
                 if (!String.IsNullOrEmpty(sEMail))
                     sEMail = sEMail.Trim();
@@ -257,10 +257,10 @@ namespace JPG_to_Word_Converter
                         !Registered)
                     {
                         Registered = true;
-                        btnRegister.Enabled = false;
-                        btnRegister.Visible = false;
-                        btnBuy.Enabled = false;
-                        btnBuy.Visible = false;
+                        tsmiMenu2_1.Enabled = false;
+                        tsmiMenu2_1.Visible = false;
+                        tsmiMenu2_2.Enabled = false;
+                        tsmiMenu2_2.Visible = false;
                     }
                 }
                 catch (System.Exception Err) { }
@@ -273,22 +273,22 @@ namespace JPG_to_Word_Converter
                 catch (System.Exception Err) { }
                 #endregion License_XML_File_Load_Actions
 
-                tmrMain.Start();
+                WorkTimer.Start();
 
                 // Create TempPath Folder
                 try
                 {
-                    if (!Directory.Exists(Path.Combine(Path.GetTempPath(), DecryptString(7322))))
-                        Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), DecryptString(7322)));
+                    if (!Directory.Exists(Path.Combine(Path.GetTempPath(), GetString(7322))))
+                        Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), GetString(7322)));
 
-                    if (!Directory.Exists(Path.Combine(Path.GetTempPath(), DecryptString(7322))))
+                    if (!Directory.Exists(Path.Combine(Path.GetTempPath(), GetString(7322))))
                     {
                         MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                             Path.GetTempPath(),
-                            DecryptString(3574),
+                            GetString(3574),
                             Environment.NewLine,
                             Environment.NewLine,
-                            DecryptString(3580)
+                            GetString(3580)
                         }));
                         return;
                     }
@@ -298,8 +298,8 @@ namespace JPG_to_Word_Converter
                     // Remove old working folders
                     try
                     {
-                        if (Directory.GetDirectories(Path.Combine(Path.GetTempPath(), DecryptString(7322))).Length > 10)
-                            Directory.Delete(Path.Combine(Path.GetTempPath(), DecryptString(7322)), true);
+                        if (Directory.GetDirectories(Path.Combine(Path.GetTempPath(), GetString(7322))).Length > 10)
+                            Directory.Delete(Path.Combine(Path.GetTempPath(), GetString(7322)), true);
                     }
                     catch (System.Exception Err) { }
 
@@ -310,43 +310,43 @@ namespace JPG_to_Word_Converter
                     {
                         sWrkgID = Path.GetRandomFileName();
 
-                        if (!Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID)))
+                        if (!Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), GetString(7322)), sWrkgID)))
                         {
-                            Directory.CreateDirectory(Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID));
+                            Directory.CreateDirectory(Path.Combine(Path.Combine(Path.GetTempPath(), GetString(7322)), sWrkgID));
 
-                            if (Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID)))
+                            if (Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), GetString(7322)), sWrkgID)))
                                 break;
                         }
                     }
 
-                    if (!Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID)))
+                    if (!Directory.Exists(Path.Combine(Path.Combine(Path.GetTempPath(), GetString(7322)), sWrkgID)))
                     {
                         MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                             Path.GetTempPath(),
-                            DecryptString(3574),
+                            GetString(3574),
                             Environment.NewLine,
-                            DecryptString(3580)
+                            GetString(3580)
                         }));
                         return;
                     }
 
-                    sTempPath = Path.Combine(Path.Combine(Path.GetTempPath(), DecryptString(7322)), sWrkgID);
+                    sTempPath = Path.Combine(Path.Combine(Path.GetTempPath(), GetString(7322)), sWrkgID);
 
-                    // Use sImagesFolder to store JPegs
-                    sImagesFolder = Path.Combine(sTempPath, DecryptString(7334));
+                    // Use workFolder to store JPegs
+                    workFolder = Path.Combine(sTempPath, GetString(7334));
                 }
                 catch (System.Exception Err)
                 {
                     MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                         Path.GetTempPath(),
-                        DecryptString(3574),
+                        GetString(3574),
                         Environment.NewLine,
-                        DecryptString(3580)
+                        GetString(3580)
                     }));
                     return;
                 }
 
-                sTempFile1 = Path.Combine(sTempPath, DecryptString(7340));
+                sTempFile1 = Path.Combine(sTempPath, GetString(7340));
 
                 if (File.Exists(sTempFile1))
                 {
@@ -360,16 +360,16 @@ namespace JPG_to_Word_Converter
                     {
                         MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                             sTempPath,
-                            DecryptString(3574),
+                            GetString(3574),
                             Environment.NewLine,
                             Environment.NewLine,
-                            DecryptString(3580)
+                            GetString(3580)
                         }));
                         return;
                     }
                 }
 
-                sTempFile2 = Path.Combine(sTempPath, DecryptString(7360));
+                sTempFile2 = Path.Combine(sTempPath, GetString(7360));
 
                 if (File.Exists(sTempFile2))
                 {
@@ -383,16 +383,16 @@ namespace JPG_to_Word_Converter
                     {
                         MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                             sTempPath,
-                            DecryptString(3574),
+                            GetString(3574),
                             Environment.NewLine,
                             Environment.NewLine,
-                            DecryptString(3580)
+                            GetString(3580)
                         }));
                         return;
                     }
                 }
 
-                sTempFile3 = Path.Combine(sTempPath, DecryptString(7382));
+                sTempFile3 = Path.Combine(sTempPath, GetString(7382));
 
                 if (File.Exists(sTempFile3))
                 {
@@ -406,10 +406,10 @@ namespace JPG_to_Word_Converter
                     {
                         MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                             sTempPath,
-                            DecryptString(3574),
+                            GetString(3574),
                             Environment.NewLine,
                             Environment.NewLine,
-                            DecryptString(3580)
+                            GetString(3580)
                         }));
                         return;
                     }
@@ -419,23 +419,23 @@ namespace JPG_to_Word_Converter
                 if (Directory.Exists(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
                     Application.ProductName), sUniversalConverterPrinterName)))
                     if (File.Exists(Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
-                        Application.ProductName), sUniversalConverterPrinterName), DecryptString(7402))))
+                        Application.ProductName), sUniversalConverterPrinterName), GetString(7402))))
                         sPrinterExePath = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
-                            Application.ProductName), sUniversalConverterPrinterName), DecryptString(7402));
+                            Application.ProductName), sUniversalConverterPrinterName), GetString(7402));
 
                 // WordPad
                 if (String.IsNullOrEmpty(sWordPadPath))
                 {
-                    if (File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), DecryptString(7434))))
-                        sWordPadPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), DecryptString(7434));
+                    if (File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), GetString(7434))))
+                        sWordPadPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), GetString(7434));
 
-                    if (File.Exists(Path.Combine(Environment.GetEnvironmentVariable(DecryptString(7456)), DecryptString(7434))))
-                        sWordPadPath = Path.Combine(Environment.GetEnvironmentVariable(DecryptString(7456)), DecryptString(7434));
+                    if (File.Exists(Path.Combine(Environment.GetEnvironmentVariable(GetString(7456)), GetString(7434))))
+                        sWordPadPath = Path.Combine(Environment.GetEnvironmentVariable(GetString(7456)), GetString(7434));
 
                     if (File.Exists(Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
-                        DecryptString(7480)), DecryptString(7504)), DecryptString(7530))))
+                        GetString(7480)), GetString(7504)), GetString(7530))))
                         sWordPadPath = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
-                            DecryptString(7480)), DecryptString(7504)), DecryptString(7530));
+                            GetString(7480)), GetString(7504)), GetString(7530));
                 }
 
                 // Word, from newer versions to older
@@ -444,18 +444,18 @@ namespace JPG_to_Word_Converter
                     for (int iVersion = 30; iVersion >= 10; iVersion--)
                     {
                         if (Directory.Exists(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
-                            DecryptString(7556)), String.Format(DecryptString(7592), iVersion))))
+                            GetString(7556)), String.Format(GetString(7592), iVersion))))
                             if (File.Exists(Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
-                                DecryptString(7556)), String.Format(DecryptString(7592), iVersion)), DecryptString(7608))))
+                                GetString(7556)), String.Format(GetString(7592), iVersion)), GetString(7608))))
                                 sWordPath = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles),
-                                    DecryptString(7556)), String.Format(DecryptString(7592), iVersion)), DecryptString(7608));
+                                    GetString(7556)), String.Format(GetString(7592), iVersion)), GetString(7608));
 
                         if (Directory.Exists(Path.Combine(Path.Combine(Path.Combine(Path.GetPathRoot(Environment.SystemDirectory),
-                            DecryptString(7634)), DecryptString(7556)), String.Format(DecryptString(7592), iVersion))))
+                            GetString(7634)), GetString(7556)), String.Format(GetString(7592), iVersion))))
                             if (File.Exists(Path.Combine(Path.Combine(Path.Combine(Path.Combine(Path.GetPathRoot(Environment.SystemDirectory),
-                                DecryptString(7634)), DecryptString(7556)), String.Format(DecryptString(7592), iVersion)), DecryptString(7608))))
+                                GetString(7634)), GetString(7556)), String.Format(GetString(7592), iVersion)), GetString(7608))))
                                 sWordPath = Path.Combine(Path.Combine(Path.Combine(Path.Combine(Path.GetPathRoot(Environment.SystemDirectory),
-                                    DecryptString(7634)), DecryptString(7556)), String.Format(DecryptString(7592), iVersion)), DecryptString(7608));
+                                    GetString(7634)), GetString(7556)), String.Format(GetString(7592), iVersion)), GetString(7608));
 
                         if (!String.IsNullOrEmpty(sWordPath))
                             break;
@@ -465,7 +465,7 @@ namespace JPG_to_Word_Converter
                 try
                 {
                     sDocumentsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal),
-                        DecryptString(7664));
+                        GetString(7664));
 
                     if (File.Exists(sDocumentsFile))
                     {
@@ -499,24 +499,24 @@ namespace JPG_to_Word_Converter
                             {
                                 if (!String.IsNullOrEmpty(sSourceName.ToString().Trim()))
                                 {
-                                    btnScan.Enabled = true;
-                                    btnScan.Visible = true;
-                                    btnOpenFiles.Left = 46;
+                                    btnScanStart.Enabled = true;
+                                    btnScanStart.Visible = true;
+                                    btnImageOpen.Left = 46;
                                 }
                             }
                         }
                     }
                     else
                     {
-                        btnScan.Enabled = true;
-                        btnScan.Visible = true;
-                        btnOpenFiles.Left = 46;
+                        btnScanStart.Enabled = true;
+                        btnScanStart.Visible = true;
+                        btnImageOpen.Left = 46;
                     }
                 }
                 catch (System.Exception Err) { }
 
-                btnOpenFiles.Enabled = true;
-                pnlMain.Visible = true;
+                btnImageOpen.Enabled = true;
+                pnlPageNavi.Visible = true;
 
                 Activate();
             }
@@ -533,21 +533,21 @@ namespace JPG_to_Word_Converter
 
                 try
                 {
-                    tmrMain.Start();
+                    WorkTimer.Start();
                 }
                 catch (System.Exception Err1) { }
 
                 try
                 {
-                    if (btnOpenFiles.Enabled)
-                        btnOpenFiles.Enabled = false;
+                    if (btnImageOpen.Enabled)
+                        btnImageOpen.Enabled = false;
                 }
                 catch (System.Exception Err1) { }
 
                 try
                 {
-                    if (pnlMain.Visible)
-                        pnlMain.Visible = false;
+                    if (pnlPageNavi.Visible)
+                        pnlPageNavi.Visible = false;
                 }
                 catch (System.Exception Err1) { }
 

@@ -48,18 +48,18 @@ namespace JPG_to_Word_Converter
         private void mnuPdfOptions_Click(object sender, EventArgs e)
         {
             new frmPDFOptions().ShowDialog();
-            // Focus goes back to xP4kvQxVMG when it is enabled, otherwise to yElkI25Cl7.
-            if (xP4kvQxVMG.Enabled)
-                xP4kvQxVMG.Focus();
+            // Focus goes back to btnWordFileMake when it is enabled, otherwise to btnImageOpen.
+            if (btnWordFileMake.Enabled)
+                btnWordFileMake.Focus();
             else
-                yElkI25Cl7.Focus();
+                btnImageOpen.Focus();
         }
 
         private void trackBar_ValueChanged(object sender, EventArgs e)
         {
             // Slider positions 0 to 4 map to quality levels. Position 0 and any value outside that
             // range give an empty string.
-            switch (HqVksEc1xf.Value)
+            switch (tbLevel.Value)
             {
                 case 0:
                     Ph9kaZwZxW = string.Empty;
@@ -84,16 +84,16 @@ namespace JPG_to_Word_Converter
 
         private void btnLast_Click(object sender, EventArgs e)
         {
-            // Page indexes run from 0 to ggFkkvetak - 1. Each navigation button acts only when the
-            // move would change the page, so with one page or none sVV8ct1FDx is never called.
-            if (ucOk7RlRZZ < ggFkkvetak - 1)
-                sVV8ct1FDx(ggFkkvetak - 1);
+            // Page indexes run from 0 to pageCount - 1. Each navigation button acts only when the
+            // move would change the page, so with one page or none SelectPage is never called.
+            if (intSetting < pageCount - 1)
+                SelectPage(pageCount - 1);
         }
 
         private void btnPrevious_Click(object sender, EventArgs e)
         {
-            if (0 < ucOk7RlRZZ)
-                sVV8ct1FDx(ucOk7RlRZZ - 1);
+            if (0 < intSetting)
+                SelectPage(intSetting - 1);
         }
 
         /// <summary>
@@ -104,10 +104,10 @@ namespace JPG_to_Word_Converter
         /// </summary>
         private void cbPrinter_CheckedChanged(object sender, EventArgs e)
         {
-            if (!uKYQku6jcb.Checked)
+            if (!cbxOption5.Checked)
             {
-                if (!bUxQX0psAO.Checked && !vOZQJYK6q2.Checked && !E4mQuwbDo6.Checked && !eogQQejiE9.Checked)
-                    xKnkcZLemq.Checked = false;
+                if (!cbxOption1.Checked && !cbxOption2.Checked && !cbxOption3.Checked && !cbxOption4.Checked)
+                    cbxExtraOption.Checked = false;
                 return;
             }
 
@@ -115,10 +115,10 @@ namespace JPG_to_Word_Converter
             // No opens the registration form.
             if (!Registered)
             {
-                uKYQku6jcb.Checked = false;
+                cbxOption5.Checked = false;
                 bool buyNow = DialogResult.Yes == MessageBox.Show(string.Concat(new string[] { "[registration required]", Environment.NewLine, Environment.NewLine, "[purchase question]", Environment.NewLine, Environment.NewLine, "[confirm]" }), "[title]", MessageBoxButtons.YesNo);
                 if (buyNow)
-                    Process.Start(string.Concat(aAQkEVdijq.ToString(), "[url suffix]"));
+                    Process.Start(string.Concat(helpBaseUri.ToString(), "[url suffix]"));
                 else
                     new frmRegister().Show();
                 return;
@@ -138,7 +138,7 @@ namespace JPG_to_Word_Converter
             {
                 MessageBox.Show(string.Concat(new string[] { "[printer missing]", Environment.NewLine, Environment.NewLine, "[download info]", Environment.NewLine, Environment.NewLine, "[closing]" }), this.Text, MessageBoxButtons.OK);
                 new frmDownloadUniversalConverter().Show();
-                uKYQku6jcb.Checked = false;
+                cbxOption5.Checked = false;
                 return;
             }
 
@@ -155,7 +155,7 @@ namespace JPG_to_Word_Converter
                     if (!string.IsNullOrEmpty(new PrinterSettings().PrinterName) && sUniversalConverterPrinterName != new PrinterSettings().PrinterName.Trim())
                     {
                         // The default is set only for an installed printer whose trimmed name
-                        // matches, that passes YXkgNqjBb, and while the default is not already the
+                        // matches, that passes SetDefaultPrinter, and while the default is not already the
                         // converter.
                         foreach (string printer in PrinterSettings.InstalledPrinters)
                         {
@@ -163,7 +163,7 @@ namespace JPG_to_Word_Converter
                                 continue;
                             if (sUniversalConverterPrinterName != printer.Trim())
                                 continue;
-                            if (!YXkgNqjBb(sUniversalConverterPrinterName))
+                            if (!SetDefaultPrinter(sUniversalConverterPrinterName))
                                 continue;
                             if (string.IsNullOrEmpty(new PrinterSettings().PrinterName))
                                 continue;
@@ -199,29 +199,29 @@ namespace JPG_to_Word_Converter
                 || sUniversalConverterPrinterName != new PrinterSettings().PrinterName.Trim())
             {
                 MessageBox.Show(string.Concat("[no default printer]", Environment.NewLine, Environment.NewLine, "[closing]"));
-                uKYQku6jcb.Checked = false;
+                cbxOption5.Checked = false;
                 return;
             }
 
-            // Turning on the printer option also forces vOZQJYK6q2 on.
-            if (!vOZQJYK6q2.Checked)
-                vOZQJYK6q2.Checked = true;
+            // Turning on the printer option also forces cbxOption2 on.
+            if (!cbxOption2.Checked)
+                cbxOption2.Checked = true;
 
             // The master checkbox is set only when all four options are on.
-            if (bUxQX0psAO.Checked && vOZQJYK6q2.Checked && E4mQuwbDo6.Checked && eogQQejiE9.Checked)
-                xKnkcZLemq.Checked = true;
+            if (cbxOption1.Checked && cbxOption2.Checked && cbxOption3.Checked && cbxOption4.Checked)
+                cbxExtraOption.Checked = true;
         }
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            if (ucOk7RlRZZ < ggFkkvetak - 1)
-                sVV8ct1FDx(ucOk7RlRZZ + 1);
+            if (intSetting < pageCount - 1)
+                SelectPage(intSetting + 1);
         }
 
         private void btnFirst_Click(object sender, EventArgs e)
         {
-            if (0 < ucOk7RlRZZ)
-                sVV8ct1FDx(0);
+            if (0 < intSetting)
+                SelectPage(0);
         }
 
         /// <summary>
@@ -230,15 +230,15 @@ namespace JPG_to_Word_Converter
         /// </summary>
         private void cbOption_CheckedChanged(object sender, EventArgs e)
         {
-            if (eogQQejiE9.Checked)
+            if (cbxOption4.Checked)
             {
-                if (bUxQX0psAO.Checked && vOZQJYK6q2.Checked && E4mQuwbDo6.Checked && uKYQku6jcb.Checked)
-                    xKnkcZLemq.Checked = true;
+                if (cbxOption1.Checked && cbxOption2.Checked && cbxOption3.Checked && cbxOption5.Checked)
+                    cbxExtraOption.Checked = true;
             }
             else
             {
-                if (!bUxQX0psAO.Checked && !vOZQJYK6q2.Checked && !E4mQuwbDo6.Checked && !uKYQku6jcb.Checked)
-                    xKnkcZLemq.Checked = false;
+                if (!cbxOption1.Checked && !cbxOption2.Checked && !cbxOption3.Checked && !cbxOption5.Checked)
+                    cbxExtraOption.Checked = false;
             }
         }
     }

@@ -16,13 +16,13 @@ namespace JPG_to_Word_Converter
     {
         private void frmMain_Click(object sender, EventArgs e)
         {
-            if (!bUxQX0psAO.Checked)
+            if (!cbxOption1.Checked)
             {
                 // Unticking this box clears the combined box only when all four other boxes are
                 // also unticked.
-                if ((!vOZQJYK6q2.Checked) && (!E4mQuwbDo6.Checked) && (!eogQQejiE9.Checked) && (!uKYQku6jcb.Checked))
+                if ((!cbxOption2.Checked) && (!cbxOption3.Checked) && (!cbxOption4.Checked) && (!cbxOption5.Checked))
                 {
-                    xKnkcZLemq.Checked = false;
+                    cbxExtraOption.Checked = false;
                 }
                 return;
             }
@@ -31,9 +31,9 @@ namespace JPG_to_Word_Converter
             {
                 // The combined box is ticked only once all four other boxes and this one are
                 // ticked.
-                if ((vOZQJYK6q2.Checked) && (E4mQuwbDo6.Checked) && (eogQQejiE9.Checked) && (uKYQku6jcb.Checked))
+                if ((cbxOption2.Checked) && (cbxOption3.Checked) && (cbxOption4.Checked) && (cbxOption5.Checked))
                 {
-                    xKnkcZLemq.Checked = true;
+                    cbxExtraOption.Checked = true;
                 }
                 return;
             }
@@ -41,10 +41,10 @@ namespace JPG_to_Word_Converter
             {
                 // The box is cleared before the prompt so the premium option never stays ticked
                 // for an unregistered user, whichever answer is given.
-                bUxQX0psAO.Checked = false;
+                cbxOption1.Checked = false;
                 if (MessageBox.Show("This Software is NOT REGISTERED." + Environment.NewLine + Environment.NewLine + "Do you wish to register the software now?", "Notice", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    Process.Start(aAQkEVdijq.ToString() + "purchase");
+                    Process.Start(helpBaseUri.ToString() + "purchase");
                     return;
                 }
                 new frmRegister().Show();
@@ -54,7 +54,7 @@ namespace JPG_to_Word_Converter
 
         private void chkDocumentScanner_Click(object sender, EventArgs e)
         {
-            if (mDhkpH4PFT.SelectedIndex > 0)
+            if (cmbListSelect.SelectedIndex > 0)
             {
                 string languageFile = string.Empty;
 
@@ -62,48 +62,48 @@ namespace JPG_to_Word_Converter
                 // absent.
                 if (string.IsNullOrEmpty(languageFile))
                 {
-                    if (File.Exists(HfpkHkPb0o + "OCRData\\Afrikaans.traineddata"))
+                    if (File.Exists(sAppDataFolder + "OCRData\\Afrikaans.traineddata"))
                     {
-                        languageFile = HfpkHkPb0o + "OCRData\\Afrikaans.traineddata";
+                        languageFile = sAppDataFolder + "OCRData\\Afrikaans.traineddata";
                     }
                 }
                 if (string.IsNullOrEmpty(languageFile))
                 {
-                    if (File.Exists(HfpkHkPb0o + "Afrikaans.tesseract"))
+                    if (File.Exists(sAppDataFolder + "Afrikaans.tesseract"))
                     {
-                        languageFile = HfpkHkPb0o + "Afrikaans.tesseract";
+                        languageFile = sAppDataFolder + "Afrikaans.tesseract";
                     }
                 }
                 if (string.IsNullOrEmpty(languageFile))
                 {
-                    mDhkpH4PFT.SelectedIndex = 0;
+                    cmbListSelect.SelectedIndex = 0;
                     return;
                 }
                 // A pack under 60,000,000 bytes counts as incomplete, so the selection falls back
                 // to index 0 and the download window opens.
                 if (new FileInfo(languageFile).Length < 60000000L)
                 {
-                    mDhkpH4PFT.SelectedIndex = 0;
+                    cmbListSelect.SelectedIndex = 0;
                     new frmDownloadLanguagePack().Show();
                     return;
                 }
             }
 
             // Index 0 needs no pack check, so it always reaches this line.
-            LKAkOycs1X = "Language" + mDhkpH4PFT.SelectedIndex;
+            LKAkOycs1X = "Language" + cmbListSelect.SelectedIndex;
         }
 
         private void DoWork(object sender, DoWorkEventArgs e)
         {
             // With no value set, the status line omits that field; both forms report page numbers
             // one-based and end in 100.
-            if (string.IsNullOrEmpty(pmukiVWFM1))
+            if (string.IsNullOrEmpty(pdfPassword))
             {
-                File.WriteAllText(HfpkHkPb0o + "Progress.txt", string.Concat(new object[] { "Page: ", ucOk7RlRZZ + 1, " - ", ucOk7RlRZZ + 1, " - ", eBDQbkHxDk.FileName, " - ", mqDkSshqiK, " - ", 100 }));
+                File.WriteAllText(sAppDataFolder + "Progress.txt", string.Concat(new object[] { "Page: ", intSetting + 1, " - ", intSetting + 1, " - ", ofdImage.FileName, " - ", workFolder, " - ", 100 }));
                 return;
             }
 
-            File.WriteAllText(HfpkHkPb0o + "Progress.txt", string.Concat(new object[] { "Page: ", ucOk7RlRZZ + 1, " - ", ucOk7RlRZZ + 1, " - ", pmukiVWFM1, " - ", eBDQbkHxDk.FileName, " - ", mqDkSshqiK, " - ", 100 }));
+            File.WriteAllText(sAppDataFolder + "Progress.txt", string.Concat(new object[] { "Page: ", intSetting + 1, " - ", intSetting + 1, " - ", pdfPassword, " - ", ofdImage.FileName, " - ", workFolder, " - ", 100 }));
         }
     }
 }

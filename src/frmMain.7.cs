@@ -23,46 +23,46 @@ namespace JPG_to_Word_Converter
             try
             {
 				// Progress counters are reset so a previous run's values are not shown.
-				KRxk3hLKZW = 0;
-				JPrkfHQbBt = 0;
-				tkCkW0qQk7 = 0;
-				lLUkC0oM1i = 0;
+				counter1 = 0;
+				counter2 = 0;
+				counter3 = 0;
+				counter4 = 0;
 
-                if (new FileInfo(eBDQbkHxDk.FileName).Extension.ToLower() == ".png")
+                if (new FileInfo(ofdImage.FileName).Extension.ToLower() == ".pdf")
                 {
-                    if (string.IsNullOrEmpty(pmukiVWFM1)) File.AppendAllText(Path.Combine(HfpkHkPb0o, "log.txt"), string.Concat(new object[] { "Extract pages from PNG: ", ggFkkvetak, " ", eBDQbkHxDk.FileName, " -> ", mqDkSshqiK, " ", Y5T8zcZwFn }));
-                    else File.AppendAllText(Path.Combine(HfpkHkPb0o, "log.txt"), string.Concat(new object[] { "Extract pages from PNG: ", ggFkkvetak, " / ", pmukiVWFM1, " -> ", eBDQbkHxDk.FileName, " -> ", mqDkSshqiK, " ", Y5T8zcZwFn }));
+                    if (string.IsNullOrEmpty(pdfPassword)) File.AppendAllText(Path.Combine(sAppDataFolder, "log.txt"), string.Concat(new object[] { "Extract pages from PDF: ", pageCount, " ", ofdImage.FileName, " -> ", workFolder, " ", identifierText }));
+                    else File.AppendAllText(Path.Combine(sAppDataFolder, "log.txt"), string.Concat(new object[] { "Extract pages from PDF: ", pageCount, " / ", pdfPassword, " -> ", ofdImage.FileName, " -> ", workFolder, " ", identifierText }));
 
 					// Each generated PNG page must exist and is deleted once appended. A page that
 					// cannot be removed aborts the run, so later runs never pick up stale pages.
-					for (uint i = 0; i < ggFkkvetak; i++)
+					for (uint i = 0; i < pageCount; i++)
 					{
-						tkCkW0qQk7 = i;
+						counter3 = i;
 
-						if (!File.Exists(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png")) throw new System.Exception();
+						if (!File.Exists(workFolder + "generated" + (i + 1).ToString("D4") + ".png")) throw new System.Exception();
 
-						FREE_IMAGE_FORMAT fmt = FreeImage.GetFileType(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png", 0);
+						FREE_IMAGE_FORMAT fmt = FreeImage.GetFileType(workFolder + "generated" + (i + 1).ToString("D4") + ".png", 0);
 
-						img = FreeImage.Load(fmt, mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png", FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+						img = FreeImage.Load(fmt, workFolder + "generated" + (i + 1).ToString("D4") + ".png", FREE_IMAGE_LOAD_FLAGS.DEFAULT);
 						if (img.IsNull) throw new System.Exception();
 
 						// The first page creates the TIFF by a plain save. Later pages reopen it
 						// for writing and append, because a multi-bitmap can only be appended to
 						// once it exists.
 						if (i == 0)
-							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, OPvkXstMGR, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
 
 						if (i > 0)
 						{
-							if (!File.Exists(OPvkXstMGR)) throw new System.Exception();
+							if (!File.Exists(sTempFile1)) throw new System.Exception();
 
 							// A locked TIFF would make the reopen fail, so the run is aborted
 							// instead.
-							if (Utils.IsFileLocked(OPvkXstMGR)) throw new System.Exception();
+							if (IsFileLocked(sTempFile1)) throw new System.Exception();
 
 							img3 = FreeImage.OpenMultiBitmap(
-								FreeImage.GetFileType(OPvkXstMGR, 0),
-								OPvkXstMGR,
+								FreeImage.GetFileType(sTempFile1, 0),
+								sTempFile1,
 								false, // create new
 								false, // read only
 								false, // keep cache in memory
@@ -82,24 +82,24 @@ namespace JPG_to_Word_Converter
 						FreeImage.Unload(img);
 						img.SetNull();
 
-						if (File.Exists(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png"))
+						if (File.Exists(workFolder + "generated" + (i + 1).ToString("D4") + ".png"))
                         {
 							try
 							{
-								File.Delete(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png");
+								File.Delete(workFolder + "generated" + (i + 1).ToString("D4") + ".png");
 							} catch (System.Exception) { }
 
-							if (File.Exists(mqDkSshqiK + "generated" + (i + 1).ToString("D4") + ".png")) throw new System.Exception();
+							if (File.Exists(workFolder + "generated" + (i + 1).ToString("D4") + ".png")) throw new System.Exception();
                         }
 					}
 				}
-                else if (FREE_IMAGE_FORMAT.FIF_GIF == FreeImage.GetFileType(eBDQbkHxDk.FileName, 0) ||
-                         FREE_IMAGE_FORMAT.FIF_TIFF == FreeImage.GetFileType(eBDQbkHxDk.FileName, 0) ||
-                         FREE_IMAGE_FORMAT.FIF_ICO == FreeImage.GetFileType(eBDQbkHxDk.FileName, 0))
+                else if (FREE_IMAGE_FORMAT.FIF_GIF == FreeImage.GetFileType(ofdImage.FileName, 0) ||
+                         FREE_IMAGE_FORMAT.FIF_TIFF == FreeImage.GetFileType(ofdImage.FileName, 0) ||
+                         FREE_IMAGE_FORMAT.FIF_ICO == FreeImage.GetFileType(ofdImage.FileName, 0))
                 {
 					img2 = FreeImage.OpenMultiBitmap(
-						FreeImage.GetFileType(eBDQbkHxDk.FileName, 0),
-						eBDQbkHxDk.FileName,
+						FreeImage.GetFileType(ofdImage.FileName, 0),
+						ofdImage.FileName,
 						false, // create new
 						true, // read only
 						false, // keep cache in memory
@@ -108,25 +108,25 @@ namespace JPG_to_Word_Converter
 
 					if (img2.IsNull) throw new System.Exception();
 
-					for (uint i = 0; i < ggFkkvetak; i++)
+					for (uint i = 0; i < pageCount; i++)
 					{
-						tkCkW0qQk7 = i;
+						counter3 = i;
 
 						img = FreeImage.LockPage(img2, (int)i);
 						if (img.IsNull) throw new System.Exception();
 
 						if (i == 0)
-							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, OPvkXstMGR, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
 
 						if (i > 0)
 						{
-							if (!File.Exists(OPvkXstMGR)) throw new System.Exception();
+							if (!File.Exists(sTempFile1)) throw new System.Exception();
 
-							if (Utils.IsFileLocked(OPvkXstMGR)) throw new System.Exception();
+							if (IsFileLocked(sTempFile1)) throw new System.Exception();
 
 							img3 = FreeImage.OpenMultiBitmap(
-								FreeImage.GetFileType(OPvkXstMGR, 0),
-								OPvkXstMGR,
+								FreeImage.GetFileType(sTempFile1, 0),
+								sTempFile1,
 								false, // create new
 								false, // read only
 								false, // keep cache in memory
@@ -156,27 +156,27 @@ namespace JPG_to_Word_Converter
 				}
                 else
                 {
-					img = FreeImage.Load(FreeImage.GetFileType(eBDQbkHxDk.FileName, 0), eBDQbkHxDk.FileName, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+					img = FreeImage.Load(FreeImage.GetFileType(ofdImage.FileName, 0), ofdImage.FileName, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
 					if (img.IsNull) throw new System.Exception();
 
 					// Single-image input yields a one-page TIFF, so the later loop sees one page.
-					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, OPvkXstMGR, FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new System.Exception();
+					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new System.Exception();
 
 					FreeImage.Unload(img);
 					img.SetNull();
 				}
 
                 // The TIFF must be released before it is reopened read-only for the grouping pass.
-                if (!Utils.WaitForFile(OPvkXstMGR)) throw new System.Exception();
+                if (!ReadImageFromDiskIsComplete(sTempFile1)) throw new System.Exception();
 
-                ggFkkvetak = getNumberOfPagesFromUI(OPvkXstMGR, pmukiVWFM1);
+                pageCount = GetPageCount(sTempFile1, pdfPassword);
                 // The page count is taken from the built TIFF, and unregistered copies stop after
                 // two pages.
-                if (!Registered) ggFkkvetak = Math.Min(2, ggFkkvetak);
+                if (!Registered) pageCount = Math.Min(2, pageCount);
 
                 img2 = FreeImage.OpenMultiBitmap(
-					FreeImage.GetFileType(OPvkXstMGR, 0),
-					OPvkXstMGR,
+					FreeImage.GetFileType(sTempFile1, 0),
+					sTempFile1,
 					false, // create new
 					true, // read only
 					false, // keep cache in memory
@@ -187,9 +187,9 @@ namespace JPG_to_Word_Converter
 
 				// Pages are passed on in groups of three. Each group is written to a fresh
 				// multi-page file that the per-group outputs read.
-				for (uint n = 0; n < ggFkkvetak; n += 3)
+				for (uint n = 0; n < pageCount; n += 3)
 				{
-					JPrkfHQbBt = n;
+					counter2 = n;
 
 					if (Cancelled) break;
 
@@ -221,7 +221,7 @@ namespace JPG_to_Word_Converter
 
 					// The last group may hold fewer than three pages. For example, 7 pages give
 					// groups 0-2, 3-5 and 6.
-					for (uint i = n; i < Math.Min(n + 3, ggFkkvetak); i++)
+					for (uint i = n; i < Math.Min(n + 3, pageCount); i++)
 					{
 						img = FreeImage.LockPage(img2, (int)i);
 						if (img.IsNull) throw new System.Exception();
@@ -318,68 +318,68 @@ namespace JPG_to_Word_Converter
 
 					// The group file must be fully written and released before the output steps
 					// read it.
-					if (!Utils.WaitForFile(xJ7kVHrcJP)) throw new System.Exception();
+					if (!ReadImageFromDiskIsComplete(xJ7kVHrcJP)) throw new System.Exception();
 
-					if (vOZQJYK6q2.Checked && !Cancelled)
+					if (cbxOption2.Checked && !Cancelled)
 					{
-						if (!File.Exists(Jptk2JAKH0))
+						if (!File.Exists(outputFile2))
 						{
-							if (!MainWorkerFail()) vOZQJYK6q2.Checked = false;
+							if (!MainWorkerFail()) cbxOption2.Checked = false;
 						}
 						else
 						{
-							if (!MainWorkerSuccess()) vOZQJYK6q2.Checked = false;
+							if (!MainWorkerSuccess()) cbxOption2.Checked = false;
 						}
 
 						// The result is opened only after the last group, so the viewer starts
 						// once rather than per group.
-						if (n >= ggFkkvetak - 3 && File.Exists(Jptk2JAKH0) && iWtQ2IVMtX.Checked)
+						if (n >= pageCount - 3 && File.Exists(outputFile2) && cbxAutoOption.Checked)
 						{
-							if (!Utils.IsFileLocked(Jptk2JAKH0))
+							if (!IsFileLocked(outputFile2))
 							{
-								Process.Start(Jptk2JAKH0);
+								Process.Start(outputFile2);
 								Thread.Sleep(2000);
 							}
 						}
 					}
 
-					if (eogQQejiE9.Checked && !Cancelled)
+					if (cbxOption4.Checked && !Cancelled)
 					{
-						if (!File.Exists(YqJkQIQB2x))
+						if (!File.Exists(outputFile4))
 						{
-							if (!MainWorkerFail_jp2()) eogQQejiE9.Checked = false;
+							if (!MainWorkerFail_jp2()) cbxOption4.Checked = false;
 						}
 						else
 						{
-							if (!SkipOrOverwrite_jpg2000()) eogQQejiE9.Checked = false;
+							if (!SkipOrOverwrite_jpg2000()) cbxOption4.Checked = false;
 						}
 
-						if (n >= ggFkkvetak - 3 && File.Exists(YqJkQIQB2x) && iWtQ2IVMtX.Checked)
+						if (n >= pageCount - 3 && File.Exists(outputFile4) && cbxAutoOption.Checked)
 						{
-							if (!Utils.IsFileLocked(YqJkQIQB2x))
+							if (!IsFileLocked(outputFile4))
 							{
-								Process.Start(YqJkQIQB2x);
+								Process.Start(outputFile4);
 								Thread.Sleep(2000);
 							}
 						}
 					}
 
-					if (E4mQuwbDo6.Checked && !Cancelled)
+					if (cbxOption3.Checked && !Cancelled)
 					{
-						if (!File.Exists(fFwk58NeZJ))
+						if (!File.Exists(outputFile3))
 						{
-							if (!MainWorkerFail_png()) E4mQuwbDo6.Checked = false;
+							if (!MainWorkerFail_png()) cbxOption3.Checked = false;
 						}
 						else
 						{
-							if (!SkipOrOverwrite_png()) E4mQuwbDo6.Checked = false;
+							if (!SkipOrOverwrite_png()) cbxOption3.Checked = false;
 						}
 
-						if (n >= ggFkkvetak - 3 && File.Exists(fFwk58NeZJ) && iWtQ2IVMtX.Checked)
+						if (n >= pageCount - 3 && File.Exists(outputFile3) && cbxAutoOption.Checked)
 						{
-							if (!Utils.IsFileLocked(fFwk58NeZJ))
+							if (!IsFileLocked(outputFile3))
 							{
-								Process.Start(fFwk58NeZJ);
+								Process.Start(outputFile3);
 								Thread.Sleep(2000);
 							}
 						}
@@ -390,29 +390,29 @@ namespace JPG_to_Word_Converter
 				img2.SetNull();
 
                 // Document and PDF outputs run once after all groups, not per group.
-                if (bUxQX0psAO.Checked && !Cancelled)
+                if (cbxOption1.Checked && !Cancelled)
                 {
-					if (!MainWorkerFail_doc()) bUxQX0psAO.Checked = false;
+					if (!MainWorkerFail_doc()) cbxOption1.Checked = false;
 
-					if (bUxQX0psAO.Checked && File.Exists(rJ7k0Lt68Q) && iWtQ2IVMtX.Checked)
+					if (cbxOption1.Checked && File.Exists(outputFile1) && cbxAutoOption.Checked)
 					{
-						if (!Utils.IsFileLocked(rJ7k0Lt68Q))
+						if (!IsFileLocked(outputFile1))
 						{
-							Process.Start(rJ7k0Lt68Q);
+							Process.Start(outputFile1);
 							Thread.Sleep(2000);
 						}
 					}
 				}
 
-				if (uKYQku6jcb.Checked && !Cancelled)
+				if (cbxOption5.Checked && !Cancelled)
                 {
-					if (!MainWorkerFail_pdf()) uKYQku6jcb.Checked = false;
+					if (!MainWorkerFail_pdf()) cbxOption5.Checked = false;
 
-					if (uKYQku6jcb.Checked && File.Exists(eDIkJCuJGF) && iWtQ2IVMtX.Checked)
+					if (cbxOption5.Checked && File.Exists(outputFile5) && cbxAutoOption.Checked)
 					{
-						if (!Utils.IsFileLocked(eDIkJCuJGF))
+						if (!IsFileLocked(outputFile5))
 						{
-							Process.Start(eDIkJCuJGF);
+							Process.Start(outputFile5);
 							Thread.Sleep(2000);
 						}
 					}
@@ -460,11 +460,11 @@ namespace JPG_to_Word_Converter
 				// selected output.
 				if (!Registered && !Cancelled)
 				{
-					if ((bUxQX0psAO.Checked && File.Exists(rJ7k0Lt68Q)) ||
-						(vOZQJYK6q2.Checked && File.Exists(Jptk2JAKH0)) ||
-						(E4mQuwbDo6.Checked && File.Exists(fFwk58NeZJ)) ||
-						(eogQQejiE9.Checked && File.Exists(YqJkQIQB2x)) ||
-						(uKYQku6jcb.Checked && File.Exists(eDIkJCuJGF)))
+					if ((cbxOption1.Checked && File.Exists(outputFile1)) ||
+						(cbxOption2.Checked && File.Exists(outputFile2)) ||
+						(cbxOption3.Checked && File.Exists(outputFile3)) ||
+						(cbxOption4.Checked && File.Exists(outputFile4)) ||
+						(cbxOption5.Checked && File.Exists(outputFile5)))
 					{
 						Process.Start(urlPurchase.ToString());
 						Thread.Sleep(2000);
@@ -474,7 +474,7 @@ namespace JPG_to_Word_Converter
             catch (System.Exception)
             {
 				// On any failure the chosen file is cleared, so a retry needs a new selection.
-				eBDQbkHxDk.FileName = null;
+				ofdImage.FileName = null;
 
                 try
                 {
@@ -521,13 +521,13 @@ namespace JPG_to_Word_Converter
         {
             try
             {
-                xo0kbBfQ61.Close();
+                secondProgressForm.Close();
             }
             catch (System.Exception) { }
 
             try
             {
-                xo0kbBfQ61.Dispose();
+                secondProgressForm.Dispose();
             }
             catch (System.Exception) { }
         }
@@ -537,13 +537,13 @@ namespace JPG_to_Word_Converter
         {
 			try
 			{
-				SnekxbKUM9.Close();
+				progressForm.Close();
 			}
 			catch (System.Exception) { }
 
             try
             {
-                SnekxbKUM9.Dispose();
+                progressForm.Dispose();
             }
             catch (System.Exception) { }
         }

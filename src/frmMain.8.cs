@@ -93,35 +93,35 @@ namespace JPG_to_Word_Converter
 
 		private void UpdateControls(bool bEnable)
 		{
-			if (fXgQyVOA71.Checked)
+			if (rbnMode1.Checked)
 			{
 				try
 				{
-					fXgQyVOA71.Checked = false;
+					rbnMode1.Checked = false;
 				}
 				catch (Exception)
 				{
 				}
 				try
 				{
-					fXgQyVOA71.Checked = true;
+					rbnMode1.Checked = true;
 				}
 				catch (Exception)
 				{
 				}
 			}
-			if (kYcQMQxH5j.Checked)
+			if (rbnMode2.Checked)
 			{
 				try
 				{
-					kYcQMQxH5j.Checked = false;
+					rbnMode2.Checked = false;
 				}
 				catch (Exception)
 				{
 				}
 				try
 				{
-					kYcQMQxH5j.Checked = true;
+					rbnMode2.Checked = true;
 				}
 				catch (Exception)
 				{
@@ -131,9 +131,9 @@ namespace JPG_to_Word_Converter
 			{
 				try
 				{
-					if (!xP4kvQxVMG.Enabled)
+					if (!btnWordFileMake.Enabled)
 					{
-						xP4kvQxVMG.Enabled = true;
+						btnWordFileMake.Enabled = true;
 					}
 				}
 				catch (Exception)
@@ -141,9 +141,9 @@ namespace JPG_to_Word_Converter
 				}
 				try
 				{
-					if (!DZgQtEFqxO.Enabled)
+					if (!btnDocumentApply.Enabled)
 					{
-						DZgQtEFqxO.Enabled = true;
+						btnDocumentApply.Enabled = true;
 					}
 				}
 				catch (Exception)
@@ -158,6 +158,18 @@ namespace JPG_to_Word_Converter
 				}
 				try
 				{
+					btnFirst.Enabled = true;
+					btnPrev.Enabled = true;
+					btnNext.Enabled = true;
+					btnLast.Enabled = true;
+					gbxPreview.Enabled = true;
+					pnlPageNavi.Enabled = true;
+				}
+				catch (Exception)
+				{
+				}
+				try
+				{
 					SetPDFSettings = false;
 				}
 				catch (Exception)
@@ -165,7 +177,7 @@ namespace JPG_to_Word_Converter
 				}
 				try
 				{
-					m2aQ32OHmg.Text = eBDQbkHxDk.SafeFileName;
+					lblTopInfo.Text = ofdImage.SafeFileName;
 				}
 				catch (Exception)
 				{
@@ -174,9 +186,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (DZgQtEFqxO.Enabled)
+				if (btnDocumentApply.Enabled)
 				{
-					DZgQtEFqxO.Enabled = false;
+					btnDocumentApply.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -184,9 +196,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (xP4kvQxVMG.Enabled)
+				if (btnWordFileMake.Enabled)
 				{
-					xP4kvQxVMG.Enabled = false;
+					btnWordFileMake.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -194,9 +206,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (Qh0kDPL9Zb.Image != null)
+				if (pbxMain.Image != null)
 				{
-					Qh0kDPL9Zb.Image = null;
+					pbxMain.Image = null;
 				}
 			}
 			catch (Exception)
@@ -204,16 +216,16 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				Yt6QK3bDEN.Text = "";
+				lblPage.Text = "";
 			}
 			catch (Exception)
 			{
 			}
 			try
 			{
-				if (Yt6QK3bDEN.Enabled)
+				if (lblPage.Enabled)
 				{
-					ANvQqOLvTP.Enabled = false;
+					btnLast.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -221,9 +233,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (TDUQCUMflL.Enabled)
+				if (btnFirst.Enabled)
 				{
-					TDUQCUMflL.Enabled = false;
+					btnFirst.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -231,9 +243,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (AukQHQlsig.Enabled)
+				if (btnPrev.Enabled)
 				{
-					AukQHQlsig.Enabled = false;
+					btnPrev.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -241,9 +253,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (WvXQw9Vuny.Enabled)
+				if (btnNext.Enabled)
 				{
-					WvXQw9Vuny.Enabled = false;
+					btnNext.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -251,9 +263,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (ANvQqOLvTP.Enabled)
+				if (btnLast.Enabled)
 				{
-					ANvQqOLvTP.Enabled = false;
+					btnLast.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -261,9 +273,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (xpiQFUK5Sh.Enabled)
+				if (gbxPreview.Enabled)
 				{
-					xpiQFUK5Sh.Enabled = false;
+					gbxPreview.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -271,9 +283,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (lGikGwEwaM.Enabled)
+				if (pnlPageNavi.Enabled)
 				{
-					lGikGwEwaM.Enabled = false;
+					pnlPageNavi.Enabled = false;
 				}
 			}
 			catch (Exception)
@@ -281,7 +293,7 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				m2aQ32OHmg.Text = "";
+				lblTopInfo.Text = "";
 			}
 			catch (Exception)
 			{
@@ -318,9 +330,9 @@ namespace JPG_to_Word_Converter
 			}
 			try
 			{
-				if (!string.IsNullOrEmpty(sEMail) && !string.IsNullOrEmpty(sKey) && !string.IsNullOrEmpty(Cr3khNNaqu))
+				if (!string.IsNullOrEmpty(sEMail) && !string.IsNullOrEmpty(sKey) && !string.IsNullOrEmpty(staticSetting1))
 				{
-					Registered = Convert.ToBoolean(new global::JPG_to_Word_Converter.WebService.WebService().Verify(sEMail, sKey, Cr3khNNaqu));
+					Registered = Convert.ToBoolean(new global::JPG_to_Word_Converter.WebService.WebService().Verify(sEMail, sKey, staticSetting1));
 				}
 				else
 				{
@@ -339,14 +351,14 @@ namespace JPG_to_Word_Converter
 			{
 				Registered = true;
 			}
-			if (iuCkFCu3dh)
+			if (staticFlag)
 			{
 				return;
 			}
-			iuCkFCu3dh = true;
+			staticFlag = true;
 			try
 			{
-				WebRequest webRequest2 = WebRequest.Create(n7aktgry0N.ToString());
+				WebRequest webRequest2 = WebRequest.Create(secondaryUri.ToString());
 				webRequest2.Method = "HEAD";
 				webRequest2.Timeout = 5000;
 				HttpWebResponse httpWebResponse2 = (HttpWebResponse)webRequest2.GetResponse();
@@ -398,7 +410,7 @@ namespace JPG_to_Word_Converter
 					}), Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 					if (flag2)
 					{
-						Process.Start(n7aktgry0N.ToString());
+						Process.Start(secondaryUri.ToString());
 					}
 				}
 			}

@@ -12,26 +12,26 @@ namespace JPG_to_Word_Converter
 		/// counter. Any failure clears the preview and calls ShowViewer(false).
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Convert(int iRow)
+		private void SelectPage(int iRow)
 		{
 			System.IO.FileStream fs = null;
 			FreeImageAPI.FIBITMAP b = default(FreeImageAPI.FIBITMAP);
 			FreeImageAPI.FIMULTIBITMAP m = default(FreeImageAPI.FIMULTIBITMAP);
-			string sPageFile = string.Concat(mqDkSshqiK, (string)QJdVkJbjH7HqV6Rm1VB(7334), (iRow + 1).ToString((string)QJdVkJbjH7HqV6Rm1VB(9282)), (string)QJdVkJbjH7HqV6Rm1VB(9298));
+			string sPageFile = string.Concat(workFolder, (string)GetString(7334), (iRow + 1).ToString((string)GetString(9282)), (string)GetString(9298));
 
-			ucOk7RlRZZ = iRow;
+			intSetting = iRow;
 
 			try
 			{
 				// The temporary PNG path is reused for every call. If an old copy cannot be
 				// deleted, return rather than write over a file that is still in use.
-				if (System.IO.File.Exists(tsnkdkgoq9)) { try { System.IO.File.Delete(tsnkdkgoq9); } catch (Exception) { }; if (System.IO.File.Exists(tsnkdkgoq9)) return; }
-				if (!lGikGwEwaM.Visible) lGikGwEwaM.Visible = true;
-				if (!xpiQFUK5Sh.Visible) xpiQFUK5Sh.Visible = true;
+				if (System.IO.File.Exists(sTempFile2)) { try { System.IO.File.Delete(sTempFile2); } catch (Exception) { }; if (System.IO.File.Exists(sTempFile2)) return; }
+				if (!pnlPageNavi.Visible) pnlPageNavi.Visible = true;
+				if (!gbxPreview.Visible) gbxPreview.Visible = true;
 
 				// Files with this extension are not decoded here. The background worker writes the
 				// page to sPageFile while the progress dialog is shown.
-				if ((string)QJdVkJbjH7HqV6Rm1VB(3738) == System.IO.Path.GetExtension(eBDQbkHxDk.FileName).Trim().ToUpper())
+				if ((string)GetString(3738) == System.IO.Path.GetExtension(ofdImage.FileName).Trim().ToUpper())
 				{
 					if (System.IO.File.Exists(sPageFile))
 					{
@@ -41,17 +41,17 @@ namespace JPG_to_Word_Converter
 						if (System.IO.File.Exists(sPageFile)) return;
 					}
 
-					xo0kbBfQ61 = new frmProgress();
-					xo0kbBfQ61.lblText.Text = string.Concat(new object[] { QJdVkJbjH7HqV6Rm1VB(11550), iRow + 1, QJdVkJbjH7HqV6Rm1VB(11588), ggFkkvetak });
-					xo0kbBfQ61.btnCancel.Enabled = false;
-					xo0kbBfQ61.btnCancel.Visible = false;
-					xo0kbBfQ61.ProgressBar.Width = xo0kbBfQ61.grpProgressBar.Width - 12;
+					secondProgressForm = new frmProgress();
+					secondProgressForm.lblText.Text = string.Concat(new object[] { GetString(11550), iRow + 1, GetString(11588), pageCount });
+					secondProgressForm.btnCancel.Enabled = false;
+					secondProgressForm.btnCancel.Visible = false;
+					secondProgressForm.ProgressBar.Width = secondProgressForm.grpProgressBar.Width - 12;
 					// Start the worker before ShowDialog. ShowDialog blocks until the dialog
 					// closes, so the worker must close it when done.
-					GJiQZkVhbi.RunWorkerAsync();
+					BWorker2.RunWorkerAsync();
 
-					try { if (!xo0kbBfQ61.IsDisposed) { xo0kbBfQ61.ShowDialog(this); } } catch (Exception) { };
-					try { if (!xo0kbBfQ61.IsDisposed) { xo0kbBfQ61.Close(); xo0kbBfQ61.Dispose(); } } catch (Exception) { };
+					try { if (!secondProgressForm.IsDisposed) { secondProgressForm.ShowDialog(this); } } catch (Exception) { };
+					try { if (!secondProgressForm.IsDisposed) { secondProgressForm.Close(); secondProgressForm.Dispose(); } } catch (Exception) { };
 
 					// No page file after the dialog means the worker did not produce one. Leave
 					// the preview unchanged.
@@ -64,24 +64,24 @@ namespace JPG_to_Word_Converter
 					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
 					// Rendered at twice the preview box size. For example, a 400x300 box gives an
 					// 800x600 PNG.
-					b = FreeImageAPI.FreeImage.Rescale(b, Qh0kDPL9Zb.Width * 2, Qh0kDPL9Zb.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
-					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, tsnkdkgoq9, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					b = FreeImageAPI.FreeImage.Rescale(b, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					System.IO.File.Delete(sPageFile);
 					FreeImageAPI.FreeImage.Unload(b);
 				}
-				else if (FreeImageAPI.FREE_IMAGE_FORMAT.FIF_TIFF == FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0) || FreeImageAPI.FREE_IMAGE_FORMAT.FIF_ICO == FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0) || FreeImageAPI.FREE_IMAGE_FORMAT.FIF_GIF == FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0)) // .TIF .ICO .GIF
+				else if (FreeImageAPI.FREE_IMAGE_FORMAT.FIF_TIFF == FreeImageAPI.FreeImage.GetFileType(ofdImage.FileName, 0) || FreeImageAPI.FREE_IMAGE_FORMAT.FIF_ICO == FreeImageAPI.FreeImage.GetFileType(ofdImage.FileName, 0) || FreeImageAPI.FREE_IMAGE_FORMAT.FIF_GIF == FreeImageAPI.FreeImage.GetFileType(ofdImage.FileName, 0)) // .TIF .ICO .GIF
 				{
 					// Opened read-only, so CloseMultiBitmap below writes nothing back to the
 					// source file.
-					m = FreeImageAPI.FreeImage.OpenMultiBitmap(FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0), eBDQbkHxDk.FileName, false, true, false, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+					m = FreeImageAPI.FreeImage.OpenMultiBitmap(FreeImageAPI.FreeImage.GetFileType(ofdImage.FileName, 0), ofdImage.FileName, false, true, false, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
 					if (m.IsNull) throw new Exception();
 					// iRow is zero-based here, while the counter text shows iRow + 1.
 					b = FreeImageAPI.FreeImage.LockPage(m, iRow);
 					if (b.IsNull) throw new Exception();
 					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
 					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
-					b = FreeImageAPI.FreeImage.Rescale(b, Qh0kDPL9Zb.Width * 2, Qh0kDPL9Zb.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
-					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, tsnkdkgoq9, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					b = FreeImageAPI.FreeImage.Rescale(b, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					// Unlock with changed = false so the rescale is not stored in the multipage
 					// file.
 					FreeImageAPI.FreeImage.UnlockPage(m, b, false);
@@ -90,13 +90,13 @@ namespace JPG_to_Word_Converter
 				}
 				else
 				{
-					b = FreeImageAPI.FreeImage.Load(FreeImageAPI.FreeImage.GetFileType(eBDQbkHxDk.FileName, 0), eBDQbkHxDk.FileName, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+					b = FreeImageAPI.FreeImage.Load(FreeImageAPI.FreeImage.GetFileType(ofdImage.FileName, 0), ofdImage.FileName, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
 					if (b.IsNull) throw new Exception();
 					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
 					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
 					// Single-frame images are rendered at the box size, not doubled.
-					b = FreeImageAPI.FreeImage.Rescale(b, Qh0kDPL9Zb.Width, Qh0kDPL9Zb.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
-					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, tsnkdkgoq9, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					b = FreeImageAPI.FreeImage.Rescale(b, pbxMain.Width, pbxMain.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					FreeImageAPI.FreeImage.Unload(b);
 				}
 
@@ -104,57 +104,57 @@ namespace JPG_to_Word_Converter
 				// released.
 				b.SetNull();
 
-				fs = new System.IO.FileStream(tsnkdkgoq9, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-				Qh0kDPL9Zb.Image = System.Drawing.Image.FromStream(fs);
+				fs = new System.IO.FileStream(sTempFile2, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				pbxMain.Image = System.Drawing.Image.FromStream(fs);
 				fs.Close();
 
 				// The PNG is only an intermediate file. Once it is displayed, remove it so the
 				// next call starts clean.
-				if (System.IO.File.Exists(tsnkdkgoq9)) { try { System.IO.File.Delete(tsnkdkgoq9); } catch (Exception) { }; if (System.IO.File.Exists(tsnkdkgoq9)) return; }
+				if (System.IO.File.Exists(sTempFile2)) { try { System.IO.File.Delete(sTempFile2); } catch (Exception) { }; if (System.IO.File.Exists(sTempFile2)) return; }
 				// With one page, all four navigation buttons are hidden. On the last page only the
 				// first pair shows, on the first page only the second pair, and on middle pages
 				// all four.
-				if (1 < ggFkkvetak)
+				if (1 < pageCount)
 				{
-					if (ggFkkvetak == ucOk7RlRZZ + 1)
+					if (pageCount == intSetting + 1)
 					{
-						TDUQCUMflL.Visible = true;
-						AukQHQlsig.Visible = true;
-						WvXQw9Vuny.Visible = false;
-						ANvQqOLvTP.Visible = false;
+						btnFirst.Visible = true;
+						btnPrev.Visible = true;
+						btnNext.Visible = false;
+						btnLast.Visible = false;
 					}
-					else if (0 == ucOk7RlRZZ)
+					else if (0 == intSetting)
 					{
-						TDUQCUMflL.Visible = false;
-						AukQHQlsig.Visible = false;
-						WvXQw9Vuny.Visible = true;
-						ANvQqOLvTP.Visible = true;
+						btnFirst.Visible = false;
+						btnPrev.Visible = false;
+						btnNext.Visible = true;
+						btnLast.Visible = true;
 					}
 					else
 					{
-						TDUQCUMflL.Visible = true;
-						AukQHQlsig.Visible = true;
-						WvXQw9Vuny.Visible = true;
-						ANvQqOLvTP.Visible = true;
+						btnFirst.Visible = true;
+						btnPrev.Visible = true;
+						btnNext.Visible = true;
+						btnLast.Visible = true;
 					}
 				}
 				else
 				{
-					TDUQCUMflL.Visible = false;
-					AukQHQlsig.Visible = false;
-					WvXQw9Vuny.Visible = false;
-					ANvQqOLvTP.Visible = false;
+					btnFirst.Visible = false;
+					btnPrev.Visible = false;
+					btnNext.Visible = false;
+					btnLast.Visible = false;
 				}
 
-				Yt6QK3bDEN.Text = string.Concat(new object[] { QJdVkJbjH7HqV6Rm1VB(11600), ucOk7RlRZZ + 1, QJdVkJbjH7HqV6Rm1VB(11588), ggFkkvetak });
-				Yt6QK3bDEN.Refresh();
+				lblPage.Text = string.Concat(new object[] { GetString(11600), intSetting + 1, GetString(11588), pageCount });
+				lblPage.Refresh();
 			}
 			catch (Exception)
 			{
 				// Each cleanup step has its own try, so one failure, such as a null fs or a handle
 				// that was never opened, does not skip the rest.
-				try { xo0kbBfQ61.Close(); } catch (Exception) { };
-				try { xo0kbBfQ61.Dispose(); } catch (Exception) { };
+				try { secondProgressForm.Close(); } catch (Exception) { };
+				try { secondProgressForm.Dispose(); } catch (Exception) { };
 
 				try { fs.Close(); } catch (Exception) { };
 				try { FreeImageAPI.FreeImage.Unload(b); } catch (Exception) { };
@@ -163,10 +163,10 @@ namespace JPG_to_Word_Converter
 				try { FreeImageAPI.FreeImage.CloseMultiBitmap(m, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.DEFAULT); } catch (Exception) { };
 				try { m.SetNull(); } catch (Exception) { };
 
-				try { Qh0kDPL9Zb.Image = null; } catch (Exception) { };
+				try { pbxMain.Image = null; } catch (Exception) { };
 
 				try { if (System.IO.File.Exists(sPageFile)) { System.IO.File.Delete(sPageFile); } } catch (Exception) { };
-				try { if (System.IO.File.Exists(tsnkdkgoq9)) { System.IO.File.Delete(tsnkdkgoq9); } } catch (Exception) { };
+				try { if (System.IO.File.Exists(sTempFile2)) { System.IO.File.Delete(sTempFile2); } } catch (Exception) { };
 
 				ShowViewer(false);
 			}
@@ -206,7 +206,7 @@ namespace JPG_to_Word_Converter
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static bool Check_Connection()
 		{
-			// Three checks are tried in order: adapter status, then pings, then sOVcvGfC1. The
+			// Three checks are tried in order: adapter status, then pings, then InternetGetConnectedState. The
 			// first conclusive result wins.
 			bool net_IsConnected = default;
 
@@ -220,7 +220,7 @@ namespace JPG_to_Word_Converter
 
 			try
 			{
-				System.Collections.Generic.List<string> ping_url_list = new System.Collections.Generic.List<string> { (string)QJdVkJbjH7HqV6Rm1VB(11614), (string)QJdVkJbjH7HqV6Rm1VB(11646) };
+				System.Collections.Generic.List<string> ping_url_list = new System.Collections.Generic.List<string> { (string)GetString(11614), (string)GetString(11646) };
 				System.Net.NetworkInformation.Ping ping_net_Ping = new System.Net.NetworkInformation.Ping();
 
 				foreach (string ping_url in ping_url_list)
@@ -240,7 +240,7 @@ namespace JPG_to_Word_Converter
 			{
 				int connectionDescription;
 				// Any exception here is treated as not connected.
-				net_IsConnected = sOVcvGfC1(out connectionDescription, 0);
+				net_IsConnected = InternetGetConnectedState(out connectionDescription, 0);
 			}
 			catch (Exception) { net_IsConnected = false; }
 
@@ -295,7 +295,7 @@ namespace JPG_to_Word_Converter
 				// shell-special characters. The managed deletes below run in either case.
 				if (sDirPath.IndexOfAny(new char[] { '"', '&', '|', '<', '>', '^', '%' }) < 0)
 				{
-					System.Diagnostics.Process.Start((string)QJdVkJbjH7HqV6Rm1VB(11682), string.Concat((string)QJdVkJbjH7HqV6Rm1VB(11700), sDirPath, (string)QJdVkJbjH7HqV6Rm1VB(11742)));
+					System.Diagnostics.Process.Start((string)GetString(11682), string.Concat((string)GetString(11700), sDirPath, (string)GetString(11742)));
 				}
 
 				foreach (System.IO.FileInfo f in new System.IO.DirectoryInfo(sDirPath).GetFiles())

@@ -21,40 +21,40 @@ namespace JPG_to_Word_Converter
         private int renderDpi;
         private int intSetting;
         private IContainer components;
-        private GroupBox groupBox1;
-        private Button button1;
-        private Button button2;
-        private GroupBox groupBox2;
-        private GroupBox groupBox9;
-        private RadioButton radioButton2;
-        private GroupBox groupBox3;
-        private RadioButton radioButton1;
-        private Button button3;
-        private GroupBox groupBox4;
-        private GroupBox groupBox5;
-        private TrackBar trackBar1;
-        private GroupBox groupBox6;
-        private GroupBox groupBox7;
-        private GroupBox groupBox8;
-        private CheckBox checkBox1;
+        private GroupBox gbxScanner;
+        private Button btnWordFileMake;
+        private Button btnScannerSelect;
+        private GroupBox gbxImageOpen;
+        private GroupBox gbxListSelect;
+        private RadioButton rbnMode2;
+        private GroupBox gbxImageOption;
+        private RadioButton rbnMode1;
+        private Button btnDocumentApply;
+        private GroupBox gbxImageExtra;
+        private GroupBox gbxImageFilter;
+        private TrackBar tbLevel;
+        private GroupBox gbxDocument;
+        private GroupBox gbxLevel;
+        private GroupBox gbxDocOption;
+        private CheckBox cbxExtraOption;
         private string outputPath;
         private int pageCount;
-        private string setting1;
-        private string setting2;
-        private string setting3;
+        private string formatList;
+        private string Ph9kaZwZxW;
+        private string H60kqJdsMd;
         private string workFolder;
-        private string setting4;
+        private string x0SkKGoMJO;
         private string pdfPassword;
-        private string setting5;
-        private string setting6;
-        private string setting7;
-        private string setting8;
-        private string setting9;
-        private string setting10;
-        private string setting11;
-        private string setting12;
-        private string setting13;
-        private string setting14;
+        private string Exyk8uUi4X;
+        private string dMnkAWqK8d;
+        private string KHekwOprd1;
+        private string xJ7kVHrcJP;
+        private string LKAkOycs1X;
+        private string sTempFile1;
+        private string sTempFile2;
+        private string sTempFile3;
+        private string sPrinterExePath;
+        private string sDocumentsFile;
         private static bool startupSuppressed;
         private static string staticSetting1;
         private string identifierText;
@@ -66,8 +66,12 @@ namespace JPG_to_Word_Converter
         private uint counter2;
         private string valueName;
         public static string sTempPath;
-        private string setting15;
-        private string setting16;
+        private string sAppDataFolder;
+        private string outputFile1;
+        private string outputFile2;
+        private string outputFile3;
+        private string outputFile4;
+        private string outputFile5;
         public static bool frmActivated;
         private frmProgress progressForm;
         private bool startupCheckPassed;
@@ -78,68 +82,74 @@ namespace JPG_to_Word_Converter
         public static string sLicenseFile;
         public static readonly string sUniversalConverterPrinterName;
         private frmProgress secondProgressForm;
-        private static string staticSetting2;
+        private static string sWordPadPath;
+        private static string sWordPath;
+        private Stopwatch stopwatch = new Stopwatch();
+        private bool bActivatedBuild;
+        private bool bCheckOnline = true;
+        private bool bOfflineMode;
+        private static bool qqpkoh3ukC;
         public static Process Process;
-        private static XmlDocument settingsXml;
-        private static readonly Uri helpBaseUri;
+        internal static XmlDocument settingsXml;
+        internal static readonly Uri helpBaseUri;
         private static readonly string baseAddress;
         private static readonly Uri secondaryUri;
         public static readonly Uri urlPurchase;
-        private Label label1;
-        private ComboBox comboBox1;
-        private Button button4;
-        private CheckBox checkBox2;
-        private CheckBox checkBox3;
-        private Button button5;
-        private GroupBox groupBox11;
-        private Button button6;
-        private Button button7;
-        private CheckBox checkBox4;
-        private CheckBox checkBox5;
-        private CheckBox checkBox6;
-        private CheckBox checkBox7;
-        private CheckBox checkBox8;
-        private Label label2;
-        private Button button8;
-        private Button button9;
-        private GroupBox groupBox12;
-        private CheckBox checkBox9;
-        private Label label3;
-        private Label label4;
-        private Label label5;
-        private GroupBox groupBox13;
-        private Label label6;
-        private Button button10;
-        private Button button11;
-        private Button button12;
-        private GroupBox groupBox14;
-        private GroupBox groupBox15;
-        private Label label7;
-        private GroupBox groupBox10;
-        private PictureBox pictureBox1;
-        private Panel panel1;
-        private Button button13;
-        private Button button14;
-        private Button button15;
-        private Button button16;
-        private Label label8;
-        private FolderBrowserDialog folderBrowserDialog1;
-        private Timer timer1;
-        private Timer timer2;
-        private OpenFileDialog openFileDialog1;
-        private MenuStrip menuStrip1;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private ToolStripMenuItem toolStripMenuItem2;
-        private ToolStripMenuItem toolStripMenuItem3;
-        private ToolStripMenuItem toolStripMenuItem4;
-        private ToolStripMenuItem toolStripMenuItem5;
-        private ToolStripMenuItem toolStripMenuItem6;
-        private ToolStripMenuItem toolStripMenuItem7;
-        private ToolStripMenuItem toolStripMenuItem8;
-        private ToolStripMenuItem toolStripMenuItem9;
-        private ToolStripMenuItem toolStripMenuItem10;
-        private BackgroundWorker backgroundWorker1;
-        private BackgroundWorker backgroundWorker2;
+        private Label lblLevelMax;
+        private ComboBox cmbListSelect;
+        private Button btnScanStart;
+        private CheckBox cbxOption1;
+        private CheckBox cbxOption2;
+        private Button btnImageOpen;
+        private GroupBox gbxPreview;
+        private Button btnHelpExtraOption;
+        private Button btnHelpOption5;
+        private CheckBox cbxOption3;
+        private CheckBox cbxOption4;
+        private CheckBox cbxOption5;
+        private CheckBox cbxDocOption1;
+        private CheckBox cbxDocOption2;
+        private Label lblLevelMid;
+        private Button btnHelpOption1;
+        private Button btnHelpDocument;
+        private GroupBox gbxAutoOption;
+        private CheckBox cbxAutoOption;
+        private Label lblLevelMin;
+        private Label lblLevel;
+        private Label lblListSelect;
+        private GroupBox gbxBottomInfo;
+        private Label lblPage;
+        private Button btnHelpLevel;
+        private Button btnHelpListSelect;
+        private Button btnPrev;
+        private GroupBox gbxMake;
+        private GroupBox gbxTopInfo;
+        private Label lblBottomInfo;
+        private GroupBox gbxMode;
+        private PictureBox pbxMain;
+        private Panel pnlPageNavi;
+        private Button btnNext;
+        private Button btnFirst;
+        private Button btnLast;
+        private Button btnHelpAutoOption;
+        private Label lblTopInfo;
+        private FolderBrowserDialog fbdSave;
+        private Timer WorkTimer;
+        private Timer ClockTimer;
+        private OpenFileDialog ofdImage;
+        private MenuStrip mnsMain;
+        private ToolStripMenuItem tsmiMenu2_1;
+        private ToolStripMenuItem tsmiMenu1;
+        private ToolStripMenuItem tsmiMenu2;
+        private ToolStripMenuItem tsmiMenu2_3;
+        private ToolStripMenuItem tsmiMenu3;
+        private ToolStripMenuItem tsmiMenu3_1;
+        private ToolStripMenuItem tsmiMenu3_2;
+        private ToolStripMenuItem tsmiMenu2_2;
+        private ToolStripMenuItem tsmiMenu3_3;
+        private ToolStripMenuItem tsmiMenu3_4;
+        private BackgroundWorker BWorker1;
+        private BackgroundWorker BWorker2;
 
         [DllImport("Winspool.drv", EntryPoint="SetDefaultPrinter", ExactSpelling=false)]
         private static extern bool SetDefaultPrinter(string printerName);
@@ -155,11 +165,11 @@ namespace JPG_to_Word_Converter
             this.progressForm = new frmProgress();
             // The startup check runs once, here in the constructor, and timer1_Tick only reads its
             // stored result.
-            this.startupCheckPassed = CheckStartupState();
+            this.startupCheckPassed = Check_Connection();
             this.secondProgressForm = new frmProgress();
             this.components = null;
             RegisterInstance(this);
-            InitializeComponent();
+            InitializeAppComponents();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -167,19 +177,19 @@ namespace JPG_to_Word_Converter
         {
             // The pending work runs at most once. The timer is stopped right after, whether or not
             // the work ran, so later ticks never repeat it.
-            if (this.startupCheckPassed && (!startupSuppressed) && IsTimerEnabled(this.timer1))
+            if (this.startupCheckPassed && (!startupSuppressed) && IsTimerEnabled(this.WorkTimer))
             {
                 ProcessPendingWork();
             }
-            StopTimer(this.timer1);
+            StopTimer(this.WorkTimer);
             // These two menu items are switched on and shown only when the product is not
             // registered. A registered copy leaves them in their designer state.
             if (!Registered)
             {
-                SetMenuItemEnabled(this.toolStripMenuItem1, true);
-                SetMenuItemVisible(this.toolStripMenuItem1, true);
-                SetMenuItemEnabled(this.toolStripMenuItem8, true);
-                SetMenuItemVisible(this.toolStripMenuItem8, true);
+                SetMenuItemEnabled(this.tsmiMenu2_1, true);
+                SetMenuItemVisible(this.tsmiMenu2_1, true);
+                SetMenuItemEnabled(this.tsmiMenu2_2, true);
+                SetMenuItemVisible(this.tsmiMenu2_2, true);
             }
         }
 
@@ -212,19 +222,19 @@ namespace JPG_to_Word_Converter
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void button1_Click(object sender, EventArgs e)
         {
-            PerformMainAction();
+            btnConvert_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void button3_Click(object sender, EventArgs e)
         {
-            ActivateButton(this.button1);
+            ActivateButton(this.btnWordFileMake);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void button2_Click(object sender, EventArgs e)
         {
-            ActivateButton(this.button3);
+            ActivateButton(this.btnDocumentApply);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,22 +244,22 @@ namespace JPG_to_Word_Converter
 
             // Every early return below leaves these controls disabled. They are enabled again only
             // after a document loads with at least one page.
-            SetControlsEnabled(false);
+            UpdateControls(false);
             // The page count is reset before the dialog opens, so a cancelled or failed pick
             // leaves a count of zero.
             this.pageCount = 0;
-            this.openFileDialog1 = new OpenFileDialog();
-            SetDialogValue(this.openFileDialog1, null);
-            SetDialogFilter(this.openFileDialog1, GetString(3018));
-            SetDialogTitle(this.openFileDialog1, GetString(3076));
-            if (System.Windows.Forms.DialogResult.OK != ShowFileDialog(this.openFileDialog1))
+            this.ofdImage = new OpenFileDialog();
+            SetDialogValue(this.ofdImage, null);
+            SetDialogFilter(this.ofdImage, GetString(3018));
+            SetDialogTitle(this.ofdImage, GetString(3076));
+            if (System.Windows.Forms.DialogResult.OK != ShowFileDialog(this.ofdImage))
             {
-                SetDialogValue(this.openFileDialog1, null);
+                SetDialogValue(this.ofdImage, null);
                 return;
             }
-            if (!FileExists(GetDialogFileName(this.openFileDialog1)))
+            if (!FileExists(GetDialogFileName(this.ofdImage)))
             {
-                ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.openFileDialog1)));
+                ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.ofdImage)));
                 return;
             }
             // The temporary root must exist before the work folder inside it is cleared.
@@ -273,15 +283,15 @@ namespace JPG_to_Word_Converter
                     return;
                 }
             }
-            if (!IsFileReadable(GetDialogFileName(this.openFileDialog1)))
+            if (!ReadImageFromDiskIsComplete(GetDialogFileName(this.ofdImage)))
             {
-                ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.openFileDialog1)));
+                ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.ofdImage)));
                 return;
             }
             // Only files whose trimmed, lower-cased extension matches this string go through the
             // password probe and the resolution choice. Other files keep whatever renderDpi and
             // pdfPassword the previous pick left behind.
-            if (StringsEqual(GetString(3738), TrimText(ToLowerText(GetFileExtension(GetDialogFileName(this.openFileDialog1))))))
+            if (StringsEqual(GetString(3738), TrimText(ToLowerText(GetFileExtension(GetDialogFileName(this.ofdImage))))))
             {
                 // The password is cleared before each probe, so a password from an earlier file is
                 // never reused.
@@ -290,7 +300,7 @@ namespace JPG_to_Word_Converter
                 {
                     // This open only probes whether the file can be read without a password. The
                     // reader is closed at once.
-                    reader = new PdfReader((string) GetDialogFileName(this.openFileDialog1));
+                    reader = new PdfReader((string) GetDialogFileName(this.ofdImage));
                     CloseReader(reader);
                 }
                 catch (iTextSharp.text.exceptions.BadPasswordException)
@@ -303,13 +313,13 @@ namespace JPG_to_Word_Converter
                     {
                     }
                     frmPassword password = new frmPassword();
-                    password.sFile = (string) GetDialogFileName(this.openFileDialog1);
+                    password.sFile = (string) GetDialogFileName(this.ofdImage);
                     ShowOwnedDialog(password, this);
                     // An empty password box counts as the user giving up, and the file is reported
                     // as unreadable.
                     if (IsEmptyText(GetControlText(password.txtPassword)))
                     {
-                        ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.openFileDialog1)));
+                        ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.ofdImage)));
                         return;
                     }
                     this.pdfPassword = (string) GetControlText(password.txtPassword);
@@ -317,7 +327,7 @@ namespace JPG_to_Word_Converter
                     {
                         // The password is turned into bytes with the chosen text encoding, and the
                         // reader opens with those bytes as the password.
-                        reader = new PdfReader((string) GetDialogFileName(this.openFileDialog1), (byte[]) GetBytes(GetTextEncoding(), this.pdfPassword));
+                        reader = new PdfReader((string) GetDialogFileName(this.ofdImage), (byte[]) GetBytes(GetTextEncoding(), this.pdfPassword));
                     }
                     catch (Exception)
                     {
@@ -328,7 +338,7 @@ namespace JPG_to_Word_Converter
                         catch
                         {
                         }
-                        ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.openFileDialog1)));
+                        ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.ofdImage)));
                         return;
                     }
                 }
@@ -341,7 +351,7 @@ namespace JPG_to_Word_Converter
                     catch
                     {
                     }
-                    ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.openFileDialog1)));
+                    ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.ofdImage)));
                     return;
                 }
                 // The area of page 1 is its width times its height, in PDF page units, and it is
@@ -359,17 +369,17 @@ namespace JPG_to_Word_Converter
             }
             // The password is empty for files that needed none, and also for files that skipped
             // the PDF branch. A count of zero or less means the load failed.
-            this.pageCount = LoadDocument((string) GetDialogFileName(this.openFileDialog1), this.pdfPassword);
+            this.pageCount = GetPageCount((string) GetDialogFileName(this.ofdImage), this.pdfPassword);
             bool flag2 = 0 >= this.pageCount;
             if (flag2)
             {
-                ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.openFileDialog1)));
+                ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.ofdImage)));
                 return;
             }
             // Once loading succeeds, the first page (index 0) is selected before the controls are
             // enabled again.
             SelectPage(0);
-            SetControlsEnabled(true);
+            UpdateControls(true);
         }
 
 

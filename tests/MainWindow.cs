@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using JPG_to_Word_Converter;
+using Xunit;
+
+/// <summary>
+/// The program's main window, started once as Program.Main starts it, on a thread of its own.
+/// Tests act on it through its thread and answer the dialogs it opens.
+/// </summary>
+public sealed class MainWindow : IDisposable
+{
+    public frmMain Form;
+
+    public MainWindow()
+    {
+        Thread thread = new Thread(() => { Form = new frmMain(); Application.Run(Form); });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        Until(() => Form != null && Form.IsHandleCreated && Ui(() => Get<Button>("btnImageOpen").Enabled), 20);
+    }
+
+    public void Dispose()
+    {
+        Form.BeginInvoke((MethodInvoker)delegate { Application.ExitThread(); });
+    }
+
+    public static void Until(Func<bool> condition, int seconds = 10)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!condition())
+        {
+            Assert.True(DateTime.Now < end, "timed out");
+            Thread.Sleep(100);
+        }
+    }
+
+    public T Ui<T>(Func<T> action) { return (T)Form.Invoke(action); }
+
+    public void Ui(Action action) { Form.Invoke(action); }
+
+    private static MemberInfo Member(string name)
+    {
+        return typeof(frmMain).GetMember(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)[0];
+    }
+
+    public T Get<T>(string name) { return (T)((FieldInfo)Member(name)).GetValue(Form); }
+
+    public void Set(string name, object value) { ((FieldInfo)Member(name)).SetValue(Form, value); }
+
+    public object Call(string name, params object[] args) { return Ui(() => ((MethodInfo)Member(name)).Invoke(Form, args)); }
+
+    /// <summary>Clicks a control or menu item without waiting for what it opens.</summary>
+    public void Click(string name)
+    {
+        Form.BeginInvoke((MethodInvoker)delegate
+        {
+            object item = Get<object>(name);
+            if (item is ToolStripItem) ((ToolStripItem)item).PerformClick(); else ((Button)item).PerformClick();
+        });
+    }
+
+    public void Tick(string name, bool value) { Ui(() => Get<CheckBox>(name).Checked = value); }
+
+    /// <summary>The next window the program opens over the main one.</summary>
+    public Form Dialog(int seconds = 20)
+    {
+        Form dialog = null;
+        Until(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible))) != null, seconds);
+        return dialog;
+    }
+
+    /// <summary>Answers the next message box with the given button and returns its text.</summary>
+    public string Message(DialogResult answer = DialogResult.OK)
+    {
+        Form box = Dialog();
+        string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        Button[] buttons = (Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        Ui(() => buttons.First(b => b != null && b.DialogResult == answer).PerformClick());
+        Until(() => !Ui(() => box.Visible));
+        return text;
+    }
+
+    /// <summary>Types a file name into the open-file dialog and presses Open.</summary>
+    public void OpenFile(string file)
+    {
+        Form dialog = Dialog();
+        object owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+        Func<string, object> part = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        Ui(() => { ((ComboBox)part("fileNameComboBox")).Text = file; ((Button)part("openSaveButton")).PerformClick(); });
+        Until(() => !Ui(() => dialog.Visible));
+    }
+}
+
+[CollectionDefinition("main window")]
+public class MainWindowCollection : ICollectionFixture<MainWindow>
+{
+}
