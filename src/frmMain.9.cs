@@ -105,7 +105,8 @@ namespace JPG_to_Word_Converter
 				b.SetNull();
 
 				fs = new System.IO.FileStream(sTempFile2, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-				pbxMain.Image = System.Drawing.Image.FromStream(fs);
+				// A copy, because the stream is closed next and GDI+ needs the stream of an image it draws.
+				pbxMain.Image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(fs));
 				fs.Close();
 
 				// The PNG is only an intermediate file. Once it is displayed, remove it so the

@@ -77,8 +77,7 @@ public sealed class MainWindow : IDisposable
     {
         Form box = Dialog();
         string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-        Button[] buttons = (Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-        Ui(() => buttons.First(b => b != null && b.DialogResult == answer).PerformClick());
+        Ui(() => box.DialogResult = answer);
         Until(() => !Ui(() => box.Visible));
         return text;
     }
