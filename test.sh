@@ -6,7 +6,7 @@ dotnet build tests -v q -nologo
 # Mono raises Activated, where start-up runs, only through a window manager: start one (it quits if there is one).
 openbox >/dev/null 2>&1 &
 until xprop -root _NET_SUPPORTING_WM_CHECK 2>/dev/null | grep -q window; do sleep 0.2; done; sleep 2
-export XDG_CONFIG_HOME="$(mktemp -d)"
+export XDG_CONFIG_HOME="$(mktemp -d)" BROWSER=true
 ./install.sh tests/bin/Debug/net48
 python3 stubs/LicenseServer/server.py 8642 & server=$!
 trap 'kill $server' EXIT

@@ -52,7 +52,7 @@ namespace JPG_to_Word_Converter
 		{
 			// Keep this address in step with DownloadBtn_Click so the label and the button open
 			// the same page.
-			Process.Start("https://support.office.com/en-us/article/Install-or-change-the-display-and-Help-language-in-an-Office-application-84c96e4d-7c59-4fa0-b4ex-ea8368e45563?ui=en-US&rs=en-US&ad=US");
+			frmMain.OpenDocument("https://support.office.com/en-us/article/Install-or-change-the-display-and-Help-language-in-an-Office-application-84c96e4d-7c59-4fa0-b4ex-ea8368e45563?ui=en-US&rs=en-US&ad=US");
 		}
 
 		private void IgnoreBtn_Click(object sender, EventArgs e)
@@ -66,7 +66,7 @@ namespace JPG_to_Word_Converter
 		{
 			// The button's DialogResult is OK, so a modal dialog also closes with OK after this
 			// opens the page in the default browser.
-			Process.Start("https://support.office.com/en-us/article/Install-or-change-the-display-and-Help-language-in-an-Office-application-84c96e4d-7c59-4fa0-b4ex-ea8368e45563?ui=en-US&rs=en-US&ad=US");
+			frmMain.OpenDocument("https://support.office.com/en-us/article/Install-or-change-the-display-and-Help-language-in-an-Office-application-84c96e4d-7c59-4fa0-b4ex-ea8368e45563?ui=en-US&rs=en-US&ad=US");
 		}
 
 		[DebuggerStepThrough]

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -17,7 +16,7 @@ namespace JPG_to_Word_Converter
 
         private void DownloadBtn_Click(object sender, EventArgs e)
         {
-            Process.Start(frmMain.helpBaseUri.ToString());
+            frmMain.OpenDocument(frmMain.helpBaseUri.ToString());
         }
 
         private void InitializeComponent()

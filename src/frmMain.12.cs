@@ -50,7 +50,16 @@ namespace JPG_to_Word_Converter
         private static string ConcatValues(string first, string second) { return string.Concat(first, second); }
         private static void ShowError(string text) { MessageBox.Show(text); }
         private static DialogResult ShowMessageBox(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        private static void OpenDocument(string file) { System.Diagnostics.Process.Start(file); }
+        /// <summary>
+        /// Opens a file or web page with its program. Mono on Linux opens neither through the shell, so xdg-open does there.
+        /// </summary>
+        internal static void OpenDocument(string file)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + file + "\"");
+            else
+                System.Diagnostics.Process.Start(file);
+        }
         private static string UriToString(Uri uri) { return uri.ToString(); }
         private static string GetApplicationTitle() { return Application.ProductName + " " + Application.ProductVersion; }
         private static string T9Z3WPJ9n8RgPNkR7cj() { return Application.ProductName; }
@@ -226,7 +235,7 @@ namespace JPG_to_Word_Converter
 
         private void tsmiMenu2_2_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(urlPurchase.ToString());
+            OpenDocument(urlPurchase.ToString());
         }
     }
 }

@@ -118,7 +118,7 @@ namespace JPG_to_Word_Converter
                 cbxOption5.Checked = false;
                 bool buyNow = DialogResult.Yes == MessageBox.Show(string.Concat(new string[] { "[registration required]", Environment.NewLine, Environment.NewLine, "[purchase question]", Environment.NewLine, Environment.NewLine, "[confirm]" }), "[title]", MessageBoxButtons.YesNo);
                 if (buyNow)
-                    Process.Start(string.Concat(helpBaseUri.ToString(), "[url suffix]"));
+                    OpenDocument(string.Concat(helpBaseUri.ToString(), "[url suffix]"));
                 else
                     new frmRegister().Show();
                 return;

@@ -44,7 +44,7 @@ namespace JPG_to_Word_Converter
                 cbxOption1.Checked = false;
                 if (MessageBox.Show("This Software is NOT REGISTERED." + Environment.NewLine + Environment.NewLine + "Do you wish to register the software now?", "Notice", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    Process.Start(helpBaseUri.ToString() + "purchase");
+                    OpenDocument(helpBaseUri.ToString() + "purchase");
                     return;
                 }
                 new frmRegister().Show();

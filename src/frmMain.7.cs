@@ -337,7 +337,7 @@ namespace JPG_to_Word_Converter
 						{
 							if (!IsFileLocked(outputFile2))
 							{
-								Process.Start(outputFile2);
+								OpenDocument(outputFile2);
 								Thread.Sleep(2000);
 							}
 						}
@@ -358,7 +358,7 @@ namespace JPG_to_Word_Converter
 						{
 							if (!IsFileLocked(outputFile4))
 							{
-								Process.Start(outputFile4);
+								OpenDocument(outputFile4);
 								Thread.Sleep(2000);
 							}
 						}
@@ -379,7 +379,7 @@ namespace JPG_to_Word_Converter
 						{
 							if (!IsFileLocked(outputFile3))
 							{
-								Process.Start(outputFile3);
+								OpenDocument(outputFile3);
 								Thread.Sleep(2000);
 							}
 						}
@@ -398,7 +398,7 @@ namespace JPG_to_Word_Converter
 					{
 						if (!IsFileLocked(outputFile1))
 						{
-							Process.Start(outputFile1);
+							OpenDocument(outputFile1);
 							Thread.Sleep(2000);
 						}
 					}
@@ -412,7 +412,7 @@ namespace JPG_to_Word_Converter
 					{
 						if (!IsFileLocked(outputFile5))
 						{
-							Process.Start(outputFile5);
+							OpenDocument(outputFile5);
 							Thread.Sleep(2000);
 						}
 					}
@@ -466,7 +466,7 @@ namespace JPG_to_Word_Converter
 						(cbxOption4.Checked && File.Exists(outputFile4)) ||
 						(cbxOption5.Checked && File.Exists(outputFile5)))
 					{
-						Process.Start(urlPurchase.ToString());
+						OpenDocument(urlPurchase.ToString());
 						Thread.Sleep(2000);
 					}
 				}

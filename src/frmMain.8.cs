@@ -410,7 +410,7 @@ namespace JPG_to_Word_Converter
 					}), Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 					if (flag2)
 					{
-						Process.Start(secondaryUri.ToString());
+						OpenDocument(secondaryUri.ToString());
 					}
 				}
 			}

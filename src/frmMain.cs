@@ -303,7 +303,7 @@ namespace JPG_to_Word_Converter
                     reader = new PdfReader((string) GetDialogFileName(this.ofdImage));
                     CloseReader(reader);
                 }
-                catch (iTextSharp.text.exceptions.BadPasswordException)
+                catch (iTextSharp.text.pdf.BadPasswordException)
                 {
                     try
                     {

@@ -21,7 +21,7 @@ namespace JPG_to_Word_Converter
                 pdfReader.Close();
                 Close();
             }
-            catch (iTextSharp.text.exceptions.BadPasswordException)
+            catch (iTextSharp.text.pdf.BadPasswordException)
             {
                 try
                 {

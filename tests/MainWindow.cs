@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -18,6 +19,7 @@ public sealed class MainWindow : IDisposable
     {
         Thread thread = new Thread(() => { Form = new frmMain(); Application.Run(Form); });
         thread.SetApartmentState(ApartmentState.STA);
+        thread.IsBackground = true;
         thread.Start();
         Until(() => Form != null && Form.IsHandleCreated && Ui(() => Get<Button>("btnImageOpen").Enabled), 20);
     }
@@ -64,28 +66,36 @@ public sealed class MainWindow : IDisposable
 
     public void Tick(string name, bool value) { Ui(() => Get<CheckBox>(name).Checked = value); }
 
-    /// <summary>The next window the program opens over the main one.</summary>
-    public Form Dialog(int seconds = 20)
+    /// <summary>The window the program opens over the main one, of the given type when one is named.</summary>
+    public Form Dialog(string type = null, int seconds = 20)
     {
         Form dialog = null;
-        Until(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible))) != null, seconds);
+        Until(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible && (type == null || f.GetType().Name == type)))) != null, seconds);
         return dialog;
     }
 
     /// <summary>Answers the next message box with the given button and returns its text.</summary>
     public string Message(DialogResult answer = DialogResult.OK)
     {
-        Form box = Dialog();
+        Form box = Dialog("MessageBoxForm");
         string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         Ui(() => box.DialogResult = answer);
         Until(() => !Ui(() => box.Visible));
         return text;
     }
 
+    /// <summary>Opens a file with btnImageOpen as the user does and waits for its preview.</summary>
+    public void Open(string file)
+    {
+        Click("btnImageOpen");
+        OpenFile(file);
+        Until(() => Ui(() => Get<Label>("lblTopInfo").Text) == Path.GetFileName(file));
+    }
+
     /// <summary>Types a file name into the open-file dialog and presses Open.</summary>
     public void OpenFile(string file)
     {
-        Form dialog = Dialog();
+        Form dialog = Dialog("DialogForm");
         object owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
         Func<string, object> part = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         Ui(() => { ((ComboBox)part("fileNameComboBox")).Text = file; ((Button)part("openSaveButton")).PerformClick(); });

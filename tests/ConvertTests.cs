@@ -1,0 +1,75 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using FreeImageAPI;
+using JPG_to_Word_Converter;
+using Xunit;
+
+[Collection("main window")]
+public class ConvertTests
+{
+    private readonly MainWindow main;
+    private readonly string tiff = Pictures.Tiff(Path.Combine(Pictures.Folder(), "three.tif"), Color.Red, Color.Green, Color.Blue);
+    private readonly string output;
+
+    public ConvertTests(MainWindow main)
+    {
+        this.main = main;
+        output = Path.Combine(Path.GetDirectoryName(tiff), "three");
+        main.Open(tiff);
+        main.Tick("cbxAutoOption", false);
+    }
+
+    /// <summary>Ticks one format and converts with btnWordFileMake; returns the closing message.</summary>
+    private string Convert(string format)
+    {
+        main.Tick(format, true);
+        main.Click("btnWordFileMake");
+        Form register = main.Dialog();
+        Assert.IsType<frmRegister>(register);
+        main.Ui(() => register.Close());
+        Assert.IsType<frmProgress>(main.Dialog());
+        string message = main.Message();
+        main.Tick(format, false);
+        return message;
+    }
+
+    [Fact]
+    public void TiffGetsTheFirstTwoPagesUnregistered()
+    {
+        Assert.Equal("", Convert("cbxOption2"));
+        Assert.Equal(FREE_IMAGE_FORMAT.FIF_TIFF, FreeImage.GetFileType(output, 0));
+        Assert.Equal(2, Pictures.PageCount(output));
+        Assert.Null(main.Ui(() => main.Get<PictureBox>("pbxMain").Image));
+    }
+
+    [Fact]
+    public void PngWritesOnePicturePerPage()
+    {
+        Convert("cbxOption3");
+        Assert.Equal(FREE_IMAGE_FORMAT.FIF_PNG, FreeImage.GetFileType(output, 0));
+        Assert.Equal(FREE_IMAGE_FORMAT.FIF_PNG, FreeImage.GetFileType(output + "_2", 0));
+        Assert.False(File.Exists(output + "_3"));
+        using (Bitmap second = new Bitmap(output + "_2"))
+            Assert.Equal(Color.Green.ToArgb(), second.GetPixel(10, 10).ToArgb());
+    }
+
+    [Fact]
+    public void Jpeg2000WritesOnePicturePerPage()
+    {
+        Convert("cbxOption4");
+        Assert.Equal(FREE_IMAGE_FORMAT.FIF_JP2, FreeImage.GetFileType(output, 0));
+        Assert.Equal(FREE_IMAGE_FORMAT.FIF_JP2, FreeImage.GetFileType(output + "_2", 0));
+        Assert.False(File.Exists(output + "_3"));
+    }
+
+    [Fact]
+    public void NoFormatTickedConvertsNothing()
+    {
+        main.Click("btnWordFileMake");
+        Assert.Equal(Environment.NewLine + Environment.NewLine, main.Message());
+        Assert.False(main.Ui(() => main.Get<CheckBox>("cbxAutoOption").Checked));
+        Assert.False(File.Exists(output));
+    }
+}
