@@ -64,7 +64,12 @@ public sealed class MainWindow : IDisposable
         });
     }
 
-    public void Tick(string name, bool value) { Ui(() => Get<CheckBox>(name).Checked = value); }
+    /// <summary>Ticks or clears a check box; a message box that its handler opens is left to answer.</summary>
+    public void Tick(string name, bool value)
+    {
+        Form.BeginInvoke((MethodInvoker)delegate { Get<CheckBox>(name).Checked = value; });
+        Ui(() => { });
+    }
 
     /// <summary>The window the program opens over the main one, of the given type when one is named.</summary>
     public Form Dialog(string type = null, int seconds = 20)
