@@ -13,7 +13,8 @@ public class StartupTests
     [Fact]
     public void StartUpCompletesUnregisteredWithoutAScanner()
     {
-        Assert.True(Directory.Exists(frmMain.sTempPath));
+        Assert.StartsWith(Path.GetTempPath(), frmMain.sTempPath);
+        Assert.True(main.Ui(() => main.Get<Button>("btnImageOpen").Enabled));
         Assert.True(main.Ui(() => main.Get<Panel>("pnlPageNavi").Visible));
         Assert.False(main.Ui(() => main.Get<Button>("btnScanStart").Visible));
         MainWindow.Until(() => main.Ui(() => main.Get<ToolStripMenuItem>("tsmiMenu2_1").Enabled && main.Get<ToolStripMenuItem>("tsmiMenu2_2").Enabled));
