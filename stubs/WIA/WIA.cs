@@ -1,13 +1,14 @@
 // Stand-in for Windows Image Acquisition (a scanner device). There is a scanner only when the
-// program's setting WiaScannerImage names a page image on this machine; acquiring returns that picture.
-using System.Configuration;
+// setting WIA_SCANNER_IMAGE (an environment variable) names a page image on this machine; acquiring
+// returns that picture.
+using System;
 using System.IO;
 
 namespace WIA
 {
     public class DeviceInfos
     {
-        public int Count { get { return File.Exists(ConfigurationManager.AppSettings["WiaScannerImage"]) ? 1 : 0; } }
+        public int Count { get { return File.Exists(Environment.GetEnvironmentVariable("WIA_SCANNER_IMAGE")) ? 1 : 0; } }
     }
 
     public class DeviceManager
@@ -36,7 +37,7 @@ namespace WIA
 
         public ImageFile ShowAcquireImage()
         {
-            return new DeviceManager().DeviceInfos.Count > 0 ? new ImageFile(ConfigurationManager.AppSettings["WiaScannerImage"]) : null;
+            return new DeviceManager().DeviceInfos.Count > 0 ? new ImageFile(Environment.GetEnvironmentVariable("WIA_SCANNER_IMAGE")) : null;
         }
     }
 }
