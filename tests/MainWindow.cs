@@ -17,11 +17,16 @@ public sealed class MainWindow : IDisposable
 
     public MainWindow()
     {
+        // A licence file with an e-mail and a key, which the licence stand-in refuses.
+        File.WriteAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Application.ProductName, frmMain.GetString(6540), frmMain.GetString(7270)),
+            "<licence><_7296>user@example.com</_7296><_7312>KEY-1234</_7312></licence>");
         Thread thread = new Thread(() => { Form = new frmMain(); Application.Run(Form); });
         thread.SetApartmentState(ApartmentState.STA);
         thread.IsBackground = true;
         thread.Start();
         Until(() => Form != null && Form.IsHandleCreated && Ui(() => Get<Button>("btnImageOpen").Enabled), 20);
+        // The key counts only until the online check answers.
+        Until(() => !frmMain.Registered);
     }
 
     public void Dispose()

@@ -11,7 +11,7 @@ public class StartupTests
     public StartupTests(MainWindow main) { this.main = main; }
 
     [Fact]
-    public void StartUpCompletesUnregisteredWithoutAScanner()
+    public void StartUpCompletesWithoutAScannerAndTheRefusedKeyLeavesTheCopyUnregistered()
     {
         Assert.StartsWith(Path.GetTempPath(), frmMain.sTempPath);
         Assert.True(main.Ui(() => main.Get<Button>("btnImageOpen").Enabled));

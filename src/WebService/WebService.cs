@@ -10,9 +10,12 @@ namespace JPG_to_Word_Converter.WebService
     [WebServiceBinding(Name = "WebServiceSoap", Namespace = "http://tempuri.org/")]
     public class WebService : SoapHttpClientProtocol
     {
+        // Read before the first client is made: under Mono, making one can change which settings a test host sees.
+        private static readonly string url = ConfigurationManager.AppSettings["WebServiceUrl"];
+
         public WebService()
         {
-            Url = ConfigurationManager.AppSettings["WebServiceUrl"];
+            Url = url;
         }
 
         [SoapDocumentMethod("http://tempuri.org/Verify")]
