@@ -164,7 +164,7 @@ namespace JPG_to_Word_Converter
 				}
 				try
 				{
-					w4nq2oYXx5Eafbd5Lcd(Process);
+					cZpTStYKPrBoA6qWfL8(Process);
 				}
 				catch (Exception)
 				{
@@ -257,10 +257,10 @@ namespace JPG_to_Word_Converter
 					{
 						info.Add((string)GetString(9770), (string)T9Z3WPJ9n8RgPNkR7cj());
 					}
-					else if (zc2fjPric33gEPre9dg(lti4g5bxAlC76Jk4BD7(), info[(string)GetString(9770)]))
+					else if (zc2fjPric33gEPre9dg(GetApplicationTitle(), info[(string)GetString(9770)]))
 					{
 						info.Remove((string)GetString(9770));
-						info.Add((string)GetString(9770), (string)lti4g5bxAlC76Jk4BD7());
+						info.Add((string)GetString(9770), (string)GetApplicationTitle());
 					}
 				}
 				if (!info.ContainsKey((string)GetString(9788)))

@@ -60,10 +60,10 @@ namespace JPG_to_Word_Converter
             else
                 System.Diagnostics.Process.Start(file);
         }
+
         private static string UriToString(Uri uri) { return uri.ToString(); }
         private static string GetApplicationTitle() { return Application.ProductName + " " + Application.ProductVersion; }
         private static string T9Z3WPJ9n8RgPNkR7cj() { return Application.ProductName; }
-        private static string lti4g5bxAlC76Jk4BD7() { return GetApplicationTitle(); }
         private static bool zc2fjPric33gEPre9dg(string first, string second) { return first != second; }
         private static void SetControlText(Control control, string text) { control.Text = text; }
         private static string GetControlText(Control control) { return control.Text; }
@@ -97,7 +97,6 @@ namespace JPG_to_Word_Converter
         private static float GetHeight(iTextSharp.text.Rectangle rectangle) { return rectangle.Height; }
         private static double RoundValue(float value) { return Math.Round(value); }
         private static void cZpTStYKPrBoA6qWfL8(Process process) { process.Close(); }
-        private static void w4nq2oYXx5Eafbd5Lcd(Process process) { process.Close(); }
         private static void pFvFKGJZHUfGypjtsAK(Process process) { process.Dispose(); }
         private static void QGnNilYw37BM5RuhTIP(PdfStamper stamper, bool flatten) { stamper.FormFlattening = flatten; }
         private static void hhoeJqYisxmWFwYBpx9(PdfStamper stamper, int preferences) { stamper.ViewerPreferences = preferences; }
