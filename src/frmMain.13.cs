@@ -41,7 +41,7 @@ namespace JPG_to_Word_Converter
 
         private bool MainWorkerFail_png()
         {
-            return SaveGroupPages(outputFile3, FREE_IMAGE_FORMAT.FIF_PNG, FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION);
+            return SaveGroupPages(outputFile3, (page, file) => FreeImage.Save(FREE_IMAGE_FORMAT.FIF_PNG, page, file, FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION));
         }
 
         private bool SkipOrOverwrite_png()
@@ -49,9 +49,18 @@ namespace JPG_to_Word_Converter
             return MainWorkerFail_png();
         }
 
+        // The JPEG 2000 writer takes only 8-bit grey, 24-bit and 32-bit pages: any other page is saved as a 24-bit copy.
         private bool MainWorkerFail_jp2()
         {
-            return SaveGroupPages(outputFile4, FREE_IMAGE_FORMAT.FIF_JP2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+            return SaveGroupPages(outputFile4, (page, file) =>
+            {
+                if (FreeImage.Save(FREE_IMAGE_FORMAT.FIF_JP2, page, file, FREE_IMAGE_SAVE_FLAGS.DEFAULT))
+                    return true;
+                FIBITMAP copy = FreeImage.ConvertTo24Bits(page);
+                bool saved = FreeImage.Save(FREE_IMAGE_FORMAT.FIF_JP2, copy, file, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+                FreeImage.Unload(copy);
+                return saved;
+            });
         }
 
         private bool SkipOrOverwrite_jpg2000()
@@ -69,7 +78,7 @@ namespace JPG_to_Word_Converter
             return Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + "_" + (page + 1) + Path.GetExtension(file));
         }
 
-        private bool SaveGroupPages(string file, FREE_IMAGE_FORMAT format, FREE_IMAGE_SAVE_FLAGS flags)
+        private bool SaveGroupPages(string file, Func<FIBITMAP, string, bool> save)
         {
             bool saved = true;
             FIMULTIBITMAP group = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, xJ7kVHrcJP, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
@@ -78,7 +87,7 @@ namespace JPG_to_Word_Converter
             for (int i = 0; i < FreeImage.GetPageCount(group); i++)
             {
                 FIBITMAP page = FreeImage.LockPage(group, i);
-                saved &= FreeImage.Save(format, page, PageFile(file, counter2 + (uint)i), flags);
+                saved &= save(page, PageFile(file, counter2 + (uint)i));
                 FreeImage.UnlockPage(group, page, false);
             }
             FreeImage.CloseMultiBitmap(group, FREE_IMAGE_SAVE_FLAGS.DEFAULT);

@@ -227,6 +227,7 @@ namespace JPG_to_Word_Converter
             progressForm = new frmProgress();
             stopwatch.Start();
             ClockTimer.Start();
+            Cancelled = false;
             // The worker starts before the modal progress dialog is shown. ShowDialog blocks here
             // until that form closes, so the code below runs only after conversion ends or is
             // cancelled.

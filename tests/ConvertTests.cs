@@ -21,24 +21,10 @@ public class ConvertTests
         main.Tick("cbxAutoOption", false);
     }
 
-    /// <summary>Ticks one format and converts with btnWordFileMake; returns the closing message.</summary>
-    private string Convert(string format)
-    {
-        main.Tick(format, true);
-        main.Click("btnWordFileMake");
-        Form register = main.Dialog();
-        Assert.IsType<frmRegister>(register);
-        main.Ui(() => register.Close());
-        Assert.IsType<frmProgress>(main.Dialog());
-        string message = main.Message();
-        main.Tick(format, false);
-        return message;
-    }
-
     [Fact]
     public void TiffGetsTheFirstTwoPagesUnregistered()
     {
-        Assert.Equal("", Convert("cbxOption2"));
+        Assert.Equal("", main.Convert("cbxOption2"));
         Assert.Equal(FREE_IMAGE_FORMAT.FIF_TIFF, FreeImage.GetFileType(output, 0));
         Assert.Equal(2, Pictures.PageCount(output));
         Assert.Null(main.Ui(() => main.Get<PictureBox>("pbxMain").Image));
@@ -47,7 +33,7 @@ public class ConvertTests
     [Fact]
     public void PngWritesOnePicturePerPage()
     {
-        Convert("cbxOption3");
+        main.Convert("cbxOption3");
         Assert.Equal(FREE_IMAGE_FORMAT.FIF_PNG, FreeImage.GetFileType(output, 0));
         Assert.Equal(FREE_IMAGE_FORMAT.FIF_PNG, FreeImage.GetFileType(output + "_2", 0));
         Assert.False(File.Exists(output + "_3"));
@@ -56,12 +42,23 @@ public class ConvertTests
     }
 
     [Fact]
-    public void Jpeg2000WritesOnePicturePerPage()
+    public void Jpeg2000WritesAPalettePicture()
     {
-        Convert("cbxOption4");
-        Assert.Equal(FREE_IMAGE_FORMAT.FIF_JP2, FreeImage.GetFileType(output, 0));
-        Assert.Equal(FREE_IMAGE_FORMAT.FIF_JP2, FreeImage.GetFileType(output + "_2", 0));
-        Assert.False(File.Exists(output + "_3"));
+        string gif = Pictures.Page(Path.Combine(Pictures.Folder(), "palette.gif"), Color.Orange);
+        main.Open(gif);
+        main.Convert("cbxOption4");
+        string jp2 = Path.Combine(Path.GetDirectoryName(gif), "palette");
+        Assert.Equal(FREE_IMAGE_FORMAT.FIF_JP2, FreeImage.GetFileType(jp2, 0));
+        Assert.False(File.Exists(jp2 + "_2"));
+    }
+
+    [Fact]
+    public void AConversionAfterACancelWritesItsOutput()
+    {
+        // As the progress dialog's Cancel leaves it.
+        frmMain.Cancelled = true;
+        Assert.Equal("", main.Convert("cbxOption2"));
+        Assert.Equal(FREE_IMAGE_FORMAT.FIF_TIFF, FreeImage.GetFileType(output, 0));
     }
 
     [Fact]

@@ -102,6 +102,20 @@ public sealed class MainWindow : IDisposable
         Until(() => Ui(() => Get<Label>("lblTopInfo").Text) == Path.GetFileName(file));
     }
 
+    /// <summary>Ticks one format and converts with btnWordFileMake; returns the closing message.</summary>
+    public string Convert(string format)
+    {
+        Tick(format, true);
+        Click("btnWordFileMake");
+        Form register = Dialog();
+        Assert.IsType<frmRegister>(register);
+        Ui(() => register.Close());
+        Assert.IsType<frmProgress>(Dialog());
+        string message = Message();
+        Tick(format, false);
+        return message;
+    }
+
     /// <summary>Types a file name into the open-file dialog and presses Open.</summary>
     public void OpenFile(string file)
     {

@@ -3,7 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using FreeImageAPI;
 
-/// <summary>Test pictures: plain coloured pages, alone or as a multi-page TIFF.</summary>
+/// <summary>Test pictures: plain coloured pages (PNG, GIF or JPEG), alone or as a multi-page TIFF.</summary>
 public static class Pictures
 {
     public static string Folder()
@@ -18,7 +18,7 @@ public static class Pictures
         using (Bitmap page = new Bitmap(width, height))
         {
             using (Graphics g = Graphics.FromImage(page)) g.Clear(color);
-            page.Save(file, file.EndsWith(".png") ? ImageFormat.Png : ImageFormat.Jpeg);
+            page.Save(file, file.EndsWith(".png") ? ImageFormat.Png : file.EndsWith(".gif") ? ImageFormat.Gif : ImageFormat.Jpeg);
         }
         return file;
     }

@@ -43,6 +43,9 @@ namespace FreeImageAPI
         [DllImport(Lib, EntryPoint = "FreeImage_Save")]
         public static extern bool Save(FREE_IMAGE_FORMAT fif, FIBITMAP dib, string filename, FREE_IMAGE_SAVE_FLAGS flags);
 
+        [DllImport(Lib, EntryPoint = "FreeImage_ConvertTo24Bits")]
+        public static extern FIBITMAP ConvertTo24Bits(FIBITMAP dib);
+
         [DllImport(Lib, EntryPoint = "FreeImage_Unload")]
         public static extern void Unload(FIBITMAP dib);
 
