@@ -7,6 +7,8 @@ dotnet build tests -v q -nologo
 openbox >/dev/null 2>&1 &
 until xprop -root _NET_SUPPORTING_WM_CHECK 2>/dev/null | grep -q window; do sleep 0.2; done; sleep 2
 export XDG_CONFIG_HOME="$(mktemp -d)" BROWSER=true
+# The Pictures folder, where scans are kept, lies in the test's temporary folder too.
+export XDG_PICTURES_DIR="$XDG_CONFIG_HOME/Pictures"
 ./install.sh tests/bin/Debug/net48
 python3 stubs/LicenseServer/server.py 8642 & server=$!
 trap 'kill $server' EXIT

@@ -175,7 +175,10 @@ namespace JPG_to_Word_Converter
                 return;
             UpdateControls(false);
             EnsureDirectory(sTempPath);
-            ofdImage.FileName = Path.Combine(sTempPath, "Scan." + image.FileExtension);
+            // The page is kept in the Pictures folder, under a name of its own, with the output made next to it.
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+            EnsureDirectory(folder);
+            ofdImage.FileName = Path.Combine(folder, "Scan " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss-fff") + "." + image.FileExtension);
             image.SaveFile(ofdImage.FileName);
             pageCount = GetPageCount(ofdImage.FileName, pdfPassword);
             if (0 >= pageCount)

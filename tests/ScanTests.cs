@@ -28,8 +28,15 @@ public class ScanTests
         }
         Assert.Equal(1, main.Get<int>("pageCount"));
         Assert.Equal(frmMain.GetString(11600) + "1" + frmMain.GetString(11588) + "1", main.Ui(() => main.Get<Label>("lblPage").Text));
-        Assert.Equal(Path.Combine(frmMain.sTempPath, "Scan.png"), main.Ui(() => main.Get<OpenFileDialog>("ofdImage").FileName));
+        string scan = main.Ui(() => main.Get<OpenFileDialog>("ofdImage").FileName);
+        Assert.Equal(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures), Path.GetDirectoryName(scan));
         using (Bitmap preview = new Bitmap(main.Ui(() => main.Get<PictureBox>("pbxMain").Image)))
             Assert.Equal(Color.Blue.ToArgb(), preview.GetPixel(10, 10).ToArgb());
+
+        // Saved next to the source (the default), the output stays once the closing message is answered.
+        main.Tick("cbxAutoOption", false);
+        main.Convert("cbxOption3");
+        Assert.True(File.Exists(scan));
+        Assert.Equal(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, FreeImageAPI.FreeImage.GetFileType(Path.ChangeExtension(scan, null), 0));
     }
 }
