@@ -41,6 +41,11 @@ namespace JPG_to_Word_Converter
                 MessageBox.Show("The e-mail address and key were not accepted.", Text);
         }
 
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void frmRegister_Load(object sender, EventArgs e)
         {
             Icon = Properties.Resources.favicon;
@@ -57,6 +62,7 @@ namespace JPG_to_Word_Converter
             btnOK = new Button { Text = "OK", Location = new Point(184, 75), Size = new Size(75, 25) };
             btnCancel = new Button { Text = "Cancel", Location = new Point(265, 75), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
             btnOK.Click += new EventHandler(btnOK_Click);
+            btnCancel.Click += new EventHandler(btnCancel_Click);
             Controls.AddRange(new Control[] { lblEMail, lblKey, txtEMail, txtKey, btnOK, btnCancel });
             AcceptButton = btnOK;
             CancelButton = btnCancel;

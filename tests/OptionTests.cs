@@ -37,7 +37,8 @@ public class OptionTests
         main.Tick("cbxOption1", true);
         main.Message(DialogResult.No);
         Form register = main.Dialog("frmRegister");
-        main.Ui(() => register.Close());
+        main.Ui(() => ((Button)register.CancelButton).PerformClick());
+        Assert.False(main.Ui(() => register.Visible));
         main.Tick("cbxOption5", true);
         main.Message(DialogResult.Yes);
         Assert.Equal(new[] { false, false, false, false, false, false }, Boxes());
