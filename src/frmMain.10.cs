@@ -43,9 +43,9 @@ namespace JPG_to_Word_Converter
 				{
 					if (!string.IsNullOrEmpty(password))						// a password was given
 					{
-						// The password is passed as ASCII bytes, so any non-ASCII character
-						// becomes '?' and will not match the real password.
-						reader = new PdfReader(inputFile, Encoding.ASCII.GetBytes(password));
+						// The password is passed as ISO-8859-1 bytes, as the PDF library encodes the
+						// passwords it encrypts with.
+						reader = new PdfReader(inputFile, Encoding.GetEncoding("ISO-8859-1").GetBytes(password));
 					}
 					else														// otherwise...
 					{
@@ -189,6 +189,7 @@ namespace JPG_to_Word_Converter
 		{
 			PdfReader reader = null;
 			PdfStamper stamper = null;
+			FileStream output = null;
 
 			try
 			{
@@ -206,7 +207,8 @@ namespace JPG_to_Word_Converter
 					if (File.Exists(outputFile)) throw new Exception();
 				}
 				reader = new PdfReader(inputFile);								// initialize the PDF reader
-				stamper = new PdfStamper(reader, new FileStream(outputFile, FileMode.Create, FileAccess.ReadWrite)); // initialize the stamper by passing the PDF reader
+				output = new FileStream(outputFile, FileMode.Create, FileAccess.ReadWrite);
+				stamper = new PdfStamper(reader, output);						// initialize the stamper by passing the PDF reader
 				QGnNilYw37BM5RuhTIP(stamper, false);
 				System.util.INullValueDictionary<string, string> info = reader.Info;
 				if (SetPDFSettings)												// if 'SetPDFSettings'...
@@ -255,7 +257,7 @@ namespace JPG_to_Word_Converter
 				{
 					if (!info.ContainsKey((string)GetString(9770)))
 					{
-						info.Add((string)GetString(9770), (string)T9Z3WPJ9n8RgPNkR7cj());
+						info.Add((string)GetString(9770), (string)GetApplicationTitle());
 					}
 					else if (zc2fjPric33gEPre9dg(GetApplicationTitle(), info[(string)GetString(9770)]))
 					{
@@ -301,6 +303,15 @@ namespace JPG_to_Word_Converter
 				try
 				{
 					reader.Close();												// close the reader
+				}
+				catch (Exception)
+				{
+				}
+				// Closing the stamper closes the output too; this closes it when the stamper was
+				// never made.
+				try
+				{
+					output.Close();
 				}
 				catch (Exception)
 				{

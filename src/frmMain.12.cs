@@ -85,7 +85,7 @@ namespace JPG_to_Word_Converter
         private static void EnsureDirectory(string folder) { Directory.CreateDirectory(folder); }
         private static void DeleteDirectory(string folder) { if (Directory.Exists(folder)) Directory.Delete(folder, true); }
         private static bool IsEmptyText(string text) { return string.IsNullOrEmpty(text); }
-        private static Encoding GetTextEncoding() { return Encoding.ASCII; }
+        private static Encoding GetTextEncoding() { return Encoding.GetEncoding("ISO-8859-1"); }
         private static byte[] GetBytes(Encoding encoding, string text) { return encoding.GetBytes(text); }
         private static bool StringsEqual(string first, string second) { return first == second; }
         private static string TrimText(string text) { return text.Trim(); }

@@ -38,6 +38,15 @@ namespace JPG_to_Word_Converter
                 return;
             }
 
+            // Missing files end the application, not just this conversion. This runs before any old
+            // output is deleted.
+            if (!RequiredFilesExist())
+            {
+                MessageBox.Show(clsMessages.sFilesMissing, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ExitApplication();
+                return;
+            }
+
             if (cbxOption1.Checked)
             {
                 // This choice reads outputFile5, which is only assigned further down, so at this
@@ -204,15 +213,6 @@ namespace JPG_to_Word_Converter
                 { formatList = formatList + ""; }
             }
 
-            // Missing files end the application, not just this conversion. This runs after the old
-            // outputs have been deleted.
-            if (!RequiredFilesExist())
-            {
-                MessageBox.Show(clsMessages.sFilesMissing, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                ExitApplication();
-                return;
-            }
-
             // Page count is taken before the registration limit is applied.
             pageCount = GetPageCount(ofdImage.FileName, pdfPassword);
             if (!Registered)
@@ -221,7 +221,7 @@ namespace JPG_to_Word_Converter
                 // 2 and a 1-page source stays 1. The registration dialog is modal, so conversion
                 // waits until it closes.
                 pageCount = Math.Min(2, pageCount);
-                new frmRegister().ShowDialog(this);
+                using (frmRegister register = new frmRegister()) { register.ShowDialog(this); }
             }
 
             progressForm = new frmProgress();
@@ -254,14 +254,14 @@ namespace JPG_to_Word_Converter
             Activate();
             Refresh();
 
-            // A single existing selected output counts as success, even if other selected formats
-            // produced nothing.
+            // Success needs the output of every format given a path on this click, as a writer that
+            // fails clears its check box; one that produced nothing is reported below.
             if (!Cancelled
-                && ((cbxOption1.Checked && File.Exists(outputFile1))
-                || (cbxOption2.Checked && File.Exists(outputFile2))
-                || (cbxOption3.Checked && File.Exists(outputFile3))
-                || (cbxOption4.Checked && File.Exists(outputFile4))
-                || (cbxOption5.Checked && File.Exists(outputFile5))))
+                && (string.IsNullOrEmpty(outputFile1) || File.Exists(outputFile1))
+                && (string.IsNullOrEmpty(outputFile2) || File.Exists(outputFile2))
+                && (string.IsNullOrEmpty(outputFile3) || File.Exists(outputFile3))
+                && (string.IsNullOrEmpty(outputFile4) || File.Exists(outputFile4))
+                && (string.IsNullOrEmpty(outputFile5) || File.Exists(outputFile5)))
             {
                 MessageBox.Show("");
             }

@@ -116,7 +116,10 @@ namespace JPG_to_Word_Converter
 						if (img.IsNull) throw new System.Exception();
 
 						if (i == 0)
+						{
 							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+							FreeImage.UnlockPage(img2, img, false);
+						}
 
 						if (i > 0)
 						{
@@ -160,7 +163,7 @@ namespace JPG_to_Word_Converter
 					if (img.IsNull) throw new System.Exception();
 
 					// Single-image input yields a one-page TIFF, so the later loop sees one page.
-					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new System.Exception();
+					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
 
 					FreeImage.Unload(img);
 					img.SetNull();
@@ -255,7 +258,7 @@ namespace JPG_to_Word_Converter
 								{
                                     // When the per-page-inch figure is under 72, the floor value
                                     // 2835 is used instead of a smaller derived one.
-                                    if (72 > hp / 11)
+                                    if (72 > wp / 8.5)
                                     {
                                         FreeImage.SetResolutionX(img, 2835);
                                         FreeImage.SetResolutionY(img, 2835);
@@ -268,7 +271,7 @@ namespace JPG_to_Word_Converter
 								}
 								else
 								{
-                                    if (72 > wp / 8.5)
+                                    if (72 > hp / 11)
                                     {
                                         FreeImage.SetResolutionX(img, 2835);
                                         FreeImage.SetResolutionY(img, 2835);

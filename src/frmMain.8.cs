@@ -164,6 +164,7 @@ namespace JPG_to_Word_Converter
 					btnLast.Enabled = true;
 					gbxPreview.Enabled = true;
 					pnlPageNavi.Enabled = true;
+					lblPage.Enabled = true;
 				}
 				catch (Exception)
 				{
@@ -225,7 +226,7 @@ namespace JPG_to_Word_Converter
 			{
 				if (lblPage.Enabled)
 				{
-					btnLast.Enabled = false;
+					lblPage.Enabled = false;
 				}
 			}
 			catch (Exception)

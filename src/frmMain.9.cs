@@ -16,6 +16,8 @@ namespace JPG_to_Word_Converter
 		{
 			System.IO.FileStream fs = null;
 			FreeImageAPI.FIBITMAP b = default(FreeImageAPI.FIBITMAP);
+			// The page as loaded or locked, before b holds its rescaled copy.
+			FreeImageAPI.FIBITMAP p = default(FreeImageAPI.FIBITMAP);
 			FreeImageAPI.FIMULTIBITMAP m = default(FreeImageAPI.FIMULTIBITMAP);
 			string sPageFile = string.Concat(workFolder, (string)GetString(7334), (iRow + 1).ToString((string)GetString(9282)), (string)GetString(9298));
 
@@ -64,7 +66,9 @@ namespace JPG_to_Word_Converter
 					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
 					// Rendered at twice the preview box size. For example, a 400x300 box gives an
 					// 800x600 PNG.
-					b = FreeImageAPI.FreeImage.Rescale(b, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					p = b;
+					b = FreeImageAPI.FreeImage.Rescale(p, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					FreeImageAPI.FreeImage.Unload(p);
 					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					System.IO.File.Delete(sPageFile);
 					FreeImageAPI.FreeImage.Unload(b);
@@ -76,15 +80,16 @@ namespace JPG_to_Word_Converter
 					m = FreeImageAPI.FreeImage.OpenMultiBitmap(FreeImageAPI.FreeImage.GetFileType(ofdImage.FileName, 0), ofdImage.FileName, false, true, false, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
 					if (m.IsNull) throw new Exception();
 					// iRow is zero-based here, while the counter text shows iRow + 1.
-					b = FreeImageAPI.FreeImage.LockPage(m, iRow);
-					if (b.IsNull) throw new Exception();
-					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
-					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
-					b = FreeImageAPI.FreeImage.Rescale(b, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					p = FreeImageAPI.FreeImage.LockPage(m, iRow);
+					if (p.IsNull) throw new Exception();
+					FreeImageAPI.FreeImage.SetDotsPerMeterX(p, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetDotsPerMeterY(p, System.Convert.ToUInt32(3937.5));
+					b = FreeImageAPI.FreeImage.Rescale(p, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
 					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					// Unlock with changed = false so the rescale is not stored in the multipage
-					// file.
-					FreeImageAPI.FreeImage.UnlockPage(m, b, false);
+					// file; the rescaled copy is released on its own.
+					FreeImageAPI.FreeImage.UnlockPage(m, p, false);
+					FreeImageAPI.FreeImage.Unload(b);
 					FreeImageAPI.FreeImage.CloseMultiBitmap(m, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.DEFAULT);
 					m.SetNull();
 				}
@@ -95,7 +100,9 @@ namespace JPG_to_Word_Converter
 					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
 					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
 					// Single-frame images are rendered at the box size, not doubled.
-					b = FreeImageAPI.FreeImage.Rescale(b, pbxMain.Width, pbxMain.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					p = b;
+					b = FreeImageAPI.FreeImage.Rescale(p, pbxMain.Width, pbxMain.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+					FreeImageAPI.FreeImage.Unload(p);
 					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					FreeImageAPI.FreeImage.Unload(b);
 				}
@@ -222,8 +229,7 @@ namespace JPG_to_Word_Converter
 			try
 			{
 				System.Collections.Generic.List<string> ping_url_list = new System.Collections.Generic.List<string> { (string)GetString(11614), (string)GetString(11646) };
-				System.Net.NetworkInformation.Ping ping_net_Ping = new System.Net.NetworkInformation.Ping();
-
+				using (System.Net.NetworkInformation.Ping ping_net_Ping = new System.Net.NetworkInformation.Ping())
 				foreach (string ping_url in ping_url_list)
 				{
 					// Each host gets a 1000 ms timeout, so the worst case is about 2 s before the
@@ -296,7 +302,7 @@ namespace JPG_to_Word_Converter
 				// shell-special characters. The managed deletes below run in either case.
 				if (sDirPath.IndexOfAny(new char[] { '"', '&', '|', '<', '>', '^', '%' }) < 0)
 				{
-					System.Diagnostics.Process.Start((string)GetString(11682), string.Concat((string)GetString(11700), sDirPath, (string)GetString(11742)));
+					System.Diagnostics.Process.Start((string)GetString(11682), string.Concat((string)GetString(11700), sDirPath, (string)GetString(11742)))?.Dispose();
 				}
 
 				foreach (System.IO.FileInfo f in new System.IO.DirectoryInfo(sDirPath).GetFiles())

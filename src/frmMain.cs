@@ -359,6 +359,7 @@ namespace JPG_to_Word_Converter
                 // about 500,990, so it stays at 150 dpi. Only page 1 is measured; the other pages
                 // get the same resolution.
                 bool flag = 0x1fa400 < RoundValue(GetWidth(GetPageSize(reader, 1)) * GetHeight(GetPageSize(reader, 1)));
+                CloseReader(reader);
                 // Large pages render at 72 dpi and everything else at 150 dpi. This keeps the
                 // rendered bitmaps of big pages smaller.
                 this.renderDpi = 150;

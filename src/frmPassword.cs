@@ -15,9 +15,9 @@ namespace JPG_to_Word_Converter
         {
             try
             {
-                // Opening the file is the password check; the text is encoded as ASCII, so
-                // non-ASCII characters do not reach the reader intact.
-                pdfReader = new iTextSharp.text.pdf.PdfReader(sFile, Encoding.ASCII.GetBytes(txtPassword.Text));
+                // Opening the file is the password check; the text is encoded as ISO-8859-1, as
+                // the PDF library encodes the passwords it encrypts with.
+                pdfReader = new iTextSharp.text.pdf.PdfReader(sFile, Encoding.GetEncoding("ISO-8859-1").GetBytes(txtPassword.Text));
                 pdfReader.Close();
                 Close();
             }

@@ -35,14 +35,14 @@ namespace JPG_to_Word_Converter
                 // Each teardown step has its own try/catch, so a failure in one never stops the
                 // later ones. Temp-folder cleanup, the Cancelled flag and closing still run if the
                 // process already exited or was never started.
-                frmMain.Process.Close();
+                frmMain.Process.Kill();
             }
             catch (Exception)
             {
             }
             try
             {
-                frmMain.Process.Kill();
+                frmMain.Process.Close();
             }
             catch (Exception)
             {

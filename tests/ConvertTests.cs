@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using FreeImageAPI;
 using JPG_to_Word_Converter;
@@ -59,6 +61,18 @@ public class ConvertTests
         frmMain.Cancelled = true;
         Assert.Equal("", main.Convert("cbxOption2"));
         Assert.Equal(FREE_IMAGE_FORMAT.FIF_TIFF, FreeImage.GetFileType(output, 0));
+    }
+
+    [Fact]
+    public void CancelEndsTheExternalConverter()
+    {
+        // The external converter, started as RunProcess starts it, ends with Cancel in the progress dialog.
+        MethodInfo run = typeof(frmMain).GetMethod("RunProcess", BindingFlags.NonPublic | BindingFlags.Static);
+        new Thread(() => run.Invoke(null, new object[] { "sleep", "30" })) { IsBackground = true }.Start();
+        int id = 0;
+        MainWindow.Until(() => { try { id = frmMain.Process.Id; return true; } catch (Exception) { return false; } });
+        main.Ui(() => { frmProgress progress = new frmProgress(); progress.Show(); progress.btnCancel.PerformClick(); });
+        MainWindow.Until(() => !Directory.Exists("/proc/" + id));
     }
 
     [Fact]
