@@ -55,7 +55,7 @@ namespace JPG_to_Word_Converter
                             {
                                 if (sLines[i].Length > 15 &&
                                     sLines[i].Substring(0, 10) != GetString(5962) &&
-                                    sLines[i] == GetString(5970))
+                                    sLines[i].Contains(GetString(5970)))
                                 {
                                     String sDateLine = String.Concat(new String[] { GetString(6036),
                                         DateTime.Now.Year.ToString(), GetString(3574),
@@ -101,7 +101,7 @@ namespace JPG_to_Word_Converter
                                 continue;
 
                             if (sLines[i].Substring(0, 10) != GetString(5962) &&
-                                sLines[i] == GetString(6114))
+                                sLines[i].Contains(GetString(6114)))
                             {
                                 if (sLines[i] != String.Concat(GetString(6168), valueName, GetString(6104)))
                                 {
@@ -111,7 +111,7 @@ namespace JPG_to_Word_Converter
                             }
 
                             if (sLines[i].Substring(0, 10) != GetString(5962) &&
-                                sLines[i] == GetString(6224))
+                                sLines[i].Contains(GetString(6224)))
                             {
                                 if (sLines[i] != String.Concat(GetString(6290), valueName, GetString(6104)))
                                 {
@@ -121,7 +121,7 @@ namespace JPG_to_Word_Converter
                             }
 
                             if (sLines[i].Substring(0, 10) != GetString(5962) &&
-                                sLines[i] == GetString(6358))
+                                sLines[i].Contains(GetString(6358)))
                             {
                                 if (sLines[i] != String.Concat(GetString(6416), valueName, GetString(6104)))
                                 {
@@ -477,7 +477,10 @@ namespace JPG_to_Word_Converter
                         catch (System.Exception Err) { }
 
                         if (File.Exists(sDocumentsFile))
+                        {
+                            MessageBox.Show(clsMessages.sFileBusy + sDocumentsFile);
                             return;
+                        }
                     }
 
                     // Initializaing Scanner if available (only once)
@@ -487,7 +490,7 @@ namespace JPG_to_Word_Converter
 
                         Dosadi.EZTwain.EZTwain.SuppressErrorMessages(true);
 
-                        StringBuilder sSourceName = new StringBuilder(0, 1024);
+                        StringBuilder sSourceName = new StringBuilder(1024, 1024);
 
                         if (Dosadi.EZTwain.EZTwain.IsAvailable() &&
                             Dosadi.EZTwain.EZTwain.GetSourceList() &&
