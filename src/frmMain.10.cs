@@ -43,9 +43,9 @@ namespace JPG_to_Word_Converter
 				{
 					if (!string.IsNullOrEmpty(password))						// a password was given
 					{
-						// The password is passed as ISO-8859-1 bytes, as the PDF library encodes the
-						// passwords it encrypts with.
-						reader = new PdfReader(inputFile, Encoding.GetEncoding("ISO-8859-1").GetBytes(password));
+						// The password is passed in the program's text encoding, ISO-8859-1, as the PDF
+						// library encodes the passwords it encrypts with.
+						reader = new PdfReader(inputFile, GetBytes(GetTextEncoding(), password));
 					}
 					else														// otherwise...
 					{
