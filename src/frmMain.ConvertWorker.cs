@@ -198,22 +198,22 @@ namespace JPG_to_Word_Converter
 
 					// The group file is created with create-new, so a leftover copy must be gone
 					// first. A delete that silently fails is caught by the second existence check.
-					if (File.Exists(xJ7kVHrcJP))
+					if (File.Exists(groupFile))
 					{
 						try
 						{
-							File.Delete(xJ7kVHrcJP);
+							File.Delete(groupFile);
 						} catch (System.Exception) { }
 
-						if (File.Exists(xJ7kVHrcJP))
+						if (File.Exists(groupFile))
 						{
 							throw new System.Exception();
 						}
 					}
 
 					img3 = FreeImage.OpenMultiBitmap(
-						FreeImage.GetFIFFromFilename(xJ7kVHrcJP),
-						xJ7kVHrcJP,
+						FreeImage.GetFIFFromFilename(groupFile),
+						groupFile,
 						true, // create new
 						false, // read only
 						false, // keep cache in memory
@@ -321,7 +321,7 @@ namespace JPG_to_Word_Converter
 
 					// The group file must be fully written and released before the output steps
 					// read it.
-					if (!ReadImageFromDiskIsComplete(xJ7kVHrcJP)) throw new System.Exception();
+					if (!ReadImageFromDiskIsComplete(groupFile)) throw new System.Exception();
 
 					if (cbxOption2.Checked && !Cancelled)
 					{

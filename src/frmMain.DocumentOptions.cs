@@ -90,7 +90,7 @@ namespace JPG_to_Word_Converter
             }
 
             // Index 0 needs no pack check, so it always reaches this line.
-            LKAkOycs1X = "Language" + cmbListSelect.SelectedIndex;
+            languageName = "Language" + cmbListSelect.SelectedIndex;
         }
 
         private void DoWork(object sender, DoWorkEventArgs e)

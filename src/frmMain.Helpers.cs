@@ -217,7 +217,7 @@ namespace JPG_to_Word_Converter
 
         private void btnHelpLevel_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(Ph9kaZwZxW, Text);
+            MessageBox.Show(levelDescription, Text);
         }
 
         private void btnHelpListSelect_Click(object sender, EventArgs e)

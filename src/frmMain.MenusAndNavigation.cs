@@ -62,22 +62,22 @@ namespace JPG_to_Word_Converter
             switch (tbLevel.Value)
             {
                 case 0:
-                    Ph9kaZwZxW = string.Empty;
+                    levelDescription = string.Empty;
                     break;
                 case 1:
-                    Ph9kaZwZxW = "[level 1]";
+                    levelDescription = "[level 1]";
                     break;
                 case 2:
-                    Ph9kaZwZxW = "[level 2]";
+                    levelDescription = "[level 2]";
                     break;
                 case 3:
-                    Ph9kaZwZxW = "[level 3]";
+                    levelDescription = "[level 3]";
                     break;
                 case 4:
-                    Ph9kaZwZxW = "[level 4]";
+                    levelDescription = "[level 4]";
                     break;
                 default:
-                    Ph9kaZwZxW = string.Empty;
+                    levelDescription = string.Empty;
                     break;
             }
         }
@@ -125,16 +125,16 @@ namespace JPG_to_Word_Converter
             }
 
             // The driver folder is accepted only when both expected files exist in it. Otherwise
-            // x0SkKGoMJO keeps whatever value it already had.
+            // converterPrinterFolder keeps whatever value it already had.
             string converterFolder = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), Application.CompanyName), sUniversalConverterPrinterName);
             if (Directory.Exists(converterFolder)
                 && File.Exists(Path.Combine(converterFolder, "[printer file 1]"))
                 && File.Exists(Path.Combine(converterFolder, "[printer file 2]")))
             {
-                x0SkKGoMJO = converterFolder;
+                converterPrinterFolder = converterFolder;
             }
 
-            if (string.IsNullOrEmpty(x0SkKGoMJO))
+            if (string.IsNullOrEmpty(converterPrinterFolder))
             {
                 MessageBox.Show(string.Concat(new string[] { "[printer missing]", Environment.NewLine, Environment.NewLine, "[download info]", Environment.NewLine, Environment.NewLine, "[closing]" }), this.Text, MessageBoxButtons.OK);
                 new frmDownloadUniversalConverter().Show();
@@ -147,7 +147,7 @@ namespace JPG_to_Word_Converter
                 // The current default is captured before any change. It is cleared below if it is
                 // still the default afterwards, so a non-empty value means the default was
                 // switched away from it.
-                H60kqJdsMd = new PrinterSettings().PrinterName;
+                previousDefaultPrinter = new PrinterSettings().PrinterName;
                 try
                 {
                     // Each new PrinterSettings reads the system default afresh, so these checks
@@ -173,20 +173,20 @@ namespace JPG_to_Word_Converter
                             network.SetDefaultPrinter(sUniversalConverterPrinterName);
                         }
                     }
-                    if (!string.IsNullOrEmpty(H60kqJdsMd) && !string.IsNullOrEmpty(new PrinterSettings().PrinterName))
+                    if (!string.IsNullOrEmpty(previousDefaultPrinter) && !string.IsNullOrEmpty(new PrinterSettings().PrinterName))
                     {
-                        if (new PrinterSettings().PrinterName == H60kqJdsMd)
-                            H60kqJdsMd = string.Empty;
+                        if (new PrinterSettings().PrinterName == previousDefaultPrinter)
+                            previousDefaultPrinter = string.Empty;
                     }
                 }
                 catch (Exception)
                 {
                     // The same clearing runs if setting the default throws, so the saved name
                     // reflects whatever state was reached.
-                    if (!string.IsNullOrEmpty(H60kqJdsMd) && !string.IsNullOrEmpty(new PrinterSettings().PrinterName))
+                    if (!string.IsNullOrEmpty(previousDefaultPrinter) && !string.IsNullOrEmpty(new PrinterSettings().PrinterName))
                     {
-                        if (new PrinterSettings().PrinterName == H60kqJdsMd)
-                            H60kqJdsMd = string.Empty;
+                        if (new PrinterSettings().PrinterName == previousDefaultPrinter)
+                            previousDefaultPrinter = string.Empty;
                     }
                 }
             }

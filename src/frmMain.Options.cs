@@ -57,11 +57,11 @@ namespace JPG_to_Word_Converter
             if (this.cbxDocOption1.Checked)
             {
                 // An empty path means no metadata file is written.
-                this.dMnkAWqK8d = Path.Combine(Path.GetTempPath(), "Metadata.WORD2XTIFF.csv");
+                this.metadataCsvFile = Path.Combine(Path.GetTempPath(), "Metadata.WORD2XTIFF.csv");
             }
             else
             {
-                this.dMnkAWqK8d = string.Empty;
+                this.metadataCsvFile = string.Empty;
             }
         }
 
@@ -77,35 +77,35 @@ namespace JPG_to_Word_Converter
             // A value of 0, or anything outside 1 to 4, leaves no description.
             if (this.tbLevel.Value == 0)
             {
-                this.Ph9kaZwZxW = string.Empty;
+                this.levelDescription = string.Empty;
                 return;
             }
 
             if (this.tbLevel.Value == 1)
             {
-                this.Ph9kaZwZxW = "High Jpg quality and low compression. Highest image details - low space used.";
+                this.levelDescription = "High Jpg quality and low compression. Highest image details - low space used.";
                 return;
             }
 
             if (this.tbLevel.Value == 2)
             {
-                this.Ph9kaZwZxW = "Good quality for small size";
+                this.levelDescription = "Good quality for small size";
                 return;
             }
 
             if (this.tbLevel.Value == 3)
             {
-                this.Ph9kaZwZxW = "Default image qualty. Image small in size.";
+                this.levelDescription = "Default image qualty. Image small in size.";
                 return;
             }
 
             if (this.tbLevel.Value == 4)
             {
-                this.Ph9kaZwZxW = "Very small compression, high image quality. Quite large file size.";
+                this.levelDescription = "Very small compression, high image quality. Quite large file size.";
                 return;
             }
 
-            this.Ph9kaZwZxW = string.Empty;
+            this.levelDescription = string.Empty;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -131,11 +131,11 @@ namespace JPG_to_Word_Converter
             if (this.cbxDocOption2.Checked)
             {
                 // An empty path means no HTML file is produced.
-                this.KHekwOprd1 = Path.Combine(Path.GetTempPath(), "TempMultipageTiff.Html");
+                this.metadataHtmlFile = Path.Combine(Path.GetTempPath(), "TempMultipageTiff.Html");
             }
             else
             {
-                this.KHekwOprd1 = string.Empty;
+                this.metadataHtmlFile = string.Empty;
             }
         }
 
@@ -162,7 +162,7 @@ namespace JPG_to_Word_Converter
             }
             try
             {
-                File.Delete(this.xJ7kVHrcJP);
+                File.Delete(this.groupFile);
             }
             catch (Exception)
             {
@@ -189,7 +189,7 @@ namespace JPG_to_Word_Converter
             // Three or fewer pages show only the image name, with no percentage.
             if (3 >= this.pageCount)
             {
-                this.progressForm.lblText.Text = "Converting Image " + this.Exyk8uUi4X + ".jpg";
+                this.progressForm.lblText.Text = "Converting Image " + this.currentImageName + ".jpg";
                 // Recentres the label in the group box after its text, and so its width, changed.
                 this.progressForm.lblText.Left = (this.progressForm.grpStatusText.Width - this.progressForm.lblText.Width) / 2;
                 return;
@@ -213,7 +213,7 @@ namespace JPG_to_Word_Converter
                 // 15 gives 100 × 15 / 30 = 50. It is capped at 95 and never drops below the last
                 // shown value.
                 this.counter1 = Convert.ToUInt32(Math.Min(95d, Math.Max(this.counter1, 100d * Convert.ToDouble(this.counter4 + this.counter3 + this.counter2 + 3u) / (3 * this.pageCount))));
-                this.progressForm.lblText.Text = string.Concat(new object[] { "Converting Image ", this.Exyk8uUi4X, "", this.counter1, "" });
+                this.progressForm.lblText.Text = string.Concat(new object[] { "Converting Image ", this.currentImageName, "", this.counter1, "" });
                 this.progressForm.lblText.Left = (this.progressForm.grpStatusText.Width - this.progressForm.lblText.Width) / 2;
                 return;
             }
@@ -227,7 +227,7 @@ namespace JPG_to_Word_Converter
                 // Same rule with two passes per page. For example, pageCount = 4 and counters
                 // summing to 2 give 100 × (2 + 2) / 8 = 50, again capped at 95 and never lowered.
                 this.counter1 = Convert.ToUInt32(Math.Min(95d, Math.Max(this.counter1, 100d * Convert.ToDouble(this.counter3 + this.counter2 + 2u) / (2 * this.pageCount))));
-                this.progressForm.lblText.Text = string.Concat(new object[] { "Converting Image ", this.Exyk8uUi4X, "", this.counter1, "" });
+                this.progressForm.lblText.Text = string.Concat(new object[] { "Converting Image ", this.currentImageName, "", this.counter1, "" });
                 this.progressForm.lblText.Left = (this.progressForm.grpStatusText.Width - this.progressForm.lblText.Width) / 2;
             }
         }

@@ -18,7 +18,7 @@ namespace JPG_to_Word_Converter
         // TIFF: the first group creates the output.
         private bool MainWorkerFail()
         {
-            File.Copy(xJ7kVHrcJP, outputFile2);
+            File.Copy(groupFile, outputFile2);
             return File.Exists(outputFile2);
         }
 
@@ -26,7 +26,7 @@ namespace JPG_to_Word_Converter
         private bool MainWorkerSuccess()
         {
             FIMULTIBITMAP target = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, outputFile2, false, false, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
-            FIMULTIBITMAP group = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, xJ7kVHrcJP, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+            FIMULTIBITMAP group = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, groupFile, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
             if (target.IsNull || group.IsNull)
                 return false;
             for (int i = 0; i < FreeImage.GetPageCount(group); i++)
@@ -81,7 +81,7 @@ namespace JPG_to_Word_Converter
         private bool SaveGroupPages(string file, Func<FIBITMAP, string, bool> save)
         {
             bool saved = true;
-            FIMULTIBITMAP group = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, xJ7kVHrcJP, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+            FIMULTIBITMAP group = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, groupFile, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
             if (group.IsNull)
                 return false;
             for (int i = 0; i < FreeImage.GetPageCount(group); i++)
@@ -141,10 +141,10 @@ namespace JPG_to_Word_Converter
                 File.Delete(pages[i]);
             }
             File.WriteAllText(outputFile1, rtf.ToString(), Encoding.ASCII);
-            if (!string.IsNullOrEmpty(dMnkAWqK8d))
-                File.WriteAllText(dMnkAWqK8d, csv.ToString());
-            if (!string.IsNullOrEmpty(KHekwOprd1))
-                File.WriteAllText(KHekwOprd1, html.Append("</table></body></html>").ToString());
+            if (!string.IsNullOrEmpty(metadataCsvFile))
+                File.WriteAllText(metadataCsvFile, csv.ToString());
+            if (!string.IsNullOrEmpty(metadataHtmlFile))
+                File.WriteAllText(metadataHtmlFile, html.Append("</table></body></html>").ToString());
             return File.Exists(outputFile1);
         }
 

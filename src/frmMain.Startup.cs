@@ -392,7 +392,7 @@ namespace JPG_to_Word_Converter
                     }
                 }
 
-                xJ7kVHrcJP = Path.Combine(sTempPath, "Group.tif");
+                groupFile = Path.Combine(sTempPath, "Group.tif");
                 sTempFile3 = Path.Combine(sTempPath, GetString(7382));
 
                 if (File.Exists(sTempFile3))

@@ -34,7 +34,7 @@ public class WriterTests
         string rtf = File.ReadAllText(Path.Combine(folder, "three"));
         Assert.StartsWith(@"{\rtf1", rtf);
         Assert.Equal(2, Regex.Matches(rtf, @"\\pict\\jpegblip").Count);
-        Assert.Equal(3, File.ReadAllLines(main.Get<string>("dMnkAWqK8d")).Length);
+        Assert.Equal(3, File.ReadAllLines(main.Get<string>("metadataCsvFile")).Length);
     }
 
     [Fact]
