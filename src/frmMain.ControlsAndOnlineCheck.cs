@@ -352,14 +352,14 @@ namespace JPG_to_Word_Converter
 			{
 				Registered = true;
 			}
-			if (staticFlag)
+			if (updateChecked)
 			{
 				return;
 			}
-			staticFlag = true;
+			updateChecked = true;
 			try
 			{
-				WebRequest webRequest2 = WebRequest.Create(secondaryUri.ToString());
+				WebRequest webRequest2 = WebRequest.Create(updateUri.ToString());
 				webRequest2.Method = "HEAD";
 				webRequest2.Timeout = 5000;
 				HttpWebResponse httpWebResponse2 = (HttpWebResponse)webRequest2.GetResponse();
@@ -411,7 +411,7 @@ namespace JPG_to_Word_Converter
 					}), Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 					if (flag2)
 					{
-						OpenDocument(secondaryUri.ToString());
+						OpenDocument(updateUri.ToString());
 					}
 				}
 			}

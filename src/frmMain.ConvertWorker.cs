@@ -23,10 +23,10 @@ namespace JPG_to_Word_Converter
             try
             {
 				// Progress counters are reset so a previous run's values are not shown.
-				counter1 = 0;
-				counter2 = 0;
-				counter3 = 0;
-				counter4 = 0;
+				progressPercent = 0;
+				groupStartPage = 0;
+				copiedPage = 0;
+				renderedPage = 0;
 
                 if (new FileInfo(ofdImage.FileName).Extension.ToLower() == ".pdf")
                 {
@@ -37,7 +37,7 @@ namespace JPG_to_Word_Converter
 					// cannot be removed aborts the run, so later runs never pick up stale pages.
 					for (uint i = 0; i < pageCount; i++)
 					{
-						counter3 = i;
+						copiedPage = i;
 
 						if (!File.Exists(workFolder + "generated" + (i + 1).ToString("D4") + ".png")) throw new System.Exception();
 
@@ -50,19 +50,19 @@ namespace JPG_to_Word_Converter
 						// for writing and append, because a multi-bitmap can only be appended to
 						// once it exists.
 						if (i == 0)
-							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
 
 						if (i > 0)
 						{
-							if (!File.Exists(sTempFile1)) throw new System.Exception();
+							if (!File.Exists(sTempTiff)) throw new System.Exception();
 
 							// A locked TIFF would make the reopen fail, so the run is aborted
 							// instead.
-							if (IsFileLocked(sTempFile1)) throw new System.Exception();
+							if (IsFileLocked(sTempTiff)) throw new System.Exception();
 
 							img3 = FreeImage.OpenMultiBitmap(
-								FreeImage.GetFileType(sTempFile1, 0),
-								sTempFile1,
+								FreeImage.GetFileType(sTempTiff, 0),
+								sTempTiff,
 								false, // create new
 								false, // read only
 								false, // keep cache in memory
@@ -110,26 +110,26 @@ namespace JPG_to_Word_Converter
 
 					for (uint i = 0; i < pageCount; i++)
 					{
-						counter3 = i;
+						copiedPage = i;
 
 						img = FreeImage.LockPage(img2, (int)i);
 						if (img.IsNull) throw new System.Exception();
 
 						if (i == 0)
 						{
-							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
 							FreeImage.UnlockPage(img2, img, false);
 						}
 
 						if (i > 0)
 						{
-							if (!File.Exists(sTempFile1)) throw new System.Exception();
+							if (!File.Exists(sTempTiff)) throw new System.Exception();
 
-							if (IsFileLocked(sTempFile1)) throw new System.Exception();
+							if (IsFileLocked(sTempTiff)) throw new System.Exception();
 
 							img3 = FreeImage.OpenMultiBitmap(
-								FreeImage.GetFileType(sTempFile1, 0),
-								sTempFile1,
+								FreeImage.GetFileType(sTempTiff, 0),
+								sTempTiff,
 								false, // create new
 								false, // read only
 								false, // keep cache in memory
@@ -163,23 +163,23 @@ namespace JPG_to_Word_Converter
 					if (img.IsNull) throw new System.Exception();
 
 					// Single-image input yields a one-page TIFF, so the later loop sees one page.
-					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempFile1, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
 
 					FreeImage.Unload(img);
 					img.SetNull();
 				}
 
                 // The TIFF must be released before it is reopened read-only for the grouping pass.
-                if (!ReadImageFromDiskIsComplete(sTempFile1)) throw new System.Exception();
+                if (!ReadImageFromDiskIsComplete(sTempTiff)) throw new System.Exception();
 
-                pageCount = GetPageCount(sTempFile1, pdfPassword);
+                pageCount = GetPageCount(sTempTiff, pdfPassword);
                 // The page count is taken from the built TIFF, and unregistered copies stop after
                 // two pages.
                 if (!Registered) pageCount = Math.Min(2, pageCount);
 
                 img2 = FreeImage.OpenMultiBitmap(
-					FreeImage.GetFileType(sTempFile1, 0),
-					sTempFile1,
+					FreeImage.GetFileType(sTempTiff, 0),
+					sTempTiff,
 					false, // create new
 					true, // read only
 					false, // keep cache in memory
@@ -192,7 +192,7 @@ namespace JPG_to_Word_Converter
 				// multi-page file that the per-group outputs read.
 				for (uint n = 0; n < pageCount; n += 3)
 				{
-					counter2 = n;
+					groupStartPage = n;
 
 					if (Cancelled) break;
 
@@ -524,13 +524,13 @@ namespace JPG_to_Word_Converter
         {
             try
             {
-                secondProgressForm.Close();
+                renderProgressForm.Close();
             }
             catch (System.Exception) { }
 
             try
             {
-                secondProgressForm.Dispose();
+                renderProgressForm.Dispose();
             }
             catch (System.Exception) { }
         }

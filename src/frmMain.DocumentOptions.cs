@@ -99,11 +99,11 @@ namespace JPG_to_Word_Converter
             // one-based and end in 100.
             if (string.IsNullOrEmpty(pdfPassword))
             {
-                File.WriteAllText(sAppDataFolder + "Progress.txt", string.Concat(new object[] { "Page: ", intSetting + 1, " - ", intSetting + 1, " - ", ofdImage.FileName, " - ", workFolder, " - ", 100 }));
+                File.WriteAllText(sAppDataFolder + "Progress.txt", string.Concat(new object[] { "Page: ", currentPage + 1, " - ", currentPage + 1, " - ", ofdImage.FileName, " - ", workFolder, " - ", 100 }));
                 return;
             }
 
-            File.WriteAllText(sAppDataFolder + "Progress.txt", string.Concat(new object[] { "Page: ", intSetting + 1, " - ", intSetting + 1, " - ", pdfPassword, " - ", ofdImage.FileName, " - ", workFolder, " - ", 100 }));
+            File.WriteAllText(sAppDataFolder + "Progress.txt", string.Concat(new object[] { "Page: ", currentPage + 1, " - ", currentPage + 1, " - ", pdfPassword, " - ", ofdImage.FileName, " - ", workFolder, " - ", 100 }));
         }
     }
 }

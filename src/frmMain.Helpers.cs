@@ -33,7 +33,7 @@ namespace JPG_to_Word_Converter
         {
             NameValueCollection settings = ConfigurationManager.AppSettings;
             helpBaseUri = new Uri(settings["HelpUrl"]);
-            secondaryUri = new Uri(settings["UpdateUrl"]);
+            updateUri = new Uri(settings["UpdateUrl"]);
             urlPurchase = new Uri(settings["PurchaseUrl"]);
             sUniversalConverterPrinterName = settings["PrinterName"];
             sWordPadPath = settings["WordPadPath"];

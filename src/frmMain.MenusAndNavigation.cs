@@ -86,14 +86,14 @@ namespace JPG_to_Word_Converter
         {
             // Page indexes run from 0 to pageCount - 1. Each navigation button acts only when the
             // move would change the page, so with one page or none SelectPage is never called.
-            if (intSetting < pageCount - 1)
+            if (currentPage < pageCount - 1)
                 SelectPage(pageCount - 1);
         }
 
         private void btnPrevious_Click(object sender, EventArgs e)
         {
-            if (0 < intSetting)
-                SelectPage(intSetting - 1);
+            if (0 < currentPage)
+                SelectPage(currentPage - 1);
         }
 
         /// <summary>
@@ -214,13 +214,13 @@ namespace JPG_to_Word_Converter
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            if (intSetting < pageCount - 1)
-                SelectPage(intSetting + 1);
+            if (currentPage < pageCount - 1)
+                SelectPage(currentPage + 1);
         }
 
         private void btnFirst_Click(object sender, EventArgs e)
         {
-            if (0 < intSetting)
+            if (0 < currentPage)
                 SelectPage(0);
         }
 

@@ -148,14 +148,14 @@ namespace JPG_to_Word_Converter
             // others nor stops the window closing.
             try
             {
-                File.Delete(this.sTempFile1);
+                File.Delete(this.sTempTiff);
             }
             catch (Exception)
             {
             }
             try
             {
-                File.Delete(this.sTempFile2);
+                File.Delete(this.sTempPng);
             }
             catch (Exception)
             {
@@ -202,9 +202,9 @@ namespace JPG_to_Word_Converter
                 {
                     if (File.Exists(this.workFolder + "" + page.ToString("") + ""))
                     {
-                        // Keeps the highest page index found so far, so counter4 only grows
+                        // Keeps the highest page index found so far, so renderedPage only grows
                         // while the timer runs.
-                        this.counter4 = Math.Max(this.counter4, page);
+                        this.renderedPage = Math.Max(this.renderedPage, page);
                     }
                 }
 
@@ -212,8 +212,8 @@ namespace JPG_to_Word_Converter
                 // counters plus 3, over 3 × pageCount. For example, pageCount = 10 and a sum of
                 // 15 gives 100 × 15 / 30 = 50. It is capped at 95 and never drops below the last
                 // shown value.
-                this.counter1 = Convert.ToUInt32(Math.Min(95d, Math.Max(this.counter1, 100d * Convert.ToDouble(this.counter4 + this.counter3 + this.counter2 + 3u) / (3 * this.pageCount))));
-                this.progressForm.lblText.Text = string.Concat(new object[] { "Converting Image ", this.currentImageName, "", this.counter1, "" });
+                this.progressPercent = Convert.ToUInt32(Math.Min(95d, Math.Max(this.progressPercent, 100d * Convert.ToDouble(this.renderedPage + this.copiedPage + this.groupStartPage + 3u) / (3 * this.pageCount))));
+                this.progressForm.lblText.Text = string.Concat(new object[] { "Converting Image ", this.currentImageName, "", this.progressPercent, "" });
                 this.progressForm.lblText.Left = (this.progressForm.grpStatusText.Width - this.progressForm.lblText.Width) / 2;
                 return;
             }
@@ -226,8 +226,8 @@ namespace JPG_to_Word_Converter
             {
                 // Same rule with two passes per page. For example, pageCount = 4 and counters
                 // summing to 2 give 100 × (2 + 2) / 8 = 50, again capped at 95 and never lowered.
-                this.counter1 = Convert.ToUInt32(Math.Min(95d, Math.Max(this.counter1, 100d * Convert.ToDouble(this.counter3 + this.counter2 + 2u) / (2 * this.pageCount))));
-                this.progressForm.lblText.Text = string.Concat(new object[] { "Converting Image ", this.currentImageName, "", this.counter1, "" });
+                this.progressPercent = Convert.ToUInt32(Math.Min(95d, Math.Max(this.progressPercent, 100d * Convert.ToDouble(this.copiedPage + this.groupStartPage + 2u) / (2 * this.pageCount))));
+                this.progressForm.lblText.Text = string.Concat(new object[] { "Converting Image ", this.currentImageName, "", this.progressPercent, "" });
                 this.progressForm.lblText.Left = (this.progressForm.grpStatusText.Width - this.progressForm.lblText.Width) / 2;
             }
         }

@@ -11,7 +11,7 @@ using iTextSharp.text.pdf;
 namespace JPG_to_Word_Converter
 {
     /// <summary>
-    /// The output writers that WorkerBegin calls. The group file holds pages counter2 onwards.
+    /// The output writers that WorkerBegin calls. The group file holds pages groupStartPage onwards.
     /// </summary>
     public partial class frmMain : Form
     {
@@ -87,7 +87,7 @@ namespace JPG_to_Word_Converter
             for (int i = 0; i < FreeImage.GetPageCount(group); i++)
             {
                 FIBITMAP page = FreeImage.LockPage(group, i);
-                saved &= save(page, PageFile(file, counter2 + (uint)i));
+                saved &= save(page, PageFile(file, groupStartPage + (uint)i));
                 FreeImage.UnlockPage(group, page, false);
             }
             FreeImage.CloseMultiBitmap(group, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
@@ -95,11 +95,11 @@ namespace JPG_to_Word_Converter
         }
 
         /// <summary>
-        /// Each converted page of the whole document (sTempFile1) as a PNG file, in page order.
+        /// Each converted page of the whole document (sTempTiff) as a PNG file, in page order.
         /// </summary>
         private string[] SaveDocumentPages()
         {
-            FIMULTIBITMAP document = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, sTempFile1, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+            FIMULTIBITMAP document = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, sTempTiff, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
             string[] files = new string[pageCount];
             for (int i = 0; i < pageCount; i++)
             {
@@ -149,13 +149,13 @@ namespace JPG_to_Word_Converter
         }
 
         /// <summary>
-        /// PDF: one page per picture, written to sTempFile3, then given the PDF settings as outputFile5.
+        /// PDF: one page per picture, written to sTempPdf, then given the PDF settings as outputFile5.
         /// </summary>
         private bool MainWorkerFail_pdf()
         {
             string[] pages = SaveDocumentPages();
             iTextSharp.text.Document document = new iTextSharp.text.Document();
-            using (FileStream stream = new FileStream(sTempFile3, FileMode.Create))
+            using (FileStream stream = new FileStream(sTempPdf, FileMode.Create))
             {
                 PdfWriter.GetInstance(document, stream);
                 foreach (string file in pages)
@@ -173,7 +173,7 @@ namespace JPG_to_Word_Converter
                 }
                 document.Close();
             }
-            return ApplyPdfSettings(sTempFile3, outputFile5);
+            return ApplyPdfSettings(sTempPdf, outputFile5);
         }
     }
 }

@@ -21,13 +21,13 @@ namespace JPG_to_Word_Converter
 			FreeImageAPI.FIMULTIBITMAP m = default(FreeImageAPI.FIMULTIBITMAP);
 			string sPageFile = string.Concat(workFolder, (string)GetString(7334), (iRow + 1).ToString((string)GetString(9282)), (string)GetString(9298));
 
-			intSetting = iRow;
+			currentPage = iRow;
 
 			try
 			{
 				// The temporary PNG path is reused for every call. If an old copy cannot be
 				// deleted, return rather than write over a file that is still in use.
-				if (System.IO.File.Exists(sTempFile2)) { try { System.IO.File.Delete(sTempFile2); } catch (Exception) { }; if (System.IO.File.Exists(sTempFile2)) return; }
+				if (System.IO.File.Exists(sTempPng)) { try { System.IO.File.Delete(sTempPng); } catch (Exception) { }; if (System.IO.File.Exists(sTempPng)) return; }
 				if (!pnlPageNavi.Visible) pnlPageNavi.Visible = true;
 				if (!gbxPreview.Visible) gbxPreview.Visible = true;
 
@@ -43,17 +43,17 @@ namespace JPG_to_Word_Converter
 						if (System.IO.File.Exists(sPageFile)) return;
 					}
 
-					secondProgressForm = new frmProgress();
-					secondProgressForm.lblText.Text = string.Concat(new object[] { GetString(11550), iRow + 1, GetString(11588), pageCount });
-					secondProgressForm.btnCancel.Enabled = false;
-					secondProgressForm.btnCancel.Visible = false;
-					secondProgressForm.ProgressBar.Width = secondProgressForm.grpProgressBar.Width - 12;
+					renderProgressForm = new frmProgress();
+					renderProgressForm.lblText.Text = string.Concat(new object[] { GetString(11550), iRow + 1, GetString(11588), pageCount });
+					renderProgressForm.btnCancel.Enabled = false;
+					renderProgressForm.btnCancel.Visible = false;
+					renderProgressForm.ProgressBar.Width = renderProgressForm.grpProgressBar.Width - 12;
 					// Start the worker before ShowDialog. ShowDialog blocks until the dialog
 					// closes, so the worker must close it when done.
 					BWorker2.RunWorkerAsync();
 
-					try { if (!secondProgressForm.IsDisposed) { secondProgressForm.ShowDialog(this); } } catch (Exception) { };
-					try { if (!secondProgressForm.IsDisposed) { secondProgressForm.Close(); secondProgressForm.Dispose(); } } catch (Exception) { };
+					try { if (!renderProgressForm.IsDisposed) { renderProgressForm.ShowDialog(this); } } catch (Exception) { };
+					try { if (!renderProgressForm.IsDisposed) { renderProgressForm.Close(); renderProgressForm.Dispose(); } } catch (Exception) { };
 
 					// No page file after the dialog means the worker did not produce one. Leave
 					// the preview unchanged.
@@ -69,7 +69,7 @@ namespace JPG_to_Word_Converter
 					p = b;
 					b = FreeImageAPI.FreeImage.Rescale(p, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
 					FreeImageAPI.FreeImage.Unload(p);
-					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempPng, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					System.IO.File.Delete(sPageFile);
 					FreeImageAPI.FreeImage.Unload(b);
 				}
@@ -85,7 +85,7 @@ namespace JPG_to_Word_Converter
 					FreeImageAPI.FreeImage.SetDotsPerMeterX(p, System.Convert.ToUInt32(3937.5));
 					FreeImageAPI.FreeImage.SetDotsPerMeterY(p, System.Convert.ToUInt32(3937.5));
 					b = FreeImageAPI.FreeImage.Rescale(p, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
-					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempPng, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					// Unlock with changed = false so the rescale is not stored in the multipage
 					// file; the rescaled copy is released on its own.
 					FreeImageAPI.FreeImage.UnlockPage(m, p, false);
@@ -103,7 +103,7 @@ namespace JPG_to_Word_Converter
 					p = b;
 					b = FreeImageAPI.FreeImage.Rescale(p, pbxMain.Width, pbxMain.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
 					FreeImageAPI.FreeImage.Unload(p);
-					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempFile2, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
+					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempPng, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					FreeImageAPI.FreeImage.Unload(b);
 				}
 
@@ -111,27 +111,27 @@ namespace JPG_to_Word_Converter
 				// released.
 				b.SetNull();
 
-				fs = new System.IO.FileStream(sTempFile2, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				fs = new System.IO.FileStream(sTempPng, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				// A copy, because the stream is closed next and GDI+ needs the stream of an image it draws.
 				pbxMain.Image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(fs));
 				fs.Close();
 
 				// The PNG is only an intermediate file. Once it is displayed, remove it so the
 				// next call starts clean.
-				if (System.IO.File.Exists(sTempFile2)) { try { System.IO.File.Delete(sTempFile2); } catch (Exception) { }; if (System.IO.File.Exists(sTempFile2)) return; }
+				if (System.IO.File.Exists(sTempPng)) { try { System.IO.File.Delete(sTempPng); } catch (Exception) { }; if (System.IO.File.Exists(sTempPng)) return; }
 				// With one page, all four navigation buttons are hidden. On the last page only the
 				// first pair shows, on the first page only the second pair, and on middle pages
 				// all four.
 				if (1 < pageCount)
 				{
-					if (pageCount == intSetting + 1)
+					if (pageCount == currentPage + 1)
 					{
 						btnFirst.Visible = true;
 						btnPrev.Visible = true;
 						btnNext.Visible = false;
 						btnLast.Visible = false;
 					}
-					else if (0 == intSetting)
+					else if (0 == currentPage)
 					{
 						btnFirst.Visible = false;
 						btnPrev.Visible = false;
@@ -154,15 +154,15 @@ namespace JPG_to_Word_Converter
 					btnLast.Visible = false;
 				}
 
-				lblPage.Text = string.Concat(new object[] { GetString(11600), intSetting + 1, GetString(11588), pageCount });
+				lblPage.Text = string.Concat(new object[] { GetString(11600), currentPage + 1, GetString(11588), pageCount });
 				lblPage.Refresh();
 			}
 			catch (Exception)
 			{
 				// Each cleanup step has its own try, so one failure, such as a null fs or a handle
 				// that was never opened, does not skip the rest.
-				try { secondProgressForm.Close(); } catch (Exception) { };
-				try { secondProgressForm.Dispose(); } catch (Exception) { };
+				try { renderProgressForm.Close(); } catch (Exception) { };
+				try { renderProgressForm.Dispose(); } catch (Exception) { };
 
 				try { fs.Close(); } catch (Exception) { };
 				try { FreeImageAPI.FreeImage.Unload(b); } catch (Exception) { };
@@ -174,7 +174,7 @@ namespace JPG_to_Word_Converter
 				try { pbxMain.Image = null; } catch (Exception) { };
 
 				try { if (System.IO.File.Exists(sPageFile)) { System.IO.File.Delete(sPageFile); } } catch (Exception) { };
-				try { if (System.IO.File.Exists(sTempFile2)) { System.IO.File.Delete(sTempFile2); } } catch (Exception) { };
+				try { if (System.IO.File.Exists(sTempPng)) { System.IO.File.Delete(sTempPng); } } catch (Exception) { };
 
 				ShowViewer(false);
 			}

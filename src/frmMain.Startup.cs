@@ -346,17 +346,17 @@ namespace JPG_to_Word_Converter
                     return;
                 }
 
-                sTempFile1 = Path.Combine(sTempPath, GetString(7340));
+                sTempTiff = Path.Combine(sTempPath, GetString(7340));
 
-                if (File.Exists(sTempFile1))
+                if (File.Exists(sTempTiff))
                 {
                     try
                     {
-                        File.Delete(sTempFile1);
+                        File.Delete(sTempTiff);
                     }
                     catch (System.Exception Err) { }
 
-                    if (File.Exists(sTempFile1))
+                    if (File.Exists(sTempTiff))
                     {
                         MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                             sTempPath,
@@ -369,17 +369,17 @@ namespace JPG_to_Word_Converter
                     }
                 }
 
-                sTempFile2 = Path.Combine(sTempPath, GetString(7360));
+                sTempPng = Path.Combine(sTempPath, GetString(7360));
 
-                if (File.Exists(sTempFile2))
+                if (File.Exists(sTempPng))
                 {
                     try
                     {
-                        File.Delete(sTempFile2);
+                        File.Delete(sTempPng);
                     }
                     catch (System.Exception Err) { }
 
-                    if (File.Exists(sTempFile2))
+                    if (File.Exists(sTempPng))
                     {
                         MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                             sTempPath,
@@ -393,17 +393,17 @@ namespace JPG_to_Word_Converter
                 }
 
                 groupFile = Path.Combine(sTempPath, "Group.tif");
-                sTempFile3 = Path.Combine(sTempPath, GetString(7382));
+                sTempPdf = Path.Combine(sTempPath, GetString(7382));
 
-                if (File.Exists(sTempFile3))
+                if (File.Exists(sTempPdf))
                 {
                     try
                     {
-                        File.Delete(sTempFile3);
+                        File.Delete(sTempPdf);
                     }
                     catch (System.Exception Err) { }
 
-                    if (File.Exists(sTempFile3))
+                    if (File.Exists(sTempPdf))
                     {
                         MessageBox.Show(String.Concat(new String[] { clsMessages.sFolderCreateFail,
                             sTempPath,

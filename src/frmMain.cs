@@ -19,7 +19,7 @@ namespace JPG_to_Word_Converter
     public partial class frmMain : Form
     {
         private int renderDpi;
-        private int intSetting;
+        private int currentPage;
         private IContainer components;
         private GroupBox gbxScanner;
         private Button btnWordFileMake;
@@ -50,9 +50,9 @@ namespace JPG_to_Word_Converter
         private string metadataHtmlFile;
         private string groupFile;
         private string languageName;
-        private string sTempFile1;
-        private string sTempFile2;
-        private string sTempFile3;
+        private string sTempTiff;
+        private string sTempPng;
+        private string sTempPdf;
         private string sPrinterExePath;
         private string sDocumentsFile;
         private static bool startupSuppressed;
@@ -61,9 +61,9 @@ namespace JPG_to_Word_Converter
         public static string sKey;
         public static string sEMail;
         public static bool Cancelled;
-        private uint counter1;
+        private uint progressPercent;
         public static bool Registered;
-        private uint counter2;
+        private uint groupStartPage;
         private string valueName;
         public static string sTempPath;
         private string sAppDataFolder;
@@ -75,13 +75,13 @@ namespace JPG_to_Word_Converter
         public static bool frmActivated;
         private frmProgress progressForm;
         private bool startupCheckPassed;
-        private uint counter3;
-        private uint counter4;
-        private static bool staticFlag;
+        private uint copiedPage;
+        private uint renderedPage;
+        private static bool updateChecked;
         public static bool SetPDFSettings;
         public static string sLicenseFile;
         public static readonly string sUniversalConverterPrinterName;
-        private frmProgress secondProgressForm;
+        private frmProgress renderProgressForm;
         private static string sWordPadPath;
         private static string sWordPath;
         private Stopwatch stopwatch = new Stopwatch();
@@ -93,7 +93,7 @@ namespace JPG_to_Word_Converter
         internal static XmlDocument settingsXml;
         internal static readonly Uri helpBaseUri;
         private static readonly string baseAddress;
-        private static readonly Uri secondaryUri;
+        private static readonly Uri updateUri;
         public static readonly Uri urlPurchase;
         private Label lblLevelMax;
         private ComboBox cmbListSelect;
@@ -166,7 +166,7 @@ namespace JPG_to_Word_Converter
             // The startup check runs once, here in the constructor, and timer1_Tick only reads its
             // stored result.
             this.startupCheckPassed = Check_Connection();
-            this.secondProgressForm = new frmProgress();
+            this.renderProgressForm = new frmProgress();
             this.components = null;
             RegisterInstance(this);
             InitializeAppComponents();
