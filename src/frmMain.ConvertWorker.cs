@@ -15,7 +15,7 @@ namespace JPG_to_Word_Converter
 	{
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private void WorkerBegin(object b, DoWorkEventArgs d)
+		private void BWorker1_DoWork(object b, DoWorkEventArgs d)
         {
             FIBITMAP img = new FIBITMAP();
             FIMULTIBITMAP img2 = new FIMULTIBITMAP(), img3 = new FIMULTIBITMAP();
@@ -327,11 +327,11 @@ namespace JPG_to_Word_Converter
 					{
 						if (!File.Exists(outputFile2))
 						{
-							if (!MainWorkerFail()) cbxOption2.Checked = false;
+							if (!CreateTiffOutput()) cbxOption2.Checked = false;
 						}
 						else
 						{
-							if (!MainWorkerSuccess()) cbxOption2.Checked = false;
+							if (!AppendTiffOutput()) cbxOption2.Checked = false;
 						}
 
 						// The result is opened only after the last group, so the viewer starts
@@ -350,11 +350,11 @@ namespace JPG_to_Word_Converter
 					{
 						if (!File.Exists(outputFile4))
 						{
-							if (!MainWorkerFail_jp2()) cbxOption4.Checked = false;
+							if (!CreateJp2Output()) cbxOption4.Checked = false;
 						}
 						else
 						{
-							if (!SkipOrOverwrite_jpg2000()) cbxOption4.Checked = false;
+							if (!AppendJp2Output()) cbxOption4.Checked = false;
 						}
 
 						if (n >= pageCount - 3 && File.Exists(outputFile4) && cbxAutoOption.Checked)
@@ -371,11 +371,11 @@ namespace JPG_to_Word_Converter
 					{
 						if (!File.Exists(outputFile3))
 						{
-							if (!MainWorkerFail_png()) cbxOption3.Checked = false;
+							if (!CreatePngOutput()) cbxOption3.Checked = false;
 						}
 						else
 						{
-							if (!SkipOrOverwrite_png()) cbxOption3.Checked = false;
+							if (!AppendPngOutput()) cbxOption3.Checked = false;
 						}
 
 						if (n >= pageCount - 3 && File.Exists(outputFile3) && cbxAutoOption.Checked)
@@ -395,7 +395,7 @@ namespace JPG_to_Word_Converter
                 // Document and PDF outputs run once after all groups, not per group.
                 if (cbxOption1.Checked && !Cancelled)
                 {
-					if (!MainWorkerFail_doc()) cbxOption1.Checked = false;
+					if (!CreateWordOutput()) cbxOption1.Checked = false;
 
 					if (cbxOption1.Checked && File.Exists(outputFile1) && cbxAutoOption.Checked)
 					{
@@ -409,7 +409,7 @@ namespace JPG_to_Word_Converter
 
 				if (cbxOption5.Checked && !Cancelled)
                 {
-					if (!MainWorkerFail_pdf()) cbxOption5.Checked = false;
+					if (!CreatePdfOutput()) cbxOption5.Checked = false;
 
 					if (cbxOption5.Checked && File.Exists(outputFile5) && cbxAutoOption.Checked)
 					{
@@ -520,7 +520,7 @@ namespace JPG_to_Word_Converter
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void WorkerEnd(object b, RunWorkerCompletedEventArgs d)
+        void BWorker2_RunWorkerCompleted(object b, RunWorkerCompletedEventArgs d)
         {
             try
             {
@@ -536,7 +536,7 @@ namespace JPG_to_Word_Converter
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		void WorkerJp2End(object b, RunWorkerCompletedEventArgs d)
+		void BWorker1_RunWorkerCompleted(object b, RunWorkerCompletedEventArgs d)
         {
 			try
 			{

@@ -233,7 +233,7 @@ namespace JPG_to_Word_Converter
             this.cbxExtraOption.TabIndex = 8;
             this.cbxExtraOption.Text = "";
             this.cbxExtraOption.UseVisualStyleBackColor = true;
-            this.cbxExtraOption.CheckedChanged += new System.EventHandler(this.OnMasterOptionCheckedChanged);
+            this.cbxExtraOption.CheckedChanged += new System.EventHandler(this.cbxExtraOption_CheckedChanged);
             // 
             // gbxImageFilter
             // 
@@ -286,7 +286,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption1.TabIndex = 7;
             this.cbxOption1.Text = "";
             this.cbxOption1.UseVisualStyleBackColor = true;
-            this.cbxOption1.CheckedChanged += new System.EventHandler(this.frmMain_Click);
+            this.cbxOption1.CheckedChanged += new System.EventHandler(this.cbxOption1_CheckedChanged);
             // 
             // cbxOption3
             // 
@@ -300,7 +300,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption3.TabIndex = 6;
             this.cbxOption3.Text = "";
             this.cbxOption3.UseVisualStyleBackColor = true;
-            this.cbxOption3.CheckedChanged += new System.EventHandler(this.OnOptionCheckedChanged);
+            this.cbxOption3.CheckedChanged += new System.EventHandler(this.cbxOption3_CheckedChanged);
             // 
             // cbxOption4
             // 
@@ -312,7 +312,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption4.TabIndex = 5;
             this.cbxOption4.Text = "";
             this.cbxOption4.UseVisualStyleBackColor = true;
-            this.cbxOption4.CheckedChanged += new System.EventHandler(this.cbOption_CheckedChanged);
+            this.cbxOption4.CheckedChanged += new System.EventHandler(this.cbxOption4_CheckedChanged);
             // 
             // cbxOption2
             // 
@@ -324,7 +324,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption2.TabIndex = 4;
             this.cbxOption2.Text = "";
             this.cbxOption2.UseVisualStyleBackColor = true;
-            this.cbxOption2.CheckedChanged += new System.EventHandler(this.OnSecondaryOptionCheckedChanged);
+            this.cbxOption2.CheckedChanged += new System.EventHandler(this.cbxOption2_CheckedChanged);
             // 
             // cbxOption5
             // 
@@ -336,7 +336,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption5.TabIndex = 3;
             this.cbxOption5.Text = "";
             this.cbxOption5.UseVisualStyleBackColor = true;
-            this.cbxOption5.CheckedChanged += new System.EventHandler(this.cbPrinter_CheckedChanged);
+            this.cbxOption5.CheckedChanged += new System.EventHandler(this.cbxOption5_CheckedChanged);
             // 
             // gbxDocument
             // 
@@ -462,7 +462,7 @@ namespace JPG_to_Word_Converter
             this.btnDocumentApply.TabIndex = 0;
             this.btnDocumentApply.Text = "";
             this.btnDocumentApply.UseVisualStyleBackColor = true;
-            this.btnDocumentApply.Click += new System.EventHandler(this.button3_Click);
+            this.btnDocumentApply.Click += new System.EventHandler(this.btnDocumentApply_Click);
             // 
             // gbxDocOption
             // 
@@ -589,7 +589,7 @@ namespace JPG_to_Word_Converter
             this.cmbListSelect.TabIndex = 1;
             // SelectedIndexChanged also fires when code assigns SelectedIndex, not only on user
             // choice.
-            this.cmbListSelect.SelectedIndexChanged += new System.EventHandler(this.chkDocumentScanner_Click);
+            this.cmbListSelect.SelectedIndexChanged += new System.EventHandler(this.cmbListSelect_SelectedIndexChanged);
             // 
             // lblListSelect
             // 
@@ -861,12 +861,12 @@ namespace JPG_to_Word_Converter
             // WorkTimer
             // 
             this.WorkTimer.Interval = 5000;
-            this.WorkTimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.WorkTimer.Tick += new System.EventHandler(this.WorkTimer_Tick);
             // 
             // ClockTimer
             // 
             this.ClockTimer.Interval = 1000;
-            this.ClockTimer.Tick += new System.EventHandler(this.OnProgressTimerTick);
+            this.ClockTimer.Tick += new System.EventHandler(this.ClockTimer_Tick);
             // 
             // mnsMain
             // 
@@ -971,14 +971,14 @@ namespace JPG_to_Word_Converter
             // DoWork runs on a thread-pool thread, so its handler must not touch these controls
             // directly; RunWorkerCompleted is raised back on the thread that called
             // RunWorkerAsync, which is the place for UI updates.
-            this.BWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.WorkerBegin);
-            this.BWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.WorkerJp2End);
+            this.BWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWorker1_DoWork);
+            this.BWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWorker1_RunWorkerCompleted);
             // 
             // BWorker2
             // 
             this.BWorker2.WorkerSupportsCancellation = true;
-            this.BWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.DoWork);
-            this.BWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.WorkerEnd);
+            this.BWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWorker2_DoWork);
+            this.BWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWorker2_RunWorkerCompleted);
             // 
             // frmMain
             // 

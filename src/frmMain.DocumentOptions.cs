@@ -14,7 +14,7 @@ namespace JPG_to_Word_Converter
 {
     public partial class frmMain : Form
     {
-        private void frmMain_Click(object sender, EventArgs e)
+        private void cbxOption1_CheckedChanged(object sender, EventArgs e)
         {
             if (!cbxOption1.Checked)
             {
@@ -52,7 +52,7 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        private void chkDocumentScanner_Click(object sender, EventArgs e)
+        private void cmbListSelect_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbListSelect.SelectedIndex > 0)
             {
@@ -93,7 +93,7 @@ namespace JPG_to_Word_Converter
             languageName = "Language" + cmbListSelect.SelectedIndex;
         }
 
-        private void DoWork(object sender, DoWorkEventArgs e)
+        private void BWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
             // With no value set, the status line omits that field; both forms report page numbers
             // one-based and end in 100.

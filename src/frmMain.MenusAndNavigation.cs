@@ -102,7 +102,7 @@ namespace JPG_to_Word_Converter
         /// the driver files are present and the converter printer ends up as the system default.
         /// Each failure path unchecks it again before returning.
         /// </summary>
-        private void cbPrinter_CheckedChanged(object sender, EventArgs e)
+        private void cbxOption5_CheckedChanged(object sender, EventArgs e)
         {
             if (!cbxOption5.Checked)
             {
@@ -228,7 +228,7 @@ namespace JPG_to_Word_Converter
         /// The master checkbox follows its options: it is set once all are on and cleared once all
         /// are off. A mixed state leaves it unchanged.
         /// </summary>
-        private void cbOption_CheckedChanged(object sender, EventArgs e)
+        private void cbxOption4_CheckedChanged(object sender, EventArgs e)
         {
             if (cbxOption4.Checked)
             {

@@ -9,7 +9,7 @@ namespace JPG_to_Word_Converter
     public partial class frmMain : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnOptionCheckedChanged(object b, EventArgs d)
+        private void cbxOption3_CheckedChanged(object b, EventArgs d)
         {
             if (this.cbxOption3.Checked)
             {
@@ -27,7 +27,7 @@ namespace JPG_to_Word_Converter
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnSecondaryOptionCheckedChanged(object b, EventArgs d)
+        private void cbxOption2_CheckedChanged(object b, EventArgs d)
         {
             if (!this.cbxOption2.Checked)
             {
@@ -109,7 +109,7 @@ namespace JPG_to_Word_Converter
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnMasterOptionCheckedChanged(object b, EventArgs d)
+        private void cbxExtraOption_CheckedChanged(object b, EventArgs d)
         {
             // Assigning Checked raises CheckedChanged only when the value actually changes.
             if (this.cbxExtraOption.Checked)
@@ -171,7 +171,7 @@ namespace JPG_to_Word_Converter
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnProgressTimerTick(object b, EventArgs d)
+        private void ClockTimer_Tick(object b, EventArgs d)
         {
             // Progress is updated only while BWorker1 reports busy.
             if (!this.BWorker1.IsBusy)

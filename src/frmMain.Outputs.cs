@@ -11,19 +11,19 @@ using iTextSharp.text.pdf;
 namespace JPG_to_Word_Converter
 {
     /// <summary>
-    /// The output writers that WorkerBegin calls. The group file holds pages groupStartPage onwards.
+    /// The output writers that BWorker1_DoWork calls. The group file holds pages groupStartPage onwards.
     /// </summary>
     public partial class frmMain : Form
     {
         // TIFF: the first group creates the output.
-        private bool MainWorkerFail()
+        private bool CreateTiffOutput()
         {
             File.Copy(groupFile, outputFile2);
             return File.Exists(outputFile2);
         }
 
         // TIFF: each later group is appended to the output.
-        private bool MainWorkerSuccess()
+        private bool AppendTiffOutput()
         {
             FIMULTIBITMAP target = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, outputFile2, false, false, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
             FIMULTIBITMAP group = FreeImage.OpenMultiBitmap(FREE_IMAGE_FORMAT.FIF_TIFF, groupFile, false, true, false, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
@@ -39,18 +39,18 @@ namespace JPG_to_Word_Converter
             return FreeImage.CloseMultiBitmap(target, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
         }
 
-        private bool MainWorkerFail_png()
+        private bool CreatePngOutput()
         {
             return SaveGroupPages(outputFile3, (page, file) => FreeImage.Save(FREE_IMAGE_FORMAT.FIF_PNG, page, file, FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION));
         }
 
-        private bool SkipOrOverwrite_png()
+        private bool AppendPngOutput()
         {
-            return MainWorkerFail_png();
+            return CreatePngOutput();
         }
 
         // The JPEG 2000 writer takes only 8-bit grey, 24-bit and 32-bit pages: any other page is saved as a 24-bit copy.
-        private bool MainWorkerFail_jp2()
+        private bool CreateJp2Output()
         {
             return SaveGroupPages(outputFile4, (page, file) =>
             {
@@ -63,9 +63,9 @@ namespace JPG_to_Word_Converter
             });
         }
 
-        private bool SkipOrOverwrite_jpg2000()
+        private bool AppendJp2Output()
         {
-            return MainWorkerFail_jp2();
+            return CreateJp2Output();
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace JPG_to_Word_Converter
         /// Word document: an RTF file with every page as a JPEG picture, its quality chosen by tbLevel,
         /// plus the metadata CSV and HTML files when their paths are set.
         /// </summary>
-        private bool MainWorkerFail_doc()
+        private bool CreateWordOutput()
         {
             int[] quality = { 75, 90, 60, 75, 100 };
             EncoderParameters parameters = new EncoderParameters(1);
@@ -151,7 +151,7 @@ namespace JPG_to_Word_Converter
         /// <summary>
         /// PDF: one page per picture, written to sTempPdf, then given the PDF settings as outputFile5.
         /// </summary>
-        private bool MainWorkerFail_pdf()
+        private bool CreatePdfOutput()
         {
             string[] pages = SaveDocumentPages();
             iTextSharp.text.Document document = new iTextSharp.text.Document();

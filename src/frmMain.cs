@@ -163,7 +163,7 @@ namespace JPG_to_Word_Converter
             this.valueName = (string) GetString(1454);
             this.identifierText = (string) GetString(1464);
             this.progressForm = new frmProgress();
-            // The startup check runs once, here in the constructor, and timer1_Tick only reads its
+            // The startup check runs once, here in the constructor, and WorkTimer_Tick only reads its
             // stored result.
             this.startupCheckPassed = Check_Connection();
             this.renderProgressForm = new frmProgress();
@@ -173,7 +173,7 @@ namespace JPG_to_Word_Converter
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void timer1_Tick(object sender, EventArgs e)
+        private void WorkTimer_Tick(object sender, EventArgs e)
         {
             // The pending work runs at most once. The timer is stopped right after, whether or not
             // the work ran, so later ticks never repeat it.
@@ -226,7 +226,7 @@ namespace JPG_to_Word_Converter
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void button3_Click(object sender, EventArgs e)
+        private void btnDocumentApply_Click(object sender, EventArgs e)
         {
             ActivateButton(this.btnWordFileMake);
         }

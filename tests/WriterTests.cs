@@ -8,7 +8,7 @@ using Xunit;
 
 /// <summary>
 /// The Word and PDF writers, which an unregistered copy cannot reach from its check boxes: each test
-/// runs WorkerBegin, which builds the document's pages, then the writer, as WorkerBegin calls it.
+/// runs BWorker1_DoWork, which builds the document's pages, then the writer, as BWorker1_DoWork calls it.
 /// </summary>
 [Collection("main window")]
 public class WriterTests
@@ -20,7 +20,7 @@ public class WriterTests
     {
         this.main = main;
         main.Open(Pictures.Tiff(Path.Combine(folder, "three.tif"), Color.Red, Color.Green, Color.Blue));
-        main.Call("WorkerBegin", null, null);
+        main.Call("BWorker1_DoWork", null, null);
     }
 
     [Fact]
@@ -30,7 +30,7 @@ public class WriterTests
         main.Tick("cbxDocOption1", false);
         main.Tick("cbxDocOption1", true);
 
-        Assert.True((bool)main.Call("MainWorkerFail_doc"));
+        Assert.True((bool)main.Call("CreateWordOutput"));
         string rtf = File.ReadAllText(Path.Combine(folder, "three"));
         Assert.StartsWith(@"{\rtf1", rtf);
         Assert.Equal(2, Regex.Matches(rtf, @"\\pict\\jpegblip").Count);
@@ -53,7 +53,7 @@ public class WriterTests
         string pdf = Path.Combine(folder, "three");
         main.Set("outputFile5", pdf);
 
-        Assert.True((bool)main.Call("MainWorkerFail_pdf"));
+        Assert.True((bool)main.Call("CreatePdfOutput"));
         Assert.Throws<BadPasswordException>(() => new PdfReader(pdf));
         PdfReader reader = new PdfReader(pdf, System.Text.Encoding.ASCII.GetBytes("user"));
         Assert.True(reader.IsEncrypted());
