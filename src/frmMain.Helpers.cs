@@ -63,8 +63,6 @@ namespace JPG_to_Word_Converter
 
         private static string UriToString(Uri uri) { return uri.ToString(); }
         private static string GetApplicationTitle() { return Application.ProductName + " " + Application.ProductVersion; }
-        private static string T9Z3WPJ9n8RgPNkR7cj() { return Application.ProductName; }
-        private static bool zc2fjPric33gEPre9dg(string first, string second) { return first != second; }
         private static void SetControlText(Control control, string text) { control.Text = text; }
         private static string GetControlText(Control control) { return control.Text; }
         private static Icon GetFormValue() { return Resources.AppIcon; }
@@ -96,10 +94,6 @@ namespace JPG_to_Word_Converter
         private static float GetWidth(iTextSharp.text.Rectangle rectangle) { return rectangle.Width; }
         private static float GetHeight(iTextSharp.text.Rectangle rectangle) { return rectangle.Height; }
         private static double RoundValue(float value) { return Math.Round(value); }
-        private static void cZpTStYKPrBoA6qWfL8(Process process) { process.Close(); }
-        private static void pFvFKGJZHUfGypjtsAK(Process process) { process.Dispose(); }
-        private static void QGnNilYw37BM5RuhTIP(PdfStamper stamper, bool flatten) { stamper.FormFlattening = flatten; }
-        private static void hhoeJqYisxmWFwYBpx9(PdfStamper stamper, int preferences) { stamper.ViewerPreferences = preferences; }
 
         /// <summary>
         /// Reads the machine serial that the online licence check sends.

@@ -149,8 +149,8 @@ namespace JPG_to_Word_Converter
 				{
 					Thread.Sleep(100);											// wait 100ms
 				}
-				cZpTStYKPrBoA6qWfL8(Process);
-				pFvFKGJZHUfGypjtsAK(Process);									// release the process
+				Process.Close();
+				Process.Dispose();									// release the process
 				return true;
 			}
 			catch (Exception)
@@ -164,14 +164,14 @@ namespace JPG_to_Word_Converter
 				}
 				try
 				{
-					cZpTStYKPrBoA6qWfL8(Process);
+					Process.Close();
 				}
 				catch (Exception)
 				{
 				}
 				try
 				{
-					pFvFKGJZHUfGypjtsAK(Process);								// release the process
+					Process.Dispose();								// release the process
 				}
 				catch (Exception)
 				{
@@ -209,7 +209,7 @@ namespace JPG_to_Word_Converter
 				reader = new PdfReader(inputFile);								// initialize the PDF reader
 				output = new FileStream(outputFile, FileMode.Create, FileAccess.ReadWrite);
 				stamper = new PdfStamper(reader, output);						// initialize the stamper by passing the PDF reader
-				QGnNilYw37BM5RuhTIP(stamper, false);
+				stamper.FormFlattening = false;
 				System.util.INullValueDictionary<string, string> info = reader.Info;
 				if (SetPDFSettings)												// if 'SetPDFSettings'...
 				{
@@ -259,7 +259,7 @@ namespace JPG_to_Word_Converter
 					{
 						info.Add((string)GetString(9770), (string)GetApplicationTitle());
 					}
-					else if (zc2fjPric33gEPre9dg(GetApplicationTitle(), info[(string)GetString(9770)]))
+					else if (GetApplicationTitle() != info[(string)GetString(9770)])
 					{
 						info.Remove((string)GetString(9770));
 						info.Add((string)GetString(9770), (string)GetApplicationTitle());
@@ -267,18 +267,18 @@ namespace JPG_to_Word_Converter
 				}
 				if (!info.ContainsKey((string)GetString(9788)))
 				{
-					info.Add((string)GetString(9788), (string)T9Z3WPJ9n8RgPNkR7cj());
+					info.Add((string)GetString(9788), Application.ProductName);
 				}
-				else if (zc2fjPric33gEPre9dg(T9Z3WPJ9n8RgPNkR7cj(), info[(string)GetString(9788)]))
+				else if (Application.ProductName != info[(string)GetString(9788)])
 				{
 					info.Remove((string)GetString(9788));
-					info.Add((string)GetString(9788), (string)T9Z3WPJ9n8RgPNkR7cj());
+					info.Add((string)GetString(9788), Application.ProductName);
 				}
 				// The properties are only written out when the stamper closes.
 				stamper.MoreInfo = info;										// set MoreInfo in the stamper
 				try
 				{
-					hhoeJqYisxmWFwYBpx9(stamper, 2);
+					stamper.ViewerPreferences = PdfWriter.PageLayoutOneColumn;
 				}
 				catch (Exception)
 				{
