@@ -62,8 +62,8 @@ namespace JPG_to_Word_Converter
 					if (b.IsNull) throw new Exception();
 					// Convert.ToUInt32 rounds 3937.5 to the even value 3938 dots per metre, about
 					// 100 DPI.
-					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
-					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetResolutionX(b, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetResolutionY(b, System.Convert.ToUInt32(3937.5));
 					// Rendered at twice the preview box size. For example, a 400x300 box gives an
 					// 800x600 PNG.
 					p = b;
@@ -82,8 +82,8 @@ namespace JPG_to_Word_Converter
 					// iRow is zero-based here, while the counter text shows iRow + 1.
 					p = FreeImageAPI.FreeImage.LockPage(m, iRow);
 					if (p.IsNull) throw new Exception();
-					FreeImageAPI.FreeImage.SetDotsPerMeterX(p, System.Convert.ToUInt32(3937.5));
-					FreeImageAPI.FreeImage.SetDotsPerMeterY(p, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetResolutionX(p, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetResolutionY(p, System.Convert.ToUInt32(3937.5));
 					b = FreeImageAPI.FreeImage.Rescale(p, pbxMain.Width * 2, pbxMain.Height * 2, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
 					if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, b, sTempPng, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
 					// Unlock with changed = false so the rescale is not stored in the multipage
@@ -97,8 +97,8 @@ namespace JPG_to_Word_Converter
 				{
 					b = FreeImageAPI.FreeImage.Load(FreeImageAPI.FreeImage.GetFileType(ofdImage.FileName, 0), ofdImage.FileName, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
 					if (b.IsNull) throw new Exception();
-					FreeImageAPI.FreeImage.SetDotsPerMeterX(b, System.Convert.ToUInt32(3937.5));
-					FreeImageAPI.FreeImage.SetDotsPerMeterY(b, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetResolutionX(b, System.Convert.ToUInt32(3937.5));
+					FreeImageAPI.FreeImage.SetResolutionY(b, System.Convert.ToUInt32(3937.5));
 					// Single-frame images are rendered at the box size, not doubled.
 					p = b;
 					b = FreeImageAPI.FreeImage.Rescale(p, pbxMain.Width, pbxMain.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);

@@ -18,26 +18,26 @@ namespace Dosadi.EZTwain
         public static int DIB_WriteToBuffer(IntPtr hdib, int format, byte[] buffer, int length) { return -1; }
         public static IntPtr DIB_LoadFromBuffer(byte[] buffer, int length) { return IntPtr.Zero; }
 
-        private static IntPtr OpL8qQw2E() { return IntPtr.Zero; }
-        private static IntPtr EoYku2mxI(int i) { return IntPtr.Zero; }
-        private static IntPtr eHEQcbqub(IntPtr hdoc) { return IntPtr.Zero; }
-        private static IntPtr xVOuQJVww(int format, string defaultExtension) { return IntPtr.Zero; }
-        private static IntPtr KqYJkh2aN(string filename, int page, int tag) { return IntPtr.Zero; }
-        private static IntPtr vPiX4sDTM(string filename, string property) { return IntPtr.Zero; }
-        private static IntPtr cwT5PnpeJ() { return IntPtr.Zero; }
-        private static IntPtr FUaiOhmaX() { return IntPtr.Zero; }
-        private static IntPtr IZpBwNJyK() { return IntPtr.Zero; }
-        private static IntPtr UXY0AvO5e() { return IntPtr.Zero; }
-        private static IntPtr vph2819IT() { return IntPtr.Zero; }
-        private static IntPtr LTHTYMW1O(int engine) { return IntPtr.Zero; }
-        private static IntPtr GRIaWl47H(int type) { return IntPtr.Zero; }
-        private static IntPtr X0ZOuVhRW(int n) { return IntPtr.Zero; }
-        private static IntPtr NqVVJuYM9(int engine) { return IntPtr.Zero; }
-        private static IntPtr EOyjLPfN6() { return IntPtr.Zero; }
-        private static IntPtr wnrdXKHVx(int hcon, int n) { return IntPtr.Zero; }
-        private static IntPtr iYqSQPWoK() { return IntPtr.Zero; }
-        private static IntPtr XbEWRX1rY(int eiCode, int n) { return IntPtr.Zero; }
-        private static IntPtr K3KATf9X5() { return IntPtr.Zero; }
-        private static IntPtr cZEfpxLB1() { return IntPtr.Zero; }
+        private static IntPtr SourceNamePtr() { return IntPtr.Zero; }
+        private static IntPtr DIB_PrinterNamePtr(int i) { return IntPtr.Zero; }
+        private static IntPtr DOC_FilenamePtr(IntPtr hdoc) { return IntPtr.Zero; }
+        private static IntPtr ExtensionFromFormatPtr(int format, string defaultExtension) { return IntPtr.Zero; }
+        private static IntPtr TiffTagAsciiPtr(string filename, int page, int tag) { return IntPtr.Zero; }
+        private static IntPtr PDF_DocumentPropertyPtr(string filename, string property) { return IntPtr.Zero; }
+        private static IntPtr LastOutputFilePtr() { return IntPtr.Zero; }
+        private static IntPtr UPLOAD_ResponsePtr() { return IntPtr.Zero; }
+        private static IntPtr LastErrorTextPtr() { return IntPtr.Zero; }
+        private static IntPtr NextSourceNamePtr() { return IntPtr.Zero; }
+        private static IntPtr DefaultSourceNamePtr() { return IntPtr.Zero; }
+        private static IntPtr BARCODE_EngineNamePtr(int engine) { return IntPtr.Zero; }
+        private static IntPtr BARCODE_TypeNamePtr(int type) { return IntPtr.Zero; }
+        private static IntPtr BARCODE_TextPtr(int n) { return IntPtr.Zero; }
+        private static IntPtr OCR_EngineNamePtr(int engine) { return IntPtr.Zero; }
+        private static IntPtr OCR_TextPtr() { return IntPtr.Zero; }
+        private static IntPtr CONTAINER_StringValuePtr(int hcon, int n) { return IntPtr.Zero; }
+        private static IntPtr CustomDataPtr() { return IntPtr.Zero; }
+        private static IntPtr ExtendedInfoStringPtr(int eiCode, int n) { return IntPtr.Zero; }
+        private static IntPtr BuildNamePtr() { return IntPtr.Zero; }
+        private static IntPtr LogFileNamePtr() { return IntPtr.Zero; }
     }
 }

@@ -85,10 +85,6 @@ namespace FreeImageAPI
         [DllImport(Lib, EntryPoint = "FreeImage_SetDotsPerMeterY")]
         public static extern void SetResolutionY(FIBITMAP dib, uint res);
 
-        public static void SetDotsPerMeterX(FIBITMAP dib, uint res) { SetResolutionX(dib, res); }
-
-        public static void SetDotsPerMeterY(FIBITMAP dib, uint res) { SetResolutionY(dib, res); }
-
         [DllImport(Lib, EntryPoint = "FreeImage_Rescale")]
         public static extern FIBITMAP Rescale(FIBITMAP dib, int width, int height, FREE_IMAGE_FILTER filter);
     }

@@ -16,7 +16,7 @@ namespace Dosadi.EZTwain
             // Every string getter here copies the native ANSI text into a managed string and never
             // frees the pointer, so the library keeps ownership of that memory. A zero pointer
             // yields null rather than an empty string.
-            IntPtr ptr = OpL8qQw2E();
+            IntPtr ptr = SourceNamePtr();
             return Marshal.PtrToStringAnsi(ptr);      
         }
 
@@ -24,7 +24,7 @@ namespace Dosadi.EZTwain
         // Image DIBs
         public static string DIB_PrinterName( int i )
         {
-            IntPtr ptr = EoYku2mxI(i);
+            IntPtr ptr = DIB_PrinterNamePtr(i);
             return Marshal.PtrToStringAnsi(ptr);
 
         }
@@ -111,7 +111,7 @@ namespace Dosadi.EZTwain
         {
             // The document handle is passed through unchecked, so an invalid handle reaches the
             // native call as is.
-            IntPtr ptr = eHEQcbqub(hdoc);
+            IntPtr ptr = DOC_FilenamePtr(hdoc);
             return Marshal.PtrToStringAnsi(ptr);
         }
 
@@ -126,7 +126,7 @@ namespace Dosadi.EZTwain
         {
             // sDefExt is marshalled to the native call along with the format code, and the result
             // is read back as ANSI text.
-            IntPtr ptr = xVOuQJVww(nFF,
+            IntPtr ptr = ExtensionFromFormatPtr(nFF,
 				sDefExt );
             return Marshal.PtrToStringAnsi(ptr);
         }
@@ -145,7 +145,7 @@ namespace Dosadi.EZTwain
         {
             // The page number and tag code are forwarded unchanged, so their valid ranges are set
             // by the native library.
-            IntPtr ptr = KqYJkh2aN(			sFilename,
+            IntPtr ptr = TiffTagAsciiPtr(			sFilename,
 				nPage,
 				nTag);
             return Marshal.PtrToStringAnsi(ptr);
@@ -161,7 +161,7 @@ namespace Dosadi.EZTwain
 			string sFilename,
 			string sProperty )
         {
-            IntPtr ptr = vPiX4sDTM(sFilename,
+            IntPtr ptr = PDF_DocumentPropertyPtr(sFilename,
 				sProperty );
             return Marshal.PtrToStringAnsi(ptr);
         }
@@ -169,32 +169,32 @@ namespace Dosadi.EZTwain
 	    // additional information about past output
         public static string LastOutputFile()
         {
-            IntPtr ptr = cwT5PnpeJ();
+            IntPtr ptr = LastOutputFilePtr();
             return Marshal.PtrToStringAnsi(ptr);
         }
         
         public static string UPLOAD_Response()
         {
-            IntPtr ptr = FUaiOhmaX();
+            IntPtr ptr = UPLOAD_ResponsePtr();
             return Marshal.PtrToStringAnsi(ptr);
         }
 
         public static string LastErrorText()
         {
-            IntPtr ptr = IZpBwNJyK();
+            IntPtr ptr = LastErrorTextPtr();
             return Marshal.PtrToStringAnsi(ptr);
         }
 
         // query sources
         public static string NextSourceName()
         {
-            IntPtr ptr = UXY0AvO5e();
+            IntPtr ptr = NextSourceNamePtr();
             return Marshal.PtrToStringAnsi(ptr);
         }
         
         public static string DefaultSourceName()
         {
-            IntPtr ptr = vph2819IT();
+            IntPtr ptr = DefaultSourceNamePtr();
             return Marshal.PtrToStringAnsi(ptr);
         }
 
@@ -202,33 +202,33 @@ namespace Dosadi.EZTwain
         // Barcode detection (1-dimensional barcodes)
         public static string BARCODE_EngineName( int nEngine )
         {
-            IntPtr ptr = LTHTYMW1O(nEngine);
+            IntPtr ptr = BARCODE_EngineNamePtr(nEngine);
             return Marshal.PtrToStringAnsi(ptr);
         }
         
         public static string BARCODE_TypeName( int nType )
         {
-            IntPtr ptr = GRIaWl47H(nType);
+            IntPtr ptr = BARCODE_TypeNamePtr(nType);
             return Marshal.PtrToStringAnsi(ptr);        
         }
         
         public static string BARCODE_Text( int n )
         {
             // n selects which barcode result's text is returned.
-            IntPtr ptr = X0ZOuVhRW(n);
+            IntPtr ptr = BARCODE_TextPtr(n);
             return Marshal.PtrToStringAnsi(ptr);
         }
 
         public static string OCR_EngineName( int nEngine )
         {
-            IntPtr ptr = NqVVJuYM9(
+            IntPtr ptr = OCR_EngineNamePtr(
 				nEngine );
             return Marshal.PtrToStringAnsi(ptr);
         }
 
         public static string OCR_Text(  )
         {
-            IntPtr ptr = EOyjLPfN6(  );
+            IntPtr ptr = OCR_TextPtr(  );
             return Marshal.PtrToStringAnsi(ptr);
         }
 
@@ -238,31 +238,31 @@ namespace Dosadi.EZTwain
         {
             // hcon is an integer container handle, and n selects which string value inside it is
             // read.
-            IntPtr ptr = wnrdXKHVx( hcon, n );
+            IntPtr ptr = CONTAINER_StringValuePtr( hcon, n );
             return Marshal.PtrToStringAnsi(ptr);
         }
 
         public static string CustomData()
         {
-            IntPtr ptr = iYqSQPWoK();
+            IntPtr ptr = CustomDataPtr();
             return Marshal.PtrToStringAnsi(ptr);
         }
 
         public static string ExtendedInfoString( int eiCode, int n )
         {
-            IntPtr ptr = XbEWRX1rY( eiCode, n );
+            IntPtr ptr = ExtendedInfoStringPtr( eiCode, n );
             return Marshal.PtrToStringAnsi(ptr);
         }
         
         public static string BuildName()
         {
-            IntPtr ptr = K3KATf9X5();
+            IntPtr ptr = BuildNamePtr();
             return Marshal.PtrToStringAnsi(ptr);
         }
         
         public static string LogFileName()
         {
-            IntPtr ptr = cZEfpxLB1();
+            IntPtr ptr = LogFileNamePtr();
             return Marshal.PtrToStringAnsi(ptr);
         }
 
