@@ -280,8 +280,7 @@ namespace JPG_to_Word_Converter
                 return;
             }
 
-            bool flag = string.IsNullOrEmpty(this.ofdImage.FileName);
-            if (flag)
+            if (string.IsNullOrEmpty(this.ofdImage.FileName))
             {
                 this.lblBottomInfo.Text = "No Jpeg file selected";
                 return;

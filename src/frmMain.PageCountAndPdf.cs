@@ -129,14 +129,14 @@ namespace JPG_to_Word_Converter
 		/// after trying to kill and release it.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static bool RunProcess(object fileName, object arguments)
+		private static bool RunProcess(string fileName, string arguments)
 		{
 			Cancelled = false;													// set 'Cancelled' to false
 			Process = new System.Diagnostics.Process();							// initialize 'Process' with new process
 			try
 			{
-				Process.StartInfo.FileName = (string)fileName;					// set the FileName property
-				Process.StartInfo.Arguments = (string)arguments;				// set the Arguments property
+				Process.StartInfo.FileName = fileName;					// set the FileName property
+				Process.StartInfo.Arguments = arguments;				// set the Arguments property
 				// Shell execute must stay on for WindowStyle Hidden to take effect; CreateNoWindow
 				// is ignored in this mode.
 				Process.StartInfo.UseShellExecute = true;						// set UseShellExecute property to true
@@ -216,35 +216,35 @@ namespace JPG_to_Word_Converter
 					// Existing entries are removed first because Dictionary.Add throws on a
 					// duplicate key. A setting left empty therefore clears that property instead
 					// of keeping the old value.
-					if (info.ContainsKey((string)GetString(11752)))
-						info.Remove((string)GetString(11752));
+					if (info.ContainsKey(GetString(11752)))
+						info.Remove(GetString(11752));
 
-					if (info.ContainsKey((string)GetString(11768)))
-						info.Remove((string)GetString(11768));
+					if (info.ContainsKey(GetString(11768)))
+						info.Remove(GetString(11768));
 
-					if (info.ContainsKey((string)GetString(11782)))
-						info.Remove((string)GetString(11782));
+					if (info.ContainsKey(GetString(11782)))
+						info.Remove(GetString(11782));
 
-					if (info.ContainsKey((string)GetString(11800)))
-						info.Remove((string)GetString(11800));
+					if (info.ContainsKey(GetString(11800)))
+						info.Remove(GetString(11800));
 
-					if (info.ContainsKey((string)GetString(9770)))
-						info.Remove((string)GetString(9770));
+					if (info.ContainsKey(GetString(9770)))
+						info.Remove(GetString(9770));
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sAuthor))			// if clsPDFSettings.sAuthor is not empty
-						info.Add((string)GetString(11752), clsPDFSettings.sAuthor);
+						info.Add(GetString(11752), clsPDFSettings.sAuthor);
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sTitle))			// if clsPDFSettings.sTitle is not empty
-						info.Add((string)GetString(11768), clsPDFSettings.sTitle);
+						info.Add(GetString(11768), clsPDFSettings.sTitle);
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sSubject))			// if clsPDFSettings.sSubject is not empty
-						info.Add((string)GetString(11782), clsPDFSettings.sSubject);
+						info.Add(GetString(11782), clsPDFSettings.sSubject);
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sKeywords))		// if clsPDFSettings.sKeywords is not empty
-						info.Add((string)GetString(11800), clsPDFSettings.sKeywords);
+						info.Add(GetString(11800), clsPDFSettings.sKeywords);
 
 					if (!string.IsNullOrEmpty(clsPDFSettings.sCreator))			// if clsPDFSettings.sCreator is not empty
-						info.Add((string)GetString(9770), clsPDFSettings.sCreator);
+						info.Add(GetString(9770), clsPDFSettings.sCreator);
 
 					if (clsPDFSettings.EncryptPDF)								// if clsPDFSettings.EncryptPDF is true
 					{
@@ -255,24 +255,24 @@ namespace JPG_to_Word_Converter
 				}
 				else															// otherwise...
 				{
-					if (!info.ContainsKey((string)GetString(9770)))
+					if (!info.ContainsKey(GetString(9770)))
 					{
-						info.Add((string)GetString(9770), (string)GetApplicationTitle());
+						info.Add(GetString(9770), GetApplicationTitle());
 					}
-					else if (GetApplicationTitle() != info[(string)GetString(9770)])
+					else if (GetApplicationTitle() != info[GetString(9770)])
 					{
-						info.Remove((string)GetString(9770));
-						info.Add((string)GetString(9770), (string)GetApplicationTitle());
+						info.Remove(GetString(9770));
+						info.Add(GetString(9770), GetApplicationTitle());
 					}
 				}
-				if (!info.ContainsKey((string)GetString(9788)))
+				if (!info.ContainsKey(GetString(9788)))
 				{
-					info.Add((string)GetString(9788), Application.ProductName);
+					info.Add(GetString(9788), Application.ProductName);
 				}
-				else if (Application.ProductName != info[(string)GetString(9788)])
+				else if (Application.ProductName != info[GetString(9788)])
 				{
-					info.Remove((string)GetString(9788));
-					info.Add((string)GetString(9788), Application.ProductName);
+					info.Remove(GetString(9788));
+					info.Add(GetString(9788), Application.ProductName);
 				}
 				// The properties are only written out when the stamper closes.
 				stamper.MoreInfo = info;										// set MoreInfo in the stamper

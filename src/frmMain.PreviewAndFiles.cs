@@ -19,7 +19,7 @@ namespace JPG_to_Word_Converter
 			// The page as loaded or locked, before b holds its rescaled copy.
 			FreeImageAPI.FIBITMAP p = default(FreeImageAPI.FIBITMAP);
 			FreeImageAPI.FIMULTIBITMAP m = default(FreeImageAPI.FIMULTIBITMAP);
-			string sPageFile = string.Concat(workFolder, (string)GetString(7334), (iRow + 1).ToString((string)GetString(9282)), (string)GetString(9298));
+			string sPageFile = string.Concat(workFolder, GetString(7334), (iRow + 1).ToString(GetString(9282)), GetString(9298));
 
 			currentPage = iRow;
 
@@ -33,7 +33,7 @@ namespace JPG_to_Word_Converter
 
 				// Files with this extension are not decoded here. The background worker writes the
 				// page to sPageFile while the progress dialog is shown.
-				if ((string)GetString(3738) == System.IO.Path.GetExtension(ofdImage.FileName).Trim().ToUpper())
+				if (GetString(3738) == System.IO.Path.GetExtension(ofdImage.FileName).Trim().ToUpper())
 				{
 					if (System.IO.File.Exists(sPageFile))
 					{
@@ -188,7 +188,7 @@ namespace JPG_to_Word_Converter
 		/// when another process holds the file.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static bool IsFileLocked(object file_object)
+		private static bool IsFileLocked(string sFile)
 		{
 			System.IO.FileStream fs = null;
 
@@ -199,7 +199,7 @@ namespace JPG_to_Word_Converter
 				System.Threading.Thread.Sleep(100);
 				// Asks for read and write access. This fails while another process keeps the file
 				// open without compatible sharing.
-				fs = new System.IO.FileStream((string)file_object, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Write);
+				fs = new System.IO.FileStream(sFile, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Write);
 				fs.Close();
 
 				return false;
@@ -228,7 +228,7 @@ namespace JPG_to_Word_Converter
 
 			try
 			{
-				System.Collections.Generic.List<string> ping_url_list = new System.Collections.Generic.List<string> { (string)GetString(11614), (string)GetString(11646) };
+				System.Collections.Generic.List<string> ping_url_list = new System.Collections.Generic.List<string> { GetString(11614), GetString(11646) };
 				using (System.Net.NetworkInformation.Ping ping_net_Ping = new System.Net.NetworkInformation.Ping())
 				foreach (string ping_url in ping_url_list)
 				{
@@ -256,8 +256,7 @@ namespace JPG_to_Word_Converter
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void WaitMilliseconds(int value)
 		{
-			DateTime endTime = DateTime.MinValue;
-			endTime = DateTime.UtcNow.AddMilliseconds(value);
+			DateTime endTime = DateTime.UtcNow.AddMilliseconds(value);
 			// Polls in 100 ms steps, so the actual wait can run up to about 100 ms longer than
 			// value. A value of zero or less still sleeps once.
 			while ((DateTime.UtcNow > endTime == false))
@@ -266,22 +265,22 @@ namespace JPG_to_Word_Converter
 			}
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static bool ReadImageFromDiskIsComplete(object sImageFile)
+		private static bool ReadImageFromDiskIsComplete(string sImageFile)
 		{
 			System.IO.FileStream fs = null;
 
 			try
 			{
-				if (System.IO.File.Exists((string)sImageFile) == false) { return false; }
+				if (System.IO.File.Exists(sImageFile) == false) { return false; }
 				// A zero-length file is treated as not yet written.
-				if (1 > new System.IO.FileInfo((string)sImageFile).Length) { return false; }
+				if (1 > new System.IO.FileInfo(sImageFile).Length) { return false; }
 
 				DateTime endTime = DateTime.UtcNow.AddMilliseconds(100);
 				while ((DateTime.UtcNow > endTime == false)) { System.Threading.Thread.Sleep(100); }
 
 				// Only a read open is tried. Success means no writer blocks readers, not that the
 				// image content is valid.
-				fs = new System.IO.FileStream((string)sImageFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				fs = new System.IO.FileStream(sImageFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				fs.Close();
 
 				return true;
@@ -302,7 +301,7 @@ namespace JPG_to_Word_Converter
 				// shell-special characters. The managed deletes below run in either case.
 				if (sDirPath.IndexOfAny(new char[] { '"', '&', '|', '<', '>', '^', '%' }) < 0)
 				{
-					System.Diagnostics.Process.Start((string)GetString(11682), string.Concat((string)GetString(11700), sDirPath, (string)GetString(11742)))?.Dispose();
+					System.Diagnostics.Process.Start(GetString(11682), string.Concat(GetString(11700), sDirPath, GetString(11742)))?.Dispose();
 				}
 
 				foreach (System.IO.FileInfo f in new System.IO.DirectoryInfo(sDirPath).GetFiles())

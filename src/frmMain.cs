@@ -160,8 +160,8 @@ namespace JPG_to_Word_Converter
         public frmMain()
         {
             InitializeRuntime();
-            this.valueName = (string) GetString(1454);
-            this.identifierText = (string) GetString(1464);
+            this.valueName = GetString(1454);
+            this.identifierText = GetString(1464);
             this.progressForm = new frmProgress();
             // The startup check runs once, here in the constructor, and WorkTimer_Tick only reads its
             // stored result.
@@ -205,15 +205,15 @@ namespace JPG_to_Word_Converter
         {
             // Closing never gets cancelled here. The message box only decides whether the help
             // page opens as the form goes away.
-            bool flag = System.Windows.Forms.DialogResult.OK == ShowMessageBox(JoinStrings(new string[]
+            bool openHelp = System.Windows.Forms.DialogResult.OK == ShowMessageBox(JoinStrings(new string[]
             {
-                (string) GetString(1474), (string) GetNewLine(), (string) GetNewLine(),
-                (string) GetString(1694), (string) GetNewLine(), (string) GetNewLine(),
-                (string) GetApplicationTitle(), (string) GetString(1980), (string) GetNewLine(), (string) GetNewLine(),
-                (string) GetString(2338), (string) GetNewLine(), (string) GetNewLine(),
-                (string) GetString(2848)
+                GetString(1474), GetNewLine(), GetNewLine(),
+                GetString(1694), GetNewLine(), GetNewLine(),
+                GetApplicationTitle(), GetString(1980), GetNewLine(), GetNewLine(),
+                GetString(2338), GetNewLine(), GetNewLine(),
+                GetString(2848)
             }), GetString(2994), MessageBoxButtons.OKCancel);
-            if (flag)
+            if (openHelp)
             {
                 OpenDocument(ConcatValues(UriToString(helpBaseUri), GetString(3006)));
             }
@@ -279,7 +279,7 @@ namespace JPG_to_Word_Converter
                 // pages from the new document.
                 if (DirectoryExists(this.workFolder))
                 {
-                    ShowError(JoinStrings(new string[] { frmMain.clsMessages.sFolderCreateFail, sTempPath, (string) GetString(3574), (string) GetNewLine(), (string) GetString(3580) }));
+                    ShowError(JoinStrings(new string[] { frmMain.clsMessages.sFolderCreateFail, sTempPath, GetString(3574), GetNewLine(), GetString(3580) }));
                     return;
                 }
             }
@@ -300,7 +300,7 @@ namespace JPG_to_Word_Converter
                 {
                     // This open only probes whether the file can be read without a password. The
                     // reader is closed at once.
-                    reader = new PdfReader((string) GetDialogFileName(this.ofdImage));
+                    reader = new PdfReader(GetDialogFileName(this.ofdImage));
                     CloseReader(reader);
                 }
                 catch (iTextSharp.text.pdf.BadPasswordException)
@@ -313,7 +313,7 @@ namespace JPG_to_Word_Converter
                     {
                     }
                     frmPassword password = new frmPassword();
-                    password.sFile = (string) GetDialogFileName(this.ofdImage);
+                    password.sFile = GetDialogFileName(this.ofdImage);
                     ShowOwnedDialog(password, this);
                     // An empty password box counts as the user giving up, and the file is reported
                     // as unreadable.
@@ -322,12 +322,12 @@ namespace JPG_to_Word_Converter
                         ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.ofdImage)));
                         return;
                     }
-                    this.pdfPassword = (string) GetControlText(password.txtPassword);
+                    this.pdfPassword = GetControlText(password.txtPassword);
                     try
                     {
                         // The password is turned into bytes with the chosen text encoding, and the
                         // reader opens with those bytes as the password.
-                        reader = new PdfReader((string) GetDialogFileName(this.ofdImage), (byte[]) GetBytes(GetTextEncoding(), this.pdfPassword));
+                        reader = new PdfReader(GetDialogFileName(this.ofdImage), GetBytes(GetTextEncoding(), this.pdfPassword));
                     }
                     catch (Exception)
                     {
@@ -358,21 +358,20 @@ namespace JPG_to_Word_Converter
                 // compared with 0x1fa400 (2,073,600). For example, a 595 x 842 page has an area of
                 // about 500,990, so it stays at 150 dpi. Only page 1 is measured; the other pages
                 // get the same resolution.
-                bool flag = 0x1fa400 < RoundValue(GetWidth(GetPageSize(reader, 1)) * GetHeight(GetPageSize(reader, 1)));
+                bool largePage = 0x1fa400 < RoundValue(GetWidth(GetPageSize(reader, 1)) * GetHeight(GetPageSize(reader, 1)));
                 CloseReader(reader);
                 // Large pages render at 72 dpi and everything else at 150 dpi. This keeps the
                 // rendered bitmaps of big pages smaller.
                 this.renderDpi = 150;
-                if (flag)
+                if (largePage)
                 {
                     this.renderDpi = 72;
                 }
             }
             // The password is empty for files that needed none, and also for files that skipped
             // the PDF branch. A count of zero or less means the load failed.
-            this.pageCount = GetPageCount((string) GetDialogFileName(this.ofdImage), this.pdfPassword);
-            bool flag2 = 0 >= this.pageCount;
-            if (flag2)
+            this.pageCount = GetPageCount(GetDialogFileName(this.ofdImage), this.pdfPassword);
+            if (0 >= this.pageCount)
             {
                 ShowError(ConcatValues(frmMain.clsMessages.sFileReadFail, GetDialogFileName(this.ofdImage)));
                 return;

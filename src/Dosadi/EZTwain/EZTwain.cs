@@ -1,4 +1,3 @@
-using Dosadi.EZTwain;
 using System;
 using System.Runtime.InteropServices;
 using System.Drawing;
@@ -51,7 +50,7 @@ namespace Dosadi.EZTwain
                 MemoryStream ms = new MemoryStream( buf, false );
                 // Image.FromStream reads from the buffer, which is held in memory for the whole
                 // call, so no file is locked.
-                Image temp = (Image)Image.FromStream(ms);
+                Image temp = Image.FromStream(ms);
                 // need to make a copy, because .NET leaves pixels locked
                 image = (Image)temp.Clone();
                 // remove the defunct original
