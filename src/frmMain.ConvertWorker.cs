@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -14,7 +13,6 @@ namespace JPG_to_Word_Converter
 	public partial class frmMain : Form
 	{
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		private void BWorker1_DoWork(object b, DoWorkEventArgs d)
         {
             FIBITMAP img = new FIBITMAP();
@@ -519,7 +517,6 @@ namespace JPG_to_Word_Converter
 			}
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void BWorker2_RunWorkerCompleted(object b, RunWorkerCompletedEventArgs d)
         {
             try
@@ -535,7 +532,6 @@ namespace JPG_to_Word_Converter
             catch (System.Exception) { }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		void BWorker1_RunWorkerCompleted(object b, RunWorkerCompletedEventArgs d)
         {
 			try

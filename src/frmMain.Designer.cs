@@ -6,7 +6,7 @@ namespace JPG_to_Word_Converter
 {
     public partial class frmMain : Form
     {
-        private void InitializeAppComponents()
+        private void InitializeComponent()
         {
             // This container owns the timers created below, so they are disposed with the form.
             this.components = new System.ComponentModel.Container();

@@ -1,14 +1,12 @@
 using FreeImageAPI;
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace JPG_to_Word_Converter
 {
     public partial class frmMain : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cbxOption3_CheckedChanged(object b, EventArgs d)
         {
             if (this.cbxOption3.Checked)
@@ -26,7 +24,6 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cbxOption2_CheckedChanged(object b, EventArgs d)
         {
             if (!this.cbxOption2.Checked)
@@ -51,7 +48,6 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnMetadataOptionCheckedChanged(object b, EventArgs d)
         {
             if (this.cbxDocOption1.Checked)
@@ -65,13 +61,11 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnMenuButtonClick(object b, EventArgs d)
         {
             this.tsmiMenu2.ShowDropDown();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnQualityTrackBarChanged(object b, EventArgs d)
         {
             // A value of 0, or anything outside 1 to 4, leaves no description.
@@ -108,7 +102,6 @@ namespace JPG_to_Word_Converter
             this.levelDescription = string.Empty;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cbxExtraOption_CheckedChanged(object b, EventArgs d)
         {
             // Assigning Checked raises CheckedChanged only when the value actually changes.
@@ -125,7 +118,6 @@ namespace JPG_to_Word_Converter
             this.cbxOption4.Checked = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnHtmlOptionCheckedChanged(object b, EventArgs d)
         {
             if (this.cbxDocOption2.Checked)
@@ -139,7 +131,6 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmMain_FormClosed(object b, FormClosedEventArgs d)
         {
             // Settings are saved before any cleanup so a failing delete cannot lose them.
@@ -170,7 +161,6 @@ namespace JPG_to_Word_Converter
             ForceDeleteDirectory(frmMain.sTempPath);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClockTimer_Tick(object b, EventArgs d)
         {
             // Progress is updated only while BWorker1 reports busy.
@@ -232,7 +222,6 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnBrowseFolderClick(object b, EventArgs d)
         {
             // Browsing does nothing unless rbnMode2 is checked.
@@ -271,7 +260,6 @@ namespace JPG_to_Word_Converter
             this.outputPath = Path.GetFullPath(this.fbdSave.SelectedPath);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnFileSelectionChanged(object b, EventArgs d)
         {
             // Only reacts while rbnMode1 is checked.

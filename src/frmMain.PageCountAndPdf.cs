@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -21,7 +20,6 @@ namespace JPG_to_Word_Converter
 		/// of 0 means missing, empty, unreadable or unsupported, so callers cannot tell these cases
 		/// apart.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int GetPageCount(string inputFile, [Optional] string password)
 		{
 			if (!File.Exists(inputFile))										// the file does not exist
@@ -128,7 +126,6 @@ namespace JPG_to_Word_Converter
 		/// each other's Process. Returns true once the process exits, or false after any exception,
 		/// after trying to kill and release it.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool RunProcess(string fileName, string arguments)
 		{
 			Cancelled = false;													// set 'Cancelled' to false
@@ -184,7 +181,6 @@ namespace JPG_to_Word_Converter
 		/// Writes a copy of inputFile to outputFile with the document properties set and optional
 		/// encryption. Returns false if outputFile cannot be replaced or any step fails.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool ApplyPdfSettings(string inputFile, string outputFile)
 		{
 			PdfReader reader = null;
@@ -320,7 +316,6 @@ namespace JPG_to_Word_Converter
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			// Components are disposed only on an explicit Dispose, not during finalization.

@@ -11,7 +11,6 @@ namespace JPG_to_Word_Converter
 		/// Renders page or frame iRow into the preview box, then sets the page buttons and the page
 		/// counter. Any failure clears the preview and calls ShowViewer(false).
 		/// </summary>
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SelectPage(int iRow)
 		{
 			System.IO.FileStream fs = null;
@@ -187,7 +186,6 @@ namespace JPG_to_Word_Converter
 		/// Returns true on any failure to open, including a missing file or a bad path, not only
 		/// when another process holds the file.
 		/// </summary>
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static bool IsFileLocked(string sFile)
 		{
 			System.IO.FileStream fs = null;
@@ -211,7 +209,6 @@ namespace JPG_to_Word_Converter
 				return true;
 			}
 		}
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static bool Check_Connection()
 		{
 			// Three checks are tried in order: adapter status, then pings, then InternetGetConnectedState. The
@@ -253,7 +250,6 @@ namespace JPG_to_Word_Converter
 
 			return net_IsConnected;
 		}
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void WaitMilliseconds(int value)
 		{
 			DateTime endTime = DateTime.UtcNow.AddMilliseconds(value);
@@ -264,7 +260,6 @@ namespace JPG_to_Word_Converter
 				System.Threading.Thread.Sleep(100);
 			}
 		}
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static bool ReadImageFromDiskIsComplete(string sImageFile)
 		{
 			System.IO.FileStream fs = null;
@@ -292,7 +287,6 @@ namespace JPG_to_Word_Converter
 				return false;
 			}
 		}
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void EmptyDir(string sDirPath)
 		{
 			try
@@ -322,7 +316,6 @@ namespace JPG_to_Word_Converter
 		/// Returns true only if FreeImage can open the file. Multipage formats are opened as
 		/// multibitmaps, others are fully loaded and then released.
 		/// </summary>
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static bool LoadImage(string sImageFile)
 		{
 			try

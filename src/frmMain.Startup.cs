@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,7 +11,6 @@ namespace JPG_to_Word_Converter
 {
     public partial class frmMain : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmMain_Activated(object sender, EventArgs e)
         {
             try

@@ -6,7 +6,6 @@ namespace JPG_to_Word_Converter
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Management;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Web;
     using System.Windows.Forms;
@@ -156,7 +155,6 @@ namespace JPG_to_Word_Converter
         [DllImport("wininet.dll", EntryPoint="InternetGetConnectedState")]
         private static extern bool InternetGetConnectedState(out int flags, int reserved);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmMain()
         {
             InitializeRuntime();
@@ -169,10 +167,9 @@ namespace JPG_to_Word_Converter
             this.renderProgressForm = new frmProgress();
             this.components = null;
             RegisterInstance(this);
-            InitializeAppComponents();
+            InitializeComponent();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void WorkTimer_Tick(object sender, EventArgs e)
         {
             // The pending work runs at most once. The timer is stopped right after, whether or not
@@ -193,14 +190,12 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmMain_Load(object sender, EventArgs e)
         {
             SetControlText(this, GetApplicationTitle());
             ApplyFormValue(this, GetFormValue());
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmMain_FormClosing(object sender, EventArgs e)
         {
             // Closing never gets cancelled here. The message box only decides whether the help
@@ -219,25 +214,21 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void button1_Click(object sender, EventArgs e)
         {
             btnConvert_Click(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDocumentApply_Click(object sender, EventArgs e)
         {
             ActivateButton(this.btnWordFileMake);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void button2_Click(object sender, EventArgs e)
         {
             ActivateButton(this.btnDocumentApply);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SelectFile_Click(object sender, EventArgs e)
         {
             PdfReader reader = null;
