@@ -13,8 +13,6 @@ namespace JPG_to_Word_Converter
 {
     public partial class frmMain : Form
     {
-        // ======================================
-
         private void btnConvert_Click(object sender, EventArgs e)
         {
 

@@ -13,10 +13,10 @@ namespace JPG_to_Word_Converter
 	public partial class frmMain : Form
 	{
 
-		private void BWorker1_DoWork(object b, DoWorkEventArgs d)
+		private void BWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            FIBITMAP img = new FIBITMAP();
-            FIMULTIBITMAP img2 = new FIMULTIBITMAP(), img3 = new FIMULTIBITMAP();
+            FIBITMAP page = new FIBITMAP();
+            FIMULTIBITMAP source = new FIMULTIBITMAP(), target = new FIMULTIBITMAP();
 
             try
             {
@@ -41,14 +41,14 @@ namespace JPG_to_Word_Converter
 
 						FREE_IMAGE_FORMAT fmt = FreeImage.GetFileType(workFolder + "generated" + (i + 1).ToString("D4") + ".png", 0);
 
-						img = FreeImage.Load(fmt, workFolder + "generated" + (i + 1).ToString("D4") + ".png", FREE_IMAGE_LOAD_FLAGS.DEFAULT);
-						if (img.IsNull) throw new System.Exception();
+						page = FreeImage.Load(fmt, workFolder + "generated" + (i + 1).ToString("D4") + ".png", FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+						if (page.IsNull) throw new System.Exception();
 
 						// The first page creates the TIFF by a plain save. Later pages reopen it
 						// for writing and append, because a multi-bitmap can only be appended to
 						// once it exists.
 						if (i == 0)
-							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, page, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
 
 						if (i > 0)
 						{
@@ -58,7 +58,7 @@ namespace JPG_to_Word_Converter
 							// instead.
 							if (IsFileLocked(sTempTiff)) throw new System.Exception();
 
-							img3 = FreeImage.OpenMultiBitmap(
+							target = FreeImage.OpenMultiBitmap(
 								FreeImage.GetFileType(sTempTiff, 0),
 								sTempTiff,
 								false, // create new
@@ -67,18 +67,18 @@ namespace JPG_to_Word_Converter
 								FREE_IMAGE_LOAD_FLAGS.DEFAULT
 							);
 
-							if (img3.IsNull) throw new System.Exception();
+							if (target.IsNull) throw new System.Exception();
 
-							FreeImage.AppendPage(img3, img);
+							FreeImage.AppendPage(target, page);
 							// Closing the multi-bitmap is what writes the appended page to disk
 							// with LZW compression.
-							FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
+							FreeImage.CloseMultiBitmap(target, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
 
-							img3.SetNull();
+							target.SetNull();
 						}
 
-						FreeImage.Unload(img);
-						img.SetNull();
+						FreeImage.Unload(page);
+						page.SetNull();
 
 						if (File.Exists(workFolder + "generated" + (i + 1).ToString("D4") + ".png"))
                         {
@@ -95,7 +95,7 @@ namespace JPG_to_Word_Converter
                          FREE_IMAGE_FORMAT.FIF_TIFF == FreeImage.GetFileType(ofdImage.FileName, 0) ||
                          FREE_IMAGE_FORMAT.FIF_ICO == FreeImage.GetFileType(ofdImage.FileName, 0))
                 {
-					img2 = FreeImage.OpenMultiBitmap(
+					source = FreeImage.OpenMultiBitmap(
 						FreeImage.GetFileType(ofdImage.FileName, 0),
 						ofdImage.FileName,
 						false, // create new
@@ -104,19 +104,19 @@ namespace JPG_to_Word_Converter
 						FREE_IMAGE_LOAD_FLAGS.DEFAULT
 					);
 
-					if (img2.IsNull) throw new System.Exception();
+					if (source.IsNull) throw new System.Exception();
 
 					for (uint i = 0; i < pageCount; i++)
 					{
 						copiedPage = i;
 
-						img = FreeImage.LockPage(img2, (int)i);
-						if (img.IsNull) throw new System.Exception();
+						page = FreeImage.LockPage(source, (int)i);
+						if (page.IsNull) throw new System.Exception();
 
 						if (i == 0)
 						{
-							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
-							FreeImage.UnlockPage(img2, img, false);
+							if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, page, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+							FreeImage.UnlockPage(source, page, false);
 						}
 
 						if (i > 0)
@@ -125,7 +125,7 @@ namespace JPG_to_Word_Converter
 
 							if (IsFileLocked(sTempTiff)) throw new System.Exception();
 
-							img3 = FreeImage.OpenMultiBitmap(
+							target = FreeImage.OpenMultiBitmap(
 								FreeImage.GetFileType(sTempTiff, 0),
 								sTempTiff,
 								false, // create new
@@ -134,37 +134,37 @@ namespace JPG_to_Word_Converter
 								FREE_IMAGE_LOAD_FLAGS.DEFAULT
 							);
 
-							if (img3.IsNull) throw new System.Exception();
+							if (target.IsNull) throw new System.Exception();
 
-							FreeImage.AppendPage(img3, img);
+							FreeImage.AppendPage(target, page);
 
 							// The source page is unlocked before the target is closed, so the
 							// read-only source keeps no locked page.
-							FreeImage.UnlockPage(img2, img, false);
+							FreeImage.UnlockPage(source, page, false);
 
-							FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
+							FreeImage.CloseMultiBitmap(target, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
 
-							img3.SetNull();
+							target.SetNull();
 						}
 
-						img.SetNull();
+						page.SetNull();
 					}
 
 					// The source was opened read-only, so closing it writes nothing back.
-					FreeImage.CloseMultiBitmap(img2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+					FreeImage.CloseMultiBitmap(source, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
 
-					img2.SetNull();
+					source.SetNull();
 				}
                 else
                 {
-					img = FreeImage.Load(FreeImage.GetFileType(ofdImage.FileName, 0), ofdImage.FileName, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
-					if (img.IsNull) throw new System.Exception();
+					page = FreeImage.Load(FreeImage.GetFileType(ofdImage.FileName, 0), ofdImage.FileName, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+					if (page.IsNull) throw new System.Exception();
 
 					// Single-image input yields a one-page TIFF, so the later loop sees one page.
-					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, img, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
+					if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, page, sTempTiff, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW)) throw new System.Exception();
 
-					FreeImage.Unload(img);
-					img.SetNull();
+					FreeImage.Unload(page);
+					page.SetNull();
 				}
 
                 // The TIFF must be released before it is reopened read-only for the grouping pass.
@@ -175,7 +175,7 @@ namespace JPG_to_Word_Converter
                 // two pages.
                 if (!Registered) pageCount = Math.Min(2, pageCount);
 
-                img2 = FreeImage.OpenMultiBitmap(
+                source = FreeImage.OpenMultiBitmap(
 					FreeImage.GetFileType(sTempTiff, 0),
 					sTempTiff,
 					false, // create new
@@ -184,7 +184,7 @@ namespace JPG_to_Word_Converter
 					FREE_IMAGE_LOAD_FLAGS.DEFAULT
 				);
 
-				if (img2.IsNull) throw new System.Exception();
+				if (source.IsNull) throw new System.Exception();
 
 				// Pages are passed on in groups of three. Each group is written to a fresh
 				// multi-page file that the per-group outputs read.
@@ -209,7 +209,7 @@ namespace JPG_to_Word_Converter
 						}
 					}
 
-					img3 = FreeImage.OpenMultiBitmap(
+					target = FreeImage.OpenMultiBitmap(
 						FreeImage.GetFIFFromFilename(groupFile),
 						groupFile,
 						true, // create new
@@ -218,19 +218,19 @@ namespace JPG_to_Word_Converter
 						FREE_IMAGE_LOAD_FLAGS.DEFAULT
 					);
 
-					if (img3.IsNull) throw new System.Exception();
+					if (target.IsNull) throw new System.Exception();
 
 					// The last group may hold fewer than three pages. For example, 7 pages give
 					// groups 0-2, 3-5 and 6.
 					for (uint i = n; i < Math.Min(n + 3, pageCount); i++)
 					{
-						img = FreeImage.LockPage(img2, (int)i);
-						if (img.IsNull) throw new System.Exception();
+						page = FreeImage.LockPage(source, (int)i);
+						if (page.IsNull) throw new System.Exception();
 
 						uint nXDpi, nYDpi;
 
-						nXDpi = FreeImage.GetResolutionX(img);
-						nYDpi = FreeImage.GetResolutionY(img);
+						nXDpi = FreeImage.GetResolutionX(page);
+						nYDpi = FreeImage.GetResolutionY(page);
 
 						uint nMinDpi;
 
@@ -246,8 +246,8 @@ namespace JPG_to_Word_Converter
 							// first.
 							if (nMinDpi == 2835 || nMinDpi == 0)
 							{
-								uint wp = FreeImage.GetWidth(img);
-								uint hp = FreeImage.GetHeight(img);
+								uint wp = FreeImage.GetWidth(page);
+								uint hp = FreeImage.GetHeight(page);
 
 								// Landscape-leaning pages are scaled by width. For example, 1700
 								// by 2200 pixels gives 1700/8.5 = 200 and 2200/11 = 200, so width
@@ -258,26 +258,26 @@ namespace JPG_to_Word_Converter
                                     // 2835 is used instead of a smaller derived one.
                                     if (72 > wp / 8.5)
                                     {
-                                        FreeImage.SetResolutionX(img, 2835);
-                                        FreeImage.SetResolutionY(img, 2835);
+                                        FreeImage.SetResolutionX(page, 2835);
+                                        FreeImage.SetResolutionY(page, 2835);
                                     }
                                     else
                                     {
-                                        FreeImage.SetResolutionX(img, Convert.ToUInt32(Convert.ToDouble(wp / 8.5) * 39.375));
-                                        FreeImage.SetResolutionY(img, Convert.ToUInt32(Convert.ToDouble(wp / 8.5) * 39.375));
+                                        FreeImage.SetResolutionX(page, Convert.ToUInt32(Convert.ToDouble(wp / 8.5) * 39.375));
+                                        FreeImage.SetResolutionY(page, Convert.ToUInt32(Convert.ToDouble(wp / 8.5) * 39.375));
                                     }
 								}
 								else
 								{
                                     if (72 > hp / 11)
                                     {
-                                        FreeImage.SetResolutionX(img, 2835);
-                                        FreeImage.SetResolutionY(img, 2835);
+                                        FreeImage.SetResolutionX(page, 2835);
+                                        FreeImage.SetResolutionY(page, 2835);
                                     }
                                     else
                                     {
-                                        FreeImage.SetResolutionX(img, Convert.ToUInt32(Convert.ToDouble(hp / 11) * 39.375));
-                                        FreeImage.SetResolutionY(img, Convert.ToUInt32(Convert.ToDouble(hp / 11) * 39.375));
+                                        FreeImage.SetResolutionX(page, Convert.ToUInt32(Convert.ToDouble(hp / 11) * 39.375));
+                                        FreeImage.SetResolutionY(page, Convert.ToUInt32(Convert.ToDouble(hp / 11) * 39.375));
                                     }
 								}
 							}
@@ -288,34 +288,34 @@ namespace JPG_to_Word_Converter
 								// becomes 5670 by 2835.
 								if (nXDpi > nYDpi)
 								{
-									FreeImage.SetResolutionX(img, (nXDpi * 2835) / nYDpi);
-									FreeImage.SetResolutionY(img, 2835);
+									FreeImage.SetResolutionX(page, (nXDpi * 2835) / nYDpi);
+									FreeImage.SetResolutionY(page, 2835);
 								}
 								else
 								{
-									FreeImage.SetResolutionX(img, 2835);
-									FreeImage.SetResolutionY(img, (nYDpi * 2835) / nXDpi);
+									FreeImage.SetResolutionX(page, 2835);
+									FreeImage.SetResolutionY(page, (nYDpi * 2835) / nXDpi);
 								}
 							}
 						}
 						else
 						{
-							FreeImage.SetResolutionX(img, nXDpi);
-							FreeImage.SetResolutionY(img, nYDpi);
+							FreeImage.SetResolutionX(page, nXDpi);
+							FreeImage.SetResolutionY(page, nYDpi);
 						}
 
-						FreeImage.AppendPage(img3, img);
+						FreeImage.AppendPage(target, page);
 
 						// The page is unlocked without changes, because the source file is opened
 						// read-only and only the appended copy matters.
-						FreeImage.UnlockPage(img2, img, false);
+						FreeImage.UnlockPage(source, page, false);
 
-						img.SetNull();
+						page.SetNull();
 					}
 
-					FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
+					FreeImage.CloseMultiBitmap(target, FREE_IMAGE_SAVE_FLAGS.TIFF_LZW);
 
-					img3.SetNull();
+					target.SetNull();
 
 					// The group file must be fully written and released before the output steps
 					// read it.
@@ -387,8 +387,8 @@ namespace JPG_to_Word_Converter
 					}
 				}
 
-				FreeImage.CloseMultiBitmap(img2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
-				img2.SetNull();
+				FreeImage.CloseMultiBitmap(source, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+				source.SetNull();
 
                 // Document and PDF outputs run once after all groups, not per group.
                 if (cbxOption1.Checked && !Cancelled)
@@ -423,37 +423,37 @@ namespace JPG_to_Word_Converter
 				// failure does not skip the rest.
 				try
 				{
-                    FreeImage.Unload(img);
+                    FreeImage.Unload(page);
 				}
 				catch (System.Exception) { }
 
                 try
                 {
-					img.SetNull();
+					page.SetNull();
 				}
 				catch (System.Exception) { }
 
                 try
                 {
-					FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+					FreeImage.CloseMultiBitmap(target, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
 				}
 				catch (System.Exception) { }
 
                 try
                 {
-					img3.SetNull();
+					target.SetNull();
 				}
 				catch (System.Exception) { }
 
                 try
                 {
-					FreeImage.CloseMultiBitmap(img2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+					FreeImage.CloseMultiBitmap(source, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
 				}
 				catch (System.Exception) { }
 
                 try
                 {
-					img2.SetNull();
+					source.SetNull();
 				}
 				catch (System.Exception) { }
 
@@ -479,37 +479,37 @@ namespace JPG_to_Word_Converter
 
                 try
                 {
-                    FreeImage.Unload(img);
+                    FreeImage.Unload(page);
                 }
                 catch (System.Exception) { }
 
                 try
                 {
-                    img.SetNull();
+                    page.SetNull();
                 }
                 catch (System.Exception) { }
 
                 try
                 {
-                    FreeImage.CloseMultiBitmap(img3, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+                    FreeImage.CloseMultiBitmap(target, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
                 }
                 catch (System.Exception) { }
 
                 try
                 {
-                    img3.SetNull();
+                    target.SetNull();
                 }
                 catch (System.Exception) { }
 
                 try
                 {
-                    FreeImage.CloseMultiBitmap(img2, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+                    FreeImage.CloseMultiBitmap(source, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
                 }
                 catch (System.Exception) { }
 
                 try
                 {
-                    img2.SetNull();
+                    source.SetNull();
                 }
                 catch (System.Exception) { }
 
@@ -517,7 +517,7 @@ namespace JPG_to_Word_Converter
 			}
 		}
 
-        void BWorker2_RunWorkerCompleted(object b, RunWorkerCompletedEventArgs d)
+        void BWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -532,7 +532,7 @@ namespace JPG_to_Word_Converter
             catch (System.Exception) { }
         }
 
-		void BWorker1_RunWorkerCompleted(object b, RunWorkerCompletedEventArgs d)
+		void BWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 			try
 			{

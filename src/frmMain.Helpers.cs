@@ -65,14 +65,14 @@ namespace JPG_to_Word_Converter
         private static string GetApplicationTitle() { return Application.ProductName + " " + Application.ProductVersion; }
         private static void SetControlText(Control control, string text) { control.Text = text; }
         private static string GetControlText(Control control) { return control.Text; }
-        private static Icon GetFormValue() { return Resources.AppIcon; }
-        private static void ApplyFormValue(Form form, Icon icon) { form.Icon = icon; }
+        private static Icon GetAppIcon() { return Resources.AppIcon; }
+        private static void SetFormIcon(Form form, Icon icon) { form.Icon = icon; }
         private static void ActivateButton(Button button) { button.PerformClick(); }
         private static bool IsTimerEnabled(System.Windows.Forms.Timer timer) { return timer.Enabled; }
         private static void StopTimer(System.Windows.Forms.Timer timer) { timer.Stop(); }
         private static void SetMenuItemEnabled(ToolStripMenuItem item, bool enabled) { item.Enabled = enabled; }
         private static void SetMenuItemVisible(ToolStripMenuItem item, bool visible) { item.Visible = visible; }
-        private static void SetDialogValue(OpenFileDialog dialog, string fileName) { dialog.FileName = fileName; }
+        private static void SetDialogFileName(OpenFileDialog dialog, string fileName) { dialog.FileName = fileName; }
         private static void SetDialogFilter(OpenFileDialog dialog, string filter) { dialog.Filter = filter; }
         private static void SetDialogTitle(OpenFileDialog dialog, string title) { dialog.Title = title; }
         private DialogResult ShowFileDialog(OpenFileDialog dialog) { return dialog.ShowDialog(this); }

@@ -7,7 +7,7 @@ namespace JPG_to_Word_Converter
 {
     public partial class frmMain : Form
     {
-        private void cbxOption3_CheckedChanged(object b, EventArgs d)
+        private void cbxOption3_CheckedChanged(object sender, EventArgs e)
         {
             if (this.cbxOption3.Checked)
             {
@@ -24,7 +24,7 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        private void cbxOption2_CheckedChanged(object b, EventArgs d)
+        private void cbxOption2_CheckedChanged(object sender, EventArgs e)
         {
             if (!this.cbxOption2.Checked)
             {
@@ -48,7 +48,7 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        private void OnMetadataOptionCheckedChanged(object b, EventArgs d)
+        private void OnMetadataOptionCheckedChanged(object sender, EventArgs e)
         {
             if (this.cbxDocOption1.Checked)
             {
@@ -61,12 +61,12 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        private void OnMenuButtonClick(object b, EventArgs d)
+        private void OnMenuButtonClick(object sender, EventArgs e)
         {
             this.tsmiMenu2.ShowDropDown();
         }
 
-        private void OnQualityTrackBarChanged(object b, EventArgs d)
+        private void OnQualityTrackBarChanged(object sender, EventArgs e)
         {
             // A value of 0, or anything outside 1 to 4, leaves no description.
             if (this.tbLevel.Value == 0)
@@ -102,7 +102,7 @@ namespace JPG_to_Word_Converter
             this.levelDescription = string.Empty;
         }
 
-        private void cbxExtraOption_CheckedChanged(object b, EventArgs d)
+        private void cbxExtraOption_CheckedChanged(object sender, EventArgs e)
         {
             // Assigning Checked raises CheckedChanged only when the value actually changes.
             if (this.cbxExtraOption.Checked)
@@ -118,7 +118,7 @@ namespace JPG_to_Word_Converter
             this.cbxOption4.Checked = false;
         }
 
-        private void OnHtmlOptionCheckedChanged(object b, EventArgs d)
+        private void OnHtmlOptionCheckedChanged(object sender, EventArgs e)
         {
             if (this.cbxDocOption2.Checked)
             {
@@ -131,7 +131,7 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        private void frmMain_FormClosed(object b, FormClosedEventArgs d)
+        private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Settings are saved before any cleanup so a failing delete cannot lose them.
             SaveSettings();
@@ -161,7 +161,7 @@ namespace JPG_to_Word_Converter
             ForceDeleteDirectory(frmMain.sTempPath);
         }
 
-        private void ClockTimer_Tick(object b, EventArgs d)
+        private void ClockTimer_Tick(object sender, EventArgs e)
         {
             // Progress is updated only while BWorker1 reports busy.
             if (!this.BWorker1.IsBusy)
@@ -222,7 +222,7 @@ namespace JPG_to_Word_Converter
             }
         }
 
-        private void OnBrowseFolderClick(object b, EventArgs d)
+        private void OnBrowseFolderClick(object sender, EventArgs e)
         {
             // Browsing does nothing unless rbnMode2 is checked.
             if (!this.rbnMode2.Checked)
@@ -260,7 +260,7 @@ namespace JPG_to_Word_Converter
             this.outputPath = Path.GetFullPath(this.fbdSave.SelectedPath);
         }
 
-        private void OnFileSelectionChanged(object b, EventArgs d)
+        private void OnFileSelectionChanged(object sender, EventArgs e)
         {
             // Only reacts while rbnMode1 is checked.
             if (!this.rbnMode1.Checked)

@@ -6,7 +6,6 @@ namespace JPG_to_Word_Converter
 {
 	public partial class frmMain : Form
 	{
-		#region START
 		/// <summary>
 		/// Renders page or frame iRow into the preview box, then sets the page buttons and the page
 		/// counter. Any failure clears the preview and calls ShowViewer(false).
@@ -178,10 +177,7 @@ namespace JPG_to_Word_Converter
 				ShowViewer(false);
 			}
 		}
-		#endregion
 
-		#region STATIC
-#pragma warning disable VSTHRD110 // Observe result of async calls
 		/// <summary>
 		/// Returns true on any failure to open, including a missing file or a bad path, not only
 		/// when another process holds the file.
@@ -361,7 +357,5 @@ namespace JPG_to_Word_Converter
 			catch (Exception)
 			{ return false; }
 		}
-#pragma warning restore VSTHRD110 // Observe result of async calls
-		#endregion
 	}
 }

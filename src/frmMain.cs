@@ -193,7 +193,7 @@ namespace JPG_to_Word_Converter
         private void frmMain_Load(object sender, EventArgs e)
         {
             SetControlText(this, GetApplicationTitle());
-            ApplyFormValue(this, GetFormValue());
+            SetFormIcon(this, GetAppIcon());
         }
 
         private void frmMain_FormClosing(object sender, EventArgs e)
@@ -240,12 +240,12 @@ namespace JPG_to_Word_Converter
             // leaves a count of zero.
             this.pageCount = 0;
             this.ofdImage = new OpenFileDialog();
-            SetDialogValue(this.ofdImage, null);
+            SetDialogFileName(this.ofdImage, null);
             SetDialogFilter(this.ofdImage, GetString(3018));
             SetDialogTitle(this.ofdImage, GetString(3076));
             if (System.Windows.Forms.DialogResult.OK != ShowFileDialog(this.ofdImage))
             {
-                SetDialogValue(this.ofdImage, null);
+                SetDialogFileName(this.ofdImage, null);
                 return;
             }
             if (!FileExists(GetDialogFileName(this.ofdImage)))
