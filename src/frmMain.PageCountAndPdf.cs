@@ -132,8 +132,8 @@ namespace JPG_to_Word_Converter
 			Process = new System.Diagnostics.Process();							// initialize 'Process' with new process
 			try
 			{
-				Process.StartInfo.FileName = fileName;					// set the FileName property
-				Process.StartInfo.Arguments = arguments;				// set the Arguments property
+				Process.StartInfo.FileName = fileName;							// set the FileName property
+				Process.StartInfo.Arguments = arguments;						// set the Arguments property
 				// Shell execute must stay on for WindowStyle Hidden to take effect; CreateNoWindow
 				// is ignored in this mode.
 				Process.StartInfo.UseShellExecute = true;						// set UseShellExecute property to true
@@ -147,7 +147,7 @@ namespace JPG_to_Word_Converter
 					Thread.Sleep(100);											// wait 100ms
 				}
 				Process.Close();
-				Process.Dispose();									// release the process
+				Process.Dispose();												// release the process
 				return true;
 			}
 			catch (Exception)
@@ -168,7 +168,7 @@ namespace JPG_to_Word_Converter
 				}
 				try
 				{
-					Process.Dispose();								// release the process
+					Process.Dispose();											// release the process
 				}
 				catch (Exception)
 				{
